@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO;
+
+namespace DAQLog
+{
+    public partial class DAQLogViewForm : Form
+    {
+        /// <summary>
+        /// Windows sends this message for device and media changes; WndProc filters it for volume
+        /// arrival and removal.
+        /// </summary>
+        private const int WM_DEVICECHANGE = 0x0219;
+
+        /// <summary>
+        /// Both notification handles start as null in the constructor; nothing shown here sets
+        /// them.
+        /// </summary>
+        unsafe void* hNotifyArrival;
+        unsafe void* hNotifyRemoval;
+
+        /// <summary>
+        /// Both paths run base.Dispose in a finally block, so the base form is torn down even when
+        /// releasing the detail views or explorer throws.
+        /// </summary>
+        protected override unsafe void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    DisposeManaged();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                    ReleaseResources();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+
+        private SplashForm splash; 
+
+        /// <summary>
+        /// The splash form is shown before InitializeComponent so it is visible while the controls
+        /// are built. If InitializeComponent throws, the base form is disposed before the exception
+        /// propagates.
+        /// </summary>
+        public unsafe DAQLogViewForm()
+        {
+            //REM Handles for Drive changes.
+            hNotifyArrival = (void*)0;
+            hNotifyRemoval = (void*)0;
+
+            bool initialized = false;
+            try
+            {
+                splash = new SplashForm();
+                if (splash != null)
+                {
+                    splash.Show();
+                }
+
+                InitializeComponent();
+                initialized = true;
+            }
+            finally
+            {
+                if ( !initialized )
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears the detail panel and picks a view by location type: 8 gets the device view, 4 the
+        /// data store view, and any other type the generic view. A null location shows the splash
+        /// screen instead.
+        /// </summary>
+        public void ShowLocationDetails(galsaren.LocationAdapter la)
+        {
+            DirectoryDetailSplit.Panel2.Controls.Clear();
+
+            if ( details != null )
+            {
+                // The old detail view is disposed after it is taken out of the panel so it does
+                // not stay parented while disposed.
+                details.Dispose();
+            }
+
+            if ( la != null )
+            {
+                if ( la.Type == 8 )
+                {
+                    details = new USB1616LGRDeviceView(la);
+                }
+                else if ( la.Type == 4 )
+                {
+                    details = new DataStoreView(la);
+                }
+                else 
+                {
+                    details = new LocationView(la);
+                }
+
+                DirectoryDetailSplit.Panel2.Controls.Add(details);
+                // Dock is set after the view is added, so it fills Panel2 of the split container.
+                details.Dock = DockStyle.Fill;
+            }
+            else
+            {
+                DirectoryDetailSplit.Panel2.Controls.Add( splashScreen );
+            }
+        }
+
+        /// <summary>
+        /// Runs under a wait cursor. A null item falls back to the current location, or to the
+        /// splash screen when there is no location. Item types 1 and 2 get their own detail views.
+        /// </summary>
+        public void ShowDetails(galsaren.LocationItemAdapter lia)
+        {
+            using (galsaren.WaitCursor waitCursor = new galsaren.WaitCursor( this ) )
+            {
+                // A new settings file can only be created in a selected location whose type is not
+                // 4.
+                if ( curLoc() == null )
+                {
+                    newConfigToolStripButton.Enabled = false;
+                }
+                else if ( curLoc().Type == 4 )
+                {
+                    newConfigToolStripButton.Enabled = false;
+                }
+                else
+                {
+                    newConfigToolStripButton.Enabled = true;
+                }
+
+                if ( lia == null )
+                {
+                    if ( curLoc() == null )
+                    {
+                        DirectoryDetailSplit.Panel2.Controls.Clear();
+
+                        if ( details != null )
+                        {
+                            details.Dispose();
+                        }
+                        // Set to null so a later call does not dispose the same view a second
+                        // time.
+                        details = null;
+                        DirectoryDetailSplit.Panel2.Controls.Add(splashScreen);
+                        RefreshButtons();
+                    }
+                    else
+                    {
+                        ShowLocationDetails(curLoc());
+                        RefreshButtons();
+                    }
+                }
+                else
+                {
+                    //REM Display Details for Config Adapter
+                    switch (lia.Type)
+                    {
+                        case 1:
+                            ShowConfigDetails();
+                            break;
+                        case 2:
+                            ShowDataDetails();
+                            break;
+                        // Types 4 and 8 show the details of the location that contains the item,
+                        // not the item itself.
+                        case 4:
+                        case 8:
+                            ShowLocationDetails(curLoc());
+                            break;
+
+                        default :
+                            if ( curLoc() != null )
+                            {
+                                ShowLocationDetails(curLoc());
+                            }
+                            break;
+                    }
+                    RefreshButtons();
+                }
+            }
+
+        }
+
+        private void DisposeManaged()
+        {
+            ReleaseResources();
+        }
+
+        /// <summary>
+        /// Shared by both Dispose paths. The detail views are set to null so a repeated call skips
+        /// them.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            if (details != null)
+            {
+                details.Dispose();
+                details = null;
+            }
+
+            if (splashScreen != null)
+            {
+                splashScreen.Dispose();
+                splashScreen = null;
+            }
+
+            if (components != null)
+            {
+                components.Dispose();
+            }
+
+            if (explorer != null)
+            {
+                explorer.Dispose();
+            }
+        }
+
+        //REM
+        //REM Helper Functions to Minimize Calls
+        //REM        
+
+        protected galsaren.LocationAdapter curLoc()
+        {
+            return explorer.CurrentLocation;
+        }
+
+        protected galsaren.LocationItemAdapter curItem()
+        {
+            return explorer.CurrentItem;
+        }
+
+        protected List<galsaren.LocationItemAdapter> curItemList()
+        {
+            return explorer.CurrentItemList;
+        }
+
+        /// <summary>
+        /// Recomputes every toolbar and menu state from the item and location types. -1 stands for
+        /// no selection.
+        /// </summary>
+        protected void RefreshButtons()
+        {
+            //REM Get Item Type
+            int itemType = curItem() != null ? curItem().Type : -1;
+
+            //REM Get Location Type
+            int locType = curLoc() != null ? curLoc().Type :  -1;
+
+            //REM New Config File Button Enable
+            addConfigStoreToolStripButton.Enabled = true;
+            addDeviceStorageToolStripButton.Enabled = true;
+            addDataStoreToolStripButton.Enabled = true;
+
+            //REM Save Button Enable
+            saveToolStripMenuItem.Enabled = itemType == 1;
+            saveToolStripButton.Enabled = itemType == 1;
+
+            //REM Save As Button Enable
+            saveAsToolStripMenuItem.Enabled = (itemType != -1) && 
+                                                ( itemType != 512);
+
+            //REM Locate on Disk Button Enable
+            locateToolStripButton.Enabled = locType != 8;
+
+            //REM New Config Button Enable
+            newConfigToolStripButton.Enabled = (locType != 4) && (locType != -1);
+
+            //REM Export Data Buttons Enable
+            convertToolStripButton.Enabled = ( ((itemType == 2) ||
+                                                (itemType == 512))
+                                                && ((locType > 0) && (locType != 2)) );
+            // The menu entry copies the toolbar button's state, so both always agree.
+            exportToolStripMenuItem.Enabled = convertToolStripButton.Enabled;
+
+            //REM Delete Item Button Enable
+            deleteItemToolStripButton.Enabled = itemType != -1 && (locType != 8);
+
+            //REM Remove Location Enable
+            removeLocationToolStripButton.Enabled = (locType != 8) && (locType != -1);
+
+            //REM Deploy Settings Button Enable
+            deploySettingsToolStripMenuItem.Enabled = 
+                ( (itemType == 1)
+                &&  (locType != 8) && (locType != 1) );
+
+            // Kept in step with the menu entry so both deploy entry points are enabled together.
+            deployToolStripButton.Enabled = deploySettingsToolStripMenuItem.Enabled;
+        }
+
+        #region OS Event Handlers
+        /// <summary>
+        /// Handles volume notifications only. Every message still falls through to base.WndProc,
+        /// including those handled here.
+        /// </summary>
+        protected unsafe override void WndProc(ref Message m)
+        {
+
+            _DEV_BROADCAST_HDR* head;
+            _DEV_BROADCAST_VOLUME* vol;
+
+            if (m.Msg == WM_DEVICECHANGE)
+            {
+                head = (_DEV_BROADCAST_HDR*)((void*)m.LParam);
+                if (head != null)
+                {
+                    // Reads the device type field at byte offset 4 of the broadcast header; only
+                    // the value 2 is treated as volume information.
+                    if (*(int*)((byte*)head + 4) == 2)
+                    {
+                        //REM Found volume info
+                        vol = (_DEV_BROADCAST_VOLUME*)head;
+
+                        //REM Doing something to a media changed to  a device
+                        if ((*(ushort*)((byte*)vol + 16) & 1) != 0)
+                        {
+                            // 32768 is 0x8000 and 32772 is 0x8004. These are the arrival and
+                            // removal codes that are passed on with true and false.
+                            if (m.WParam.ToInt32() == 32768)
+                            {
+                                //REM New Device Arrival
+                                Module1.ukj(head, true);
+                            }
+                            else if (m.WParam.ToInt32() == 32772)
+                            {
+                                //REM Device Removed
+                                Module1.ukj(head, false);
+                            }
+
+                        }
+                    }
+                }
+
+            }
+
+            base.WndProc(ref m);
+        }
+
+        #endregion
+
+    }
+}
