@@ -103,23 +103,6 @@ internal partial class Module1
 	{
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ReadMemory(USB1616LGRDevice* device, void* buffer, uint startAddr, uint byteCount)
-	{
-		// The handle comes from offset 112 of the device. Any non-zero status becomes false, so
-		// the status code itself is not kept.
-		int status = vgy(vgq(), *(int*)((byte*)device + 112), 1u, buffer, startAddr, byteCount);
-		return status == 0;
-	}
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool WriteMemory(USB1616LGRDevice* device, void* buffer, uint startAddr, uint byteCount)
-	{
-		// Same handle and success rule as ReadMemory: only status 0 returns true.
-		int status = vgx(vgq(), *(int*)((byte*)device + 112), 1u, buffer, startAddr, byteCount);
-		return status == 0;
-	}
-
 	internal static unsafe int QueryDevice(USB1616LGRDevice* device)
 	{
 		int result = wzk(device);

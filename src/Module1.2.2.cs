@@ -769,9 +769,6 @@ internal partial class Module1
         *(std._Container_base_aux**)a = _Pcont;
         return a;
     }
-    internal static unsafe void delete(void* a, void* b)
-    {
-    }
     internal static unsafe std._Aux_cont* ohe(std.dr* a, uint _Count)
     {
         std._Aux_cont* result = ohd(_Count, 0);

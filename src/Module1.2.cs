@@ -75,7 +75,7 @@ internal partial class Module1
 
     internal static unsafe void SaveObjectIdFrom(OArchiveLink* _this, object_id_type* t) => SaveObjectId((OArchiveDetail*)((byte*)ToXmlOArchive((OArchiveDetail*)((byte*)_this + 9)) + 9), t);
 
-    internal static unsafe xml_oarchive* SaveVersion(OArchiveDetail* _this, version_type* t)
+    internal static unsafe xml_oarchive* SaveVersion(OArchiveDetail* _this, boost.archive.version_type* t)
     {
         SaveArchiveItem((OArchiveBase*)ToXmlOArchive(_this), t, 0);
         return ToXmlOArchive(_this);
@@ -89,7 +89,7 @@ internal partial class Module1
         ? (xml_oarchive*)((byte*)_this - 9)
         : null;
 
-    internal static unsafe void SaveVersionFrom(OArchiveLink* _this, version_type* t) => SaveVersion((OArchiveDetail*)((byte*)ToXmlOArchive((OArchiveDetail*)((byte*)_this + 9)) + 9), t);
+    internal static unsafe void SaveVersionFrom(OArchiveLink* _this, boost.archive.version_type* t) => SaveVersion((OArchiveDetail*)((byte*)ToXmlOArchive((OArchiveDetail*)((byte*)_this + 9)) + 9), t);
 
     /// <summary>
     /// Fills the caller's file_status in place and returns it. Any failure is written into ec

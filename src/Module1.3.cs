@@ -1714,7 +1714,7 @@ internal partial class Module1
 			_DEV_BROADCAST_VOLUME* pVol = (_DEV_BROADCAST_VOLUME*)pHdr;
 			// The int at offset 12 of the volume structure goes through ina, and the result is
 			// kept as a single signed byte.
-			sbyte unitmask = ina((uint)(*(int*)((nint)pVol + 12)));
+			sbyte unitmask = FirstDriveFromMask((uint)(*(int*)((nint)pVol + 12)));
 		}
 		break;
 		}

@@ -172,7 +172,7 @@ internal partial class Module1
 			int deviceLimit;
 			// The one device type tested here gets a per-model limit of 100000, and every other
 			// type gets 200000.
-			if (GetDeviceType((galsaren.LocationItem*)config) == galsaren.eDeviceType.LGR_5325)
+			if (LocationItemDeviceType((galsaren.LocationItem*)config) == galsaren.eDeviceType.LGR_5325)
 			{
 				deviceLimit = 100000;
 			}

@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CollapsibleGroupBox;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Soap;
 using List = System.Collections;

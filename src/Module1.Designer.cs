@@ -166,11 +166,6 @@ internal partial class Module1
         return *(USB1616LGRConfig**)a;
     }
 
-    internal static unsafe USB1616LGRDataLog* GetWeakDataLog(WeakPtrWp* a)
-    {
-        return *(USB1616LGRDataLog**)a;
-    }
-
     internal static unsafe WeakRepoPtr* ResetWeakRepository(WeakRepoPtr* a)
     {
         *(void**)a = null;

@@ -338,12 +338,12 @@ namespace DAQLog
                             if (m.WParam.ToInt32() == 32768)
                             {
                                 //REM New Device Arrival
-                                Module1.ukj(head, true);
+                                global::Module1.OnDeviceBroadcast(head, true);
                             }
                             else if (m.WParam.ToInt32() == 32772)
                             {
                                 //REM Device Removed
-                                Module1.ukj(head, false);
+                                global::Module1.OnDeviceBroadcast(head, false);
                             }
 
                         }

@@ -17,7 +17,7 @@ namespace DAQLog
             if (deviceType == DeviceTypeVolume)
             {
                 uint unitMask = (uint)Marshal.ReadInt32(header, 12);
-                FirstDriveFromMask(unitMask);
+                global::Module1.FirstDriveFromMask(unitMask);
             }
         }
 

@@ -34,8 +34,8 @@ namespace DAQLog
                 // it again.
                 if (_config != null)
                 {
-                    Module1.ReleaseConfiguration(_config);
-                    Module1.DeleteConfiguration(_config, 1u);
+                    global::Module1.ReleaseConfiguration(_config);
+                    global::Module1.DeleteConfiguration(_config, 1u);
                     _config = null;
                 }
                 _typeSelectPanel = null;

@@ -6,7 +6,7 @@ using galsaren.lgr5300;
 
 namespace galsaren
 {
-    internal class TriggerType
+    public class TriggerType
     {
         private string _label;
         private eTrigType _tt;

@@ -27,7 +27,7 @@ namespace DAQLog.lgr5300
         /// <summary>
         /// Unmanaged configuration the page reads channels from; it is stored as given and never
         /// freed here. Calls that need the device type cast it to LocationItem* for
-        /// Module1.SetDeviceType.
+        /// Module1.LocationItemDeviceType.
         /// </summary>
         private unsafe USB1616LGRConfig* _cfg;
         /// <summary>
@@ -158,7 +158,7 @@ namespace DAQLog.lgr5300
                 // The debounce rows come from the channel list plus the device type, so a
                 // different device can yield a different set or count of input rows.
                 this.dbncBS.DataSource = DebounceAdapter.DebounceList(cal, 
-                                                                      Module1.SetDeviceType((LocationItem*)_cfg));
+                                                                      global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
 
                 // The first channel only picks the column-wide default format for Modulo N.
                 // ctrLimitsGrid_CellFormatting then overrides it per row from that row's own
@@ -230,7 +230,7 @@ namespace DAQLog.lgr5300
                 cal = CIAdapter.Channels(_cfg);
                 this.ciBS.DataSource = this.lmtsBS.DataSource = cal;
                 this.dbncBS.DataSource = DebounceAdapter.DebounceList(cal, 
-                                                                      Module1.SetDeviceType((LocationItem*)_cfg));
+                                                                      global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
 
                 // The cast here throws if the first item is not a CIAdapter, where the other
                 // constructor's as-cast would give null and then fail on the Format access.
@@ -404,7 +404,7 @@ namespace DAQLog.lgr5300
             // The Debounce checkbox column is locked for read-only pages and also for the LGR_5325
             // device type, even on an editable page. Its header checkbox is still installed in
             // that case.
-            this.colDbncEnabled.ReadOnly = _readOnly || Module1.SetDeviceType((LocationItem*)_cfg) == eDeviceType.LGR_5325;
+            this.colDbncEnabled.ReadOnly = _readOnly || global::Module1.LocationItemDeviceType((LocationItem*)_cfg) == eDeviceType.LGR_5325;
 
             // Needed so a checkbox click commits on the click itself and not only when the cell
             // loses focus.
@@ -441,7 +441,7 @@ namespace DAQLog.lgr5300
             this.colMode.DisplayMember = "Name";
             this.colMode.ValueMember = "Code";
             // The mode list depends on the device type read from the configuration.
-            this.modesBS.DataSource = c.Modes(Module1.SetDeviceType((LocationItem*)_cfg));
+            this.modesBS.DataSource = c.Modes(global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
             this.colMode.DataSource = this.modesBS;
             this.colMode.ReadOnly = _readOnly;
 
@@ -450,7 +450,7 @@ namespace DAQLog.lgr5300
             this.colOption.ValueMember = "Code";
             // The column uses every option for the device, so any row's stored option can be
             // shown. The row-specific subset appears only in the editor.
-            this.colOption.DataSource = CIAdapter.AllOptions(Module1.SetDeviceType((LocationItem*)_cfg));
+            this.colOption.DataSource = CIAdapter.AllOptions(global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
             this.colOption.ReadOnly = _readOnly;
 
             this.colTickSize.DataPropertyName = "TickSize";
@@ -482,7 +482,7 @@ namespace DAQLog.lgr5300
                 hdrColEdit = new DropListColumnHeaderCell(this.colOption.HeaderCell);
                 // The Option header offers every option for the device, so the value pushed to all
                 // rows comes from the full list, not from any one row's subset.
-                hdrColEdit.DataSource = CIAdapter.AllOptions(Module1.SetDeviceType((LocationItem*)_cfg));
+                hdrColEdit.DataSource = CIAdapter.AllOptions(global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
                 hdrColEdit.OnColumnHeaderItemSelected +=
                                             new
                                             DropListColumnHeaderCell.ColumnHeaderItemSelectedHandler
@@ -1183,7 +1183,7 @@ namespace DAQLog.lgr5300
             {
                 // Modes are rebuilt for this channel and the device type, so they can differ from
                 // the first channel's list held in modesBS.
-                ml = c.Modes(Module1.SetDeviceType((LocationItem*)_cfg));
+                ml = c.Modes(global::Module1.LocationItemDeviceType((LocationItem*)_cfg));
                 ms = (DataGridViewComboBoxEditingControl) e.Control;
                 ms.DataSource = ml;
                 ms.SelectedValue = c.Mode;

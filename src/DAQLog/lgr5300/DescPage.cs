@@ -50,7 +50,7 @@ namespace DAQLog.lgr5300
 
 			// The same address is passed as a LocationItem pointer to read the device type code,
 			// and DeviceType.FindByCode maps that code to the name shown.
-			txtDevices.Text = DeviceType.FindByCode(Module1.GetDeviceType((LocationItem*) cfg)).Name;
+			txtDevices.Text = DeviceType.FindByCode(global::Module1.LocationItemDeviceType((LocationItem*) cfg)).Name;
 			txtConfigName.Text = _item.Name;
 			txtLocationName.Text = _item.LocationName;
 			txtConfigDescription.Text = _item.Description;
@@ -267,11 +267,11 @@ namespace DAQLog.lgr5300
         private unsafe void DescPage_Load(object sender, EventArgs e)
         {
             // initialize check boxes
-            this.overWriteCheckBox.Checked = Module1.IsOption464Set(_cfg);
-            this.hourlyFolderCheckBox.Checked = Module1.IsOption465Set(_cfg);
-            this.setRelayCheckBox.Checked = Module1.IsOption468Set(_cfg);
-            this.autoRestartCheckBox.Checked = Module1.IsOption466Set(_cfg);
-            this.autoStartCheckBox.Checked = Module1.IsOption467Set(_cfg);
+            this.overWriteCheckBox.Checked = global::Module1.IsOption464Set(_cfg);
+            this.hourlyFolderCheckBox.Checked = global::Module1.IsOption465Set(_cfg);
+            this.setRelayCheckBox.Checked = global::Module1.IsOption468Set(_cfg);
+            this.autoRestartCheckBox.Checked = global::Module1.IsOption466Set(_cfg);
+            this.autoStartCheckBox.Checked = global::Module1.IsOption467Set(_cfg);
 
             // register check box event handlers
             this.autoRestartCheckBox.CheckedChanged += new EventHandler(autoRestartCheckBox_CheckedChanged);
@@ -303,27 +303,27 @@ namespace DAQLog.lgr5300
         {
             // Each check handler passes the new state to the setter paired with the getter used
             // for the same box in the load handler; keep these pairs matched when adding options.
-            Module1.SetOption464(_cfg, overWriteCheckBox.Checked);
+            global::Module1.SetOption464(_cfg, overWriteCheckBox.Checked);
         }
 
         private unsafe void setRelayCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.SetOption468(_cfg, setRelayCheckBox.Checked);
+            global::Module1.SetOption468(_cfg, setRelayCheckBox.Checked);
         }
 
         private unsafe void hourlyFolderCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.SetOption465(_cfg, hourlyFolderCheckBox.Checked);
+            global::Module1.SetOption465(_cfg, hourlyFolderCheckBox.Checked);
         }
 
         private unsafe void autoStartCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.SetOption467(_cfg, autoStartCheckBox.Checked);
+            global::Module1.SetOption467(_cfg, autoStartCheckBox.Checked);
         }
 
         private unsafe void autoRestartCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            Module1.SetOption466(_cfg, autoRestartCheckBox.Checked);
+            global::Module1.SetOption466(_cfg, autoRestartCheckBox.Checked);
         }
 	}
 }

@@ -261,12 +261,12 @@ namespace DAQLog.lgr5300 {
 		/// setting the initial selection does not write to the configuration.
 		/// </summary>
 		unsafe private void SettingsPage_Load(object sender, EventArgs e) {
-			scanGridView_Init(Module1.GetChannelList(_cfg));
+			scanGridView_Init(global::Module1.GetChannelList(_cfg));
 			daqScanGrid_Init();
 			timeStampComboBox.DataSource = TimeStampType.TimeStampTypes();
 			timeStampComboBox.DisplayMember = "Name";
 			timeStampComboBox.ValueMember = "Code";
-			timeStampComboBox.SelectedValue = (eTimeStampType)Module1.GetSampleTime((Config*)_cfg);
+			timeStampComboBox.SelectedValue = (eTimeStampType)global::Module1.GetSampleTime((Config*)_cfg);
 			timeStampComboBox.SelectedValueChanged += timeStampComboBox_SelectedValueChanged;
 		}
 		private void scanGridView_DataError(object sender, DataGridViewDataErrorEventArgs e) {
@@ -339,7 +339,7 @@ namespace DAQLog.lgr5300 {
 					pacing = false;
 					timeStampComboBox.Enabled = false;
 					timeStampComboBox.SelectedValue = eTimeStampType.None;
-					Module1.SetSampleTime((Config*)_cfg, 0);
+					global::Module1.SetSampleTime((Config*)_cfg, 0);
 				}
 				else {
 					daq.PacingUnit = eDAQPacing.Hz;
@@ -400,7 +400,7 @@ namespace DAQLog.lgr5300 {
 		unsafe private void timeStampComboBox_SelectedValueChanged(object sender, EventArgs e) {
 			// SelectedValue is the Code member of the chosen item, because the ValueMember was set
 			// to it on load.
-			Module1.SetSampleTime((Config*)_cfg, (int)timeStampComboBox.SelectedValue);
+			global::Module1.SetSampleTime((Config*)_cfg, (int)timeStampComboBox.SelectedValue);
 		}
 
 		private void combo_SelectionChangeCommitted(object sender, EventArgs e) {

@@ -9,8 +9,8 @@ namespace galsaren.lgr5300
 	unsafe public partial class AIAdapter : INotifyPropertyChanged, IDisposable
 	#region fields
 	{
-		galsaren.USB1616LGRConfig* _cfg;
-		galsaren.boost.ac * _ai;
+		galsaren.lgr5300.USB1616LGRConfig* _cfg;
+		boost.ac * _ai;
 		int _chan;
 		BindingList<AnalogRangeType> _ranges;
 		AIAdapter brother;
@@ -21,7 +21,7 @@ namespace galsaren.lgr5300
 		/// are 0↔8 through 7↔15. Channels 0-7 get a brother only when a matching higher channel
 		/// exists.
 		/// </summary>
-		public static unsafe AIAdapter[] AIChannels(galsaren.USB1616LGRConfig* config){
+		public static unsafe AIAdapter[] AIChannels(galsaren.lgr5300.USB1616LGRConfig* config){
 			AIAdapter[] chans = null;
 			uint numAIs = config->getNumAIs();
 			chans = new AIAdapter[numAIs];

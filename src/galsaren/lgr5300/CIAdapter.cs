@@ -170,9 +170,9 @@ namespace galsaren.lgr5300 {
         /// <summary>USB device type.</summary>
         ///
         public unsafe eDeviceType DeviceType { get {
-            // Returns whatever Module1.SetDeviceType yields for the configuration; Modes and
+            // Returns whatever Module1.LocationItemDeviceType yields for the configuration; Modes and
             // AllOptions take this type to decide on the encoder entries.
-            return Module1.SetDeviceType((LocationItem*)this._cfg);
+            return Module1.LocationItemDeviceType((LocationItem*)this._cfg);
         } }
 
         /// <summary>Counter channel number.</summary>

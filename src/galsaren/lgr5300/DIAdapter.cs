@@ -7,8 +7,8 @@ namespace galsaren.lgr5300
 	unsafe public partial class DIAdapter : IDisposable
 	#region fields
 	{
-		galsaren.USB1616LGRConfig* _cfg;
-		galsaren.boost.ad * _di;
+		galsaren.lgr5300.USB1616LGRConfig* _cfg;
+		boost.ad * _di;
 		int _chan;
 		#endregion
 

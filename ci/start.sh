@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds the program and starts it under the 32-bit Mono runtime on an Xvfb display
+# (DISPLAY is used as given; without one, an Xvfb is started on :99).
+set -e
+cd "$(dirname "$0")/.."
+bash ci/setup.sh
+RUNTIME=${RUNTIME:-$HOME/.daqlog-mono}
+dotnet build -v q -nologo DAQLog.csproj -o build/app
+source ci/display.sh
+cd build/app
+exec env MONO_IOMAP=all LD_LIBRARY_PATH="$RUNTIME/root/usr/lib" "$RUNTIME/root/usr/bin/mono-sgen" --config "$RUNTIME/config" DAQLog.exe "$@"
