@@ -41,6 +41,34 @@ namespace galsaren
         _X1000 = 26
     }
 
+    /// <summary>
+    /// Counter option as stored in a counter channel: the eCounterOption numbers.
+    /// </summary>
+    public enum eCCOption
+    {
+        Totalize = 1,
+        AutoReset = 9,
+        _1X = 5,
+        _2X = 13,
+        _4X = 21,
+        X1 = 2,
+        X10 = 10,
+        X100 = 18,
+        X1000 = 26
+    }
+
+    /// <summary>
+    /// Index (Z) mode as stored in a counter channel: the eZMode numbers.
+    /// </summary>
+    public enum eIMode
+    {
+        None = 0,
+        LatchCounter = 64,
+        GateCounter = 128,
+        DecrementCounter = 257,
+        ClearCounter = 257+4,
+    }
+
     public enum eCounterSignal
     {
         A_Phase = 0,
@@ -168,7 +196,8 @@ namespace galsaren
         Bip30Volts = 0,
         Bip10Volts = 1,
         Bip5Volts = 2,
-        Bip1Volts = 3
+        Bip1Volts = 3,
+        GndVolts = 4
     }
 
     public enum eFilePathMode
@@ -215,7 +244,9 @@ namespace galsaren
         Hz = 2,
         kHz = 4,
         msec = 16,
-        s = 32
+        s = 32,
+        min = 64,
+        hr = 128
     }
 
     public enum eDAQDuration
