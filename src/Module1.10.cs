@@ -363,7 +363,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AnalogTriggerSerializerTracking(boost.archive.detail.alz* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     /// <summary>
@@ -392,7 +392,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StdObjectSerializerTracking(boost.archive.detail.amb* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     internal static unsafe uint StdObjectSerializerVersion(boost.archive.detail.amb* serializer) {
@@ -418,7 +418,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DigitalPatternSerializerTracking(boost.archive.detail.amd* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     internal static unsafe uint DigitalPatternSerializerVersion(boost.archive.detail.amd* serializer) {
@@ -469,25 +469,25 @@ internal partial class Module1 {
     /// be paired with the matching destruct call.
     /// </summary>
     internal static unsafe boost.serialization.ami* ConstructAnalogTriggerSingleton(boost.serialization.ami* singleton) {
-        ouo((boost.serialization.singleton_module*)(singleton));
+        InitNoncopyable((singleton_module*)(singleton));
         return singleton;
     }
     internal static unsafe void DestructAnalogTriggerSingleton(boost.serialization.ami* singleton) {
-        oup((boost.serialization.singleton_module*)(singleton));
+        DisposeNoncopyable((singleton_module*)(singleton));
     }
     internal static unsafe boost.serialization.amk* ConstructStdObjectSingleton(boost.serialization.amk* singleton) {
-        ouo((boost.serialization.singleton_module*)(singleton));
+        InitNoncopyable((singleton_module*)(singleton));
         return singleton;
     }
     internal static unsafe void DestructStdObjectSingleton(boost.serialization.amk* singleton) {
-        oup((boost.serialization.singleton_module*)(singleton));
+        DisposeNoncopyable((singleton_module*)(singleton));
     }
     internal static unsafe boost.serialization.amm* ConstructDigitalPatternSingleton(boost.serialization.amm* singleton) {
-        ouo((boost.serialization.singleton_module*)(singleton));
+        InitNoncopyable((singleton_module*)(singleton));
         return singleton;
     }
     internal static unsafe void DestructDigitalPatternSingleton(boost.serialization.amm* singleton) {
-        oup((boost.serialization.singleton_module*)(singleton));
+        DisposeNoncopyable((singleton_module*)(singleton));
     }
     internal static unsafe void AccessSerializeLocationItem(boost.archive.xml_iarchive* ar, galsaren.LocationItem* t, uint file_version) {
         thi(t, ar, file_version);
@@ -683,7 +683,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AnalogChannelSerializerTracking(boost.archive.detail.amx* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     internal static unsafe uint AnalogChannelSerializerVersion(boost.archive.detail.amx* serializer) {
@@ -706,7 +706,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CounterChannelSerializerTracking(boost.archive.detail.amz* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     internal static unsafe uint CounterChannelSerializerVersion(boost.archive.detail.amz* serializer) {
@@ -729,7 +729,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DigitalChannelSerializerTracking(boost.archive.detail.anb* serializer, uint flags) {
-        bool result = xta((boost.archive.detail.basic_oserializer*)(serializer));
+        bool result = IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(serializer));
         return result;
     }
     internal static unsafe uint DigitalChannelSerializerVersion(boost.archive.detail.anb* serializer) {
@@ -782,10 +782,10 @@ internal partial class Module1 {
     /// destruct below.
     /// </summary>
     internal static unsafe boost.serialization.ank* ConstructCounterChannelSingleton(boost.serialization.ank* singleton) {
-        ouo((boost.serialization.singleton_module*)(singleton));
+        InitNoncopyable((singleton_module*)(singleton));
         return singleton;
     }
     internal static unsafe void DestructCounterChannelSingleton(boost.serialization.ank* singleton) {
-        oup((boost.serialization.singleton_module*)(singleton));
+        DisposeNoncopyable((singleton_module*)(singleton));
     }
 }

@@ -61,7 +61,7 @@ internal partial class Module1
 
     internal unsafe static boost.ad* tri(std.agh* self)
     {
-        if (!nvm((std._Iterator_base_aux*)self))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self))
         {
             _invalid_parameter_noinfo();
         }
@@ -76,7 +76,7 @@ internal partial class Module1
 
     internal unsafe static std.arh* trj(std.arh* self)
     {
-        nvi((std._Iterator_base_aux*)self);
+        IteratorBaseAuxConstruct((std._Iterator_base_aux*)self);
         return self;
     }
 
@@ -95,7 +95,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        nvh((std._Iterator_base_aux*)self, _Pvector);
+        IteratorAdopt((std._Iterator_base_aux*)self, _Pvector);
         *(int*)((int)self + 4) = (int)_Ptr;
         return self;
     }
@@ -116,7 +116,7 @@ internal partial class Module1
 
     internal unsafe static boost.q* trr(std.z.aa* self)
     {
-        if (!nvm((std._Iterator_base_aux*)self))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self))
         {
             _invalid_parameter_noinfo();
         }
@@ -134,7 +134,7 @@ internal partial class Module1
     {
         // Two iterators may only be compared when both are bound to the same container; otherwise
         // the comparison is reported as an invalid parameter.
-        if (!nvm((std._Iterator_base_aux*)self) || !nvj((std._Iterator_base_aux*)self, (std._Iterator_base_aux*)_Right))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self) || !IteratorSameContainer((std._Iterator_base_aux*)self, (std._Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -167,7 +167,7 @@ internal partial class Module1
 
     internal unsafe static std.z.aa* tro(std.z.aa* self)
     {
-        if (!nvm((std._Iterator_base_aux*)self))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self))
         {
             _invalid_parameter_noinfo();
         }
@@ -285,7 +285,7 @@ internal partial class Module1
 
     internal unsafe static std.arm* tsn(std.arm* self)
     {
-        nvi((std._Iterator_base_aux*)self);
+        IteratorBaseAuxConstruct((std._Iterator_base_aux*)self);
         return self;
     }
 
@@ -305,7 +305,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        nvh((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
+        IteratorAdopt((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
         return self;
     }
 
@@ -351,7 +351,7 @@ internal partial class Module1
 
     internal unsafe static void tsy(boost.asq* self)
     {
-        nvf((boost.detail.shared_count*)((int)self + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((int)self + 4));
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ internal partial class Module1
     internal unsafe static boost.asq* tsz(boost.asq* self, boost.asq* other)
     {
         *(int*)self = *(int*)other;
-        nvv((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
+        SharedCountCopy((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
         return self;
     }
 
@@ -409,7 +409,7 @@ internal partial class Module1
 
     internal unsafe static void tud(boost.asv* self)
     {
-        nvf((boost.detail.shared_count*)((int)self + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((int)self + 4));
     }
 
     /// <summary>
@@ -418,14 +418,14 @@ internal partial class Module1
     internal unsafe static boost.aah* tuj(boost.aah* self)
     {
         *(int*)self = 0;
-        nvv((boost.detail.shared_count*)((int)self + 4));
+        ClearSharedCount((boost.detail.shared_count*)((int)self + 4));
         return self;
     }
 
     internal unsafe static boost.asq* tsz(boost.asq* self)
     {
         *(int*)self = 0;
-        nvv((boost.detail.shared_count*)((int)self + 4));
+        ClearSharedCount((boost.detail.shared_count*)((int)self + 4));
         return self;
     }
 
@@ -441,19 +441,19 @@ internal partial class Module1
     internal unsafe static void tun(boost.q* self, boost.q* other)
     {
         tvk((galsaren.LocationItem**)self, (galsaren.LocationItem**)other);
-        oqv((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
+        SwapSharedCounts((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
     }
 
     internal unsafe static std.cm.cn* nsw(std.cm* self, std.cm.cn* iterator)
     {
-        nty(iterator, *(std.cz._Node**)ntq(*(std.cz._Node**)((int)self + 20)), self);
+        DriveConstIteratorConstruct(iterator, *(std.cz._Node**)DriveNodeNext(*(std.cz._Node**)((int)self + 20)), self);
         std.cm.cn* result = iterator;
         return result;
     }
 
     internal unsafe static std.cm.cn* nsx(std.cm* self, std.cm.cn* iterator)
     {
-        nty(iterator, *(std.cz._Node**)((int)self + 20), self);
+        DriveConstIteratorConstruct(iterator, *(std.cz._Node**)((int)self + 20), self);
         std.cm.cn* result = iterator;
         return result;
     }
@@ -520,7 +520,7 @@ internal partial class Module1
     internal unsafe static bool tve(boost.y* self, boost.y* other)
     {
         int num;
-        if ((int)rin(self) == (int)rin(other))
+        if ((int)GetConfigPointer((boost.ConfigHolder*)self) == (int)GetConfigPointer((boost.ConfigHolder*)other))
         {
             num = 1;
         }
@@ -579,7 +579,7 @@ internal partial class Module1
     internal unsafe static void tvr(boost.asq* self, boost.asq* other)
     {
         twe((galsaren.DeviceStorage**)self, (galsaren.DeviceStorage**)other);
-        oqv((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
+        SwapSharedCounts((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
     }
 
     internal unsafe static boost._bi.atb* tvu(boost._bi.atb* self, boost.ask function)
@@ -634,11 +634,11 @@ internal partial class Module1
 
     internal unsafe static std.cm.cn* twg(std.cm.cn* self)
     {
-        if (!nvm((std._Iterator_base_aux*)self))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self))
         {
             _invalid_parameter_noinfo();
         }
-        *(int*)((int)self + 4) = *(int*)ntr(*(std.cz._Node**)((int)self + 4));
+        *(int*)((int)self + 4) = *(int*)DriveNodePrev(*(std.cz._Node**)((int)self + 4));
         // Here the check comes after the move: stepping back onto the head node at +20 is what is
         // rejected, so decrementing from the first element fails.
         if (*(int*)((int)self + 4) == *(int*)((int)nvl((std._Iterator_base_aux*)self) + 20))
@@ -710,7 +710,7 @@ internal partial class Module1
     {
         if (pe != null)
         {
-            txc(pe, ppx, py);
+            iqw((Deleter*)pe, (NativeLocationHandle*)ppx, py);
         }
     }
 
@@ -739,7 +739,7 @@ internal partial class Module1
 
     internal unsafe static void twx(boost.detail.ate* self)
     {
-        orq((boost.detail.sp_counted_base*)self);
+        DestroyCountedBase((boost.detail.sp_counted_base*)self);
     }
 
     internal unsafe static std.z.asi* twy(std.z.asi* self, std.hw._Node* _Pnode, std.z* _Plist)
@@ -758,7 +758,7 @@ internal partial class Module1
     {
         tso((std.arn*)self);
         *(int*)((int)self + 4) = (int)_Pnode;
-        nvh((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
+        IteratorAdopt((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
         return self;
     }
 
@@ -782,7 +782,7 @@ internal partial class Module1
     internal unsafe static boost.w* txg(boost.w* self, boost.asq* other, galsaren.Location* location)
     {
         *(int*)self = (int)location;
-        nvv((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
+        SharedCountCopy((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
         return self;
     }
 
@@ -847,7 +847,7 @@ internal partial class Module1
         *(int*)self = *(int*)other;
         if (*(int*)self != 0)
         {
-            ong(*(int*)self);
+            ong((boost.detail.sp_counted_base*)(*(int*)self));
         }
         return self;
     }
@@ -891,7 +891,7 @@ internal partial class Module1
 
     internal unsafe static void tyl(boost.ak* self)
     {
-        nvf((boost.detail.shared_count*)((int)self + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((int)self + 4));
     }
 
     internal unsafe static galsaren.lgr5300.USB1616LGRConfig._DICHAN_* tyn(boost.ad* self)
@@ -903,13 +903,13 @@ internal partial class Module1
     internal unsafe static boost.ad* tyo(boost.ad* self, boost.ad* other)
     {
         *(int*)self = *(int*)other;
-        nvv((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
+        SharedCountCopy((boost.detail.shared_count*)((int)self + 4), (boost.detail.shared_count*)((int)other + 4));
         return self;
     }
 
     internal unsafe static std.agh* tyq(std.agh* self, int _Off)
     {
-        if (!nvm((std._Iterator_base_aux*)self))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)self))
         {
             _invalid_parameter_noinfo();
         }
@@ -937,7 +937,7 @@ internal partial class Module1
 
     internal unsafe static boost.vm* tzt(boost.vm* self)
     {
-        nyb((boost.fe*)self);
+        WeakPtrConstruct((boost.fe*)self);
         return self;
     }
 
@@ -1014,7 +1014,7 @@ internal partial class Module1
     internal unsafe static bool uas(boost.filesystem.fb* lhs, boost.filesystem.fb* rhs)
     {
         int num;
-        if (!qxm(lhs, rhs))
+        if (!PathEquals(lhs, rhs))
         {
             num = 1;
         }
@@ -1091,7 +1091,7 @@ internal partial class Module1
 
     internal unsafe static void ubl(boost.detail.ato* self)
     {
-        orq((boost.detail.sp_counted_base*)self);
+        DestroyCountedBase((boost.detail.sp_counted_base*)self);
     }
 
     internal unsafe static boost.atq* ubn(boost.atq* self, g.bg* arr)

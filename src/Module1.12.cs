@@ -482,14 +482,14 @@ using System.Runtime.InteropServices;
 
       internal static void vbh()
       {
-          ldu = xrd();
+          ldu = GetSystemCategory();
       }
       internal static void vbi() { ldq = xqv(); }
       internal static void vbj() { ldj = xqv(); }
       internal static void vbk() { lmz = xqv(); }
       internal static void vbl()
       {
-          ldw = xrd();
+          ldw = GetSystemCategory();
       }
        [SpecialName]
       internal static boost.archive.version_type* 
@@ -644,7 +644,7 @@ using System.Runtime.InteropServices;
       /// </summary>
       internal static void vce(boost.ac* a)
       {
-          nvf((boost.detail.shared_count*)((uint)a + 4));
+          SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
@@ -664,7 +664,7 @@ using System.Runtime.InteropServices;
 
       internal static void vcg(boost.ad* a)
       {
-          nvf((boost.detail.shared_count*)((uint)a + 4));
+          SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
@@ -684,7 +684,7 @@ using System.Runtime.InteropServices;
 
       internal static void vci(boost.ae* a)
       {
-          nvf((boost.detail.shared_count*)((uint)a + 4));
+          SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
@@ -693,7 +693,7 @@ using System.Runtime.InteropServices;
       internal static void* 
                           vcj(boost.af* a, uint b)
       {
-          ote(a);
+          ReleaseAgCount((boost.SharedAgNode*)a);
           if((b & 1) != 0)
           {
               delete((void*)a);
@@ -709,7 +709,7 @@ using System.Runtime.InteropServices;
                           vck(boost.ag* a,
                               uint b)
       {
-          uqr(a);
+          ReleaseHandle((boost.SharedAhNode*)a);
           if((b & 1) != 0)
           {
               delete((void*)a);
@@ -720,7 +720,7 @@ using System.Runtime.InteropServices;
 
       internal static void vcl(boost.ai* a)
       {
-          nvf((boost.detail.shared_count*)((uint)a + 4));
+          SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
@@ -861,7 +861,7 @@ using System.Runtime.InteropServices;
                            vdk(boost.ai* a)
        {
           *(int*)a = 0;
-          nvv((boost.detail.shared_count*)((uint)a + 4));
+          ClearSharedCount((boost.detail.shared_count*)((uint)a + 4));
           return a;
        }
 
@@ -874,7 +874,7 @@ using System.Runtime.InteropServices;
        {
           vfn((galsaren.lgr5300.USB1616LGRConfig._EVENT_CONFIG_**)a, 
               (galsaren.lgr5300.USB1616LGRConfig._EVENT_CONFIG_**)other);
-          oqv((boost.detail.shared_count*)((uint)a + 4), 
+          SwapSharedCounts((boost.detail.shared_count*)((uint)a + 4), 
               (boost.detail.shared_count*)((uint)other + 4));
        }
 
@@ -949,7 +949,7 @@ using System.Runtime.InteropServices;
       internal static boost.ac* nvw(boost.ac* a)
       {
           *(int*)a = 0;
-          nvv((boost.detail.shared_count*)((uint)a + 4));
+          ClearSharedCount((boost.detail.shared_count*)((uint)a + 4));
           return a;
       }
 
@@ -961,7 +961,7 @@ using System.Runtime.InteropServices;
       {
           vfo((galsaren.lgr5300.USB1616LGRConfig._AICHAN_**)a, 
               (galsaren.lgr5300.USB1616LGRConfig._AICHAN_**)other);
-          oqv((boost.detail.shared_count*)((uint)a + 4), 
+          SwapSharedCounts((boost.detail.shared_count*)((uint)a + 4), 
               (boost.detail.shared_count*)((uint)other + 4));
       }
 
@@ -971,7 +971,7 @@ using System.Runtime.InteropServices;
       internal static boost.ad* tyo(boost.ad* a)
       {
           *(int*)a = 0;
-          nvv((boost.detail.shared_count*)((uint)a + 4));
+          ClearSharedCount((boost.detail.shared_count*)((uint)a + 4));
           return a;
       }
 
@@ -983,7 +983,7 @@ using System.Runtime.InteropServices;
       {
           vfp((galsaren.lgr5300.USB1616LGRConfig._DICHAN_**)a, 
               (galsaren.lgr5300.USB1616LGRConfig._DICHAN_**)other);
-          oqv((boost.detail.shared_count*)((uint)a + 4), 
+          SwapSharedCounts((boost.detail.shared_count*)((uint)a + 4), 
               (boost.detail.shared_count*)((uint)other + 4));
       }
 
@@ -1205,7 +1205,7 @@ using System.Runtime.InteropServices;
                          std.ax.const_iterator* a, 
                          std.ax.const_iterator* _Right)
        {
-          if((!nvm((std._Iterator_base_aux*)a)) || (!nvj((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)))
+          if((!IteratorHasContainer((std._Iterator_base_aux*)a)) || (!IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)))
           {
               _invalid_parameter_noinfo();
           }
@@ -1319,7 +1319,7 @@ using System.Runtime.InteropServices;
           {
               _invalid_parameter_noinfo();
           }
-          nvh((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
+          IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
           return a;
       }
 
@@ -1345,7 +1345,7 @@ using System.Runtime.InteropServices;
 
        internal static std.bau* vfh(std.bau* a)
        {
-          nvi((std._Iterator_base_aux*)a);
+          IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
           return a;
        }
 
@@ -1355,7 +1355,7 @@ using System.Runtime.InteropServices;
        /// </summary>
        internal static void vfj(std.ax.const_iterator* a)
        {
-          if(!nvm((std._Iterator_base_aux*)a))
+          if(!IteratorHasContainer((std._Iterator_base_aux*)a))
           {
               _invalid_parameter_noinfo();
           }
@@ -1541,7 +1541,7 @@ using System.Runtime.InteropServices;
       /// </summary>
       internal static void vgd(boost.baw* a)
       {
-          nvf((boost.detail.shared_count*)((uint)a + 4));
+          SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       internal static boost.filesystem.bav.m_imp* 
@@ -1569,7 +1569,7 @@ using System.Runtime.InteropServices;
       internal static boost.filesystem.km* opn(boost.filesystem.km* a, 
                               boost.filesystem.km* b)
       {
-          opp((boost.kp*)a, (boost.kp*)b);
+          AssignKp((boost.kp*)a, (boost.kp*)b);
           return a;
       }
    }

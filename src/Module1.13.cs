@@ -34,7 +34,7 @@ internal partial class Module1
     internal static unsafe boost.baw* AssignBaw(boost.baw* target, boost.baw* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -42,7 +42,7 @@ internal partial class Module1
     internal static unsafe boost.kp* AssignKp(boost.kp* target, boost.kp* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -52,14 +52,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyBba(boost.bba* value)
     {
-        nvf((boost.detail.shared_count*)((nint)value + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((nint)value + 4));
     }
 
     [SpecialName]
     internal static unsafe boost.bba* AssignBba(boost.bba* target, boost.bba* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -157,21 +157,21 @@ internal partial class Module1
     internal static unsafe void CreateDefaultScan(USB1616LGRConfig* config)
     {
         USB1616LGRConfig._DAQSCAN_* scan = (USB1616LGRConfig._DAQSCAN_*)@new(56u);
-        voj((boost.af*)((nint)config + 348), scan);
-        *(long*)ota((boost.af*)((nint)config + 348)) = 0L;
-        *(long*)((nint)ota((boost.af*)((nint)config + 348)) + 8) = 10000L;
-        *(int*)((nint)ota((boost.af*)((nint)config + 348)) + 16) = 0;
-        *(double*)((nint)ota((boost.af*)((nint)config + 348)) + 24) = 10000.0;
-        *(double*)((nint)ota((boost.af*)((nint)config + 348)) + 32) = 10000.0;
-        *(int*)((nint)ota((boost.af*)((nint)config + 348)) + 48) = 2;
-        *(sbyte*)((nint)ota((boost.af*)((nint)config + 348)) + 40) = 1;
-        *(int*)((nint)ota((boost.af*)((nint)config + 348)) + 44) = 1;
-        *(short*)((nint)ota((boost.af*)((nint)config + 348)) + 20) = 1;
+        InitScanPtr((boost.SharedAgNode*)((nint)config + 348), (galsaren.lgr5300.USB1616LGRConfig.DaqScanConfig*)scan);
+        *(long*)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) = 0L;
+        *(long*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 8) = 10000L;
+        *(int*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 16) = 0;
+        *(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 24) = 10000.0;
+        *(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 32) = 10000.0;
+        *(int*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 48) = 2;
+        *(sbyte*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 40) = 1;
+        *(int*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 44) = 1;
+        *(short*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 20) = 1;
     }
 
     internal static unsafe USB1616LGRConfig._DAQTRIG_* InitializeTrigger(USB1616LGRConfig._DAQTRIG_* trigger)
     {
-        vje((std.aki*)((nint)trigger + 24));
+        DestroyListSource((NativeOperatorShims.ListSource*)((nint)trigger + 24));
         return trigger;
     }
 
@@ -182,7 +182,7 @@ internal partial class Module1
     internal static unsafe void CreateDefaultEventConfig(USB1616LGRConfig* config)
     {
         USB1616LGRConfig._EVENT_CONFIG_* eventConfig = (USB1616LGRConfig._EVENT_CONFIG_*)@new(8u);
-        von((boost.ai*)((nint)config + 340), eventConfig);
+        InitEventPtr((boost.EventConfigHolder*)((nint)config + 340), (galsaren.lgr5300.USB1616LGRConfig._EVENT_CONFIG_*)eventConfig);
         *(sbyte*)((nint)tyt((boost.ai*)((nint)config + 340)) + 2) = 1;
         *(sbyte*)((nint)tyt((boost.ai*)((nint)config + 340)) + 3) = 1;
         *(sbyte*)((nint)tyt((boost.ai*)((nint)config + 340)) + 1) = 0;
@@ -195,7 +195,7 @@ internal partial class Module1
     internal static unsafe boost.af* AssignScanPointer(boost.af* target, boost.af* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -203,7 +203,7 @@ internal partial class Module1
     internal static unsafe boost.ag* AssignTriggerPointer(boost.ag* target, boost.ag* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -211,7 +211,7 @@ internal partial class Module1
     internal static unsafe boost.ai* AssignEventConfigPointer(boost.ai* target, boost.ai* source)
     {
         *(int*)target = *(int*)source;
-        nvv((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
         return target;
     }
 
@@ -224,13 +224,13 @@ internal partial class Module1
     {
         if (IsTriggerNull((boost.ag*)((nint)config + 356)))
         {
-            vhs(config);
+            InitTriggerConfig((galsaren.lgr5300.USB1616LGRConfig*)config);
         }
-        if (IsTriggerListEmpty((std.aki*)((nint)oso((boost.ag*)((nint)config + 356)) + 24)))
+        if (IsTriggerListEmpty((std.aki*)((nint)GetDaqTriggerConfig((boost.SharedAhNode*)((nint)config + 356)) + 24)))
         {
-            vhz(config);
+            InitAiChannelQueue((galsaren.lgr5300.USB1616LGRConfig*)config);
         }
-        std.aki* triggers = (std.aki*)((nint)oso((boost.ag*)((nint)config + 356)) + 24);
+        std.aki* triggers = (std.aki*)((nint)GetDaqTriggerConfig((boost.SharedAhNode*)((nint)config + 356)) + 24);
         return triggers;
     }
 
@@ -240,9 +240,9 @@ internal partial class Module1
     internal static unsafe int GetTotalChannelCount(USB1616LGRConfig* config)
     {
         int count = 0;
-        count = count + vib(config);
-        count = count + vic(config);
-        count = count + vid(config);
+        count = count + GetAiCount((galsaren.lgr5300.USB1616LGRConfig*)config);
+        count = count + GetDiCount((galsaren.lgr5300.USB1616LGRConfig*)config);
+        count = count + GetCiCount((galsaren.lgr5300.USB1616LGRConfig*)config);
         int total = count;
         return total;
     }
@@ -257,7 +257,7 @@ internal partial class Module1
     {
         int analogRateLimit;
         // The LGR_5325 has half the analog budget of the other models: 100000 against 200000.
-        if (nwq((galsaren.LocationItem*)config) == eDeviceType.LGR_5325)
+        if (LocationItemDeviceType((galsaren.LocationItem*)config) == eDeviceType.LGR_5325)
         {
             analogRateLimit = 100000;
         }
@@ -272,7 +272,7 @@ internal partial class Module1
         // below is analog only. The two are divided into different budgets.
         double channelCount = (double)GetTotalChannelCount(config);
         double limit;
-        double analogCount = (double)vib(config);
+        double analogCount = (double)GetAiCount((galsaren.lgr5300.USB1616LGRConfig*)config);
         maxRate = totalRate;
         // With no channels at all, the count is raised to 1 so the division below gives the full
         // 500000 instead of dividing by zero.
@@ -304,13 +304,13 @@ internal partial class Module1
         }
         // This reads the scan object without a null check, so CreateDefaultScan or an assignment
         // must already have set the pointer at offset 348.
-        if (*(double*)((nint)ota((boost.af*)((nint)config + 348)) + 24) > maxRate)
+        if (*(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 24) > maxRate)
         {
-            *(double*)((nint)ota((boost.af*)((nint)config + 348)) + 24) = maxRate;
+            *(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 24) = maxRate;
         }
-        if (*(double*)((nint)ota((boost.af*)((nint)config + 348)) + 32) > maxRate)
+        if (*(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 32) > maxRate)
         {
-            *(double*)((nint)ota((boost.af*)((nint)config + 348)) + 32) = maxRate;
+            *(double*)((nint)GetDaqScanConfig((boost.SharedAgNode*)((nint)config + 348)) + 32) = maxRate;
         }
     }
 
@@ -320,7 +320,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.ej* GetAnalogInputEnd(std.ei* vector, std.ej* iterator)
     {
-        nwk(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        AnalogChannelIteratorConstruct(iterator, (boost.ac*)*(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.ej* result = iterator;
         return result;
     }
@@ -329,7 +329,7 @@ internal partial class Module1
     internal static unsafe bool IsAnalogInputListEmpty(std.ei* vector)
     {
         int empty;
-        if (nwn(vector) == 0U)
+        if (AnalogChannelVectorSize(vector) == 0U)
         {
             empty = 1;
         }
@@ -343,7 +343,7 @@ internal partial class Module1
 
     internal static unsafe std.agh* GetDigitalInputEnd(std.abx* vector, std.agh* iterator)
     {
-        trl(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        trl(iterator, (boost.ad*)*(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.agh* result = iterator;
         return result;
     }
@@ -366,7 +366,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* GetCounterInputEnd(std.eo* vector, std.ep* iterator)
     {
-        nxc(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        CounterChannelIteratorConstruct(iterator, (boost.ae*)*(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.ep* result = iterator;
         return result;
     }
@@ -375,7 +375,7 @@ internal partial class Module1
     internal static unsafe bool IsCounterInputListEmpty(std.eo* vector)
     {
         int empty;
-        if (nxf(vector) == 0U)
+        if (CounterChannelVectorSize(vector) == 0U)
         {
             empty = 1;
         }
@@ -391,7 +391,7 @@ internal partial class Module1
     internal static unsafe bool IsTriggerListEmpty(std.aki* vector)
     {
         int empty;
-        if (tlw(vector) == 0U)
+        if (GetRangeCount((ListSource*)vector) == 0U)
         {
             empty = 1;
         }
@@ -433,7 +433,7 @@ internal partial class Module1
     internal static unsafe boost.af* InitializeScanPointer(boost.af* pointer)
     {
         *(int*)pointer = 0;
-        nvv((boost.detail.shared_count*)((nint)pointer + 4));
+        ClearSharedCount((boost.detail.shared_count*)((nint)pointer + 4));
         return pointer;
     }
 
@@ -462,7 +462,7 @@ internal partial class Module1
     internal static unsafe boost.ag* InitializeTriggerPointer(boost.ag* pointer)
     {
         *(int*)pointer = 0;
-        nvv((boost.detail.shared_count*)((nint)pointer + 4));
+        ClearSharedCount((boost.detail.shared_count*)((nint)pointer + 4));
         return pointer;
     }
 
@@ -499,23 +499,23 @@ internal partial class Module1
         if ((nint)target != (nint)_Right)
         {
             // When the source is empty, the target is cleared but keeps its storage.
-            if (uwv(_Right) == 0U)
+            if (GetCount((NativeOperatorShims.DequeHeader*)_Right) == 0U)
             {
-                vme(target);
+                EraseAll((NativeOperatorShims.DequeHeader*)target);
             }
-            else if (uwv(_Right) <= uwv(target))
+            else if (GetCount((NativeOperatorShims.DequeHeader*)_Right) <= GetCount((NativeOperatorShims.DequeHeader*)target))
             {
-                boost.awc* newLast = vou((boost.awc*)*(int*)((nint)_Right + 12), (boost.awc*)*(int*)((nint)_Right + 16), (boost.awc*)*(int*)((nint)target + 12));
+                boost.awc* newLast = (boost.awc*)CopyPointers((boost.ElementRef*)*(int*)((nint)_Right + 12), (boost.ElementRef*)*(int*)((nint)_Right + 16), (boost.ElementRef*)*(int*)((nint)target + 12));
                 DestroyAwcRange(target, newLast, (boost.awc*)*(int*)((nint)target + 16));
-                *(int*)((nint)target + 16) = (int)(*(int*)((nint)target + 12) + (uwv(_Right) * 12U));
+                *(int*)((nint)target + 16) = (int)(*(int*)((nint)target + 12) + (GetCount((NativeOperatorShims.DequeHeader*)_Right) * 12U));
             }
-            else if (uwv(_Right) <= GetAwcCapacity(target))
+            else if (GetCount((NativeOperatorShims.DequeHeader*)_Right) <= GetAwcCapacity(target))
             {
                 // middle is the source element matching the target's current end, at source first
                 // + size * 12 bytes.
-                middle = (boost.awc*)(*(int*)((nint)_Right + 12) + (uwv(target) * 12U));
-                vou((boost.awc*)*(int*)((nint)_Right + 12), middle, (boost.awc*)*(int*)((nint)target + 12));
-                *(int*)((nint)target + 16) = (int)vov(target, middle, (boost.awc*)*(int*)((nint)_Right + 16), (boost.awc*)*(int*)((nint)target + 16));
+                middle = (boost.awc*)(*(int*)((nint)_Right + 12) + (GetCount((NativeOperatorShims.DequeHeader*)target) * 12U));
+                CopyPointers((boost.ElementRef*)*(int*)((nint)_Right + 12), (boost.ElementRef*)middle, (boost.ElementRef*)*(int*)((nint)target + 12));
+                *(int*)((nint)target + 16) = (int)UninitCopyPointers((NativeOperatorShims.DequeHeader*)target, (boost.ElementRef*)middle, (boost.ElementRef*)*(int*)((nint)_Right + 16), (boost.ElementRef*)*(int*)((nint)target + 16));
             }
             else
             {
@@ -529,9 +529,9 @@ internal partial class Module1
                 }
                 // AllocateAwcs zeroes the three words first, so the target is left empty rather
                 // than pointing at freed memory if no block is obtained.
-                if (AllocateAwcs(target, uwv(_Right)))
+                if (AllocateAwcs(target, GetCount((NativeOperatorShims.DequeHeader*)_Right)))
                 {
-                    *(int*)((nint)target + 16) = (int)vov(target, (boost.awc*)*(int*)((nint)_Right + 12), (boost.awc*)*(int*)((nint)_Right + 16), (boost.awc*)*(int*)((nint)target + 12));
+                    *(int*)((nint)target + 16) = (int)UninitCopyPointers((NativeOperatorShims.DequeHeader*)target, (boost.ElementRef*)*(int*)((nint)_Right + 12), (boost.ElementRef*)*(int*)((nint)_Right + 16), (boost.ElementRef*)*(int*)((nint)target + 12));
                 }
             }
         }
@@ -561,7 +561,7 @@ internal partial class Module1
     internal static unsafe bool AnalogInputIteratorsDiffer(std.ej* iterator, std.ej* _Right)
     {
         int differ;
-        if (!vmm(iterator, _Right))
+        if (!IsEqualIterator((NativeOperatorShims.DequeIterator*)iterator, (NativeOperatorShims.DequeIterator*)_Right))
         {
             differ = 1;
         }
@@ -577,7 +577,7 @@ internal partial class Module1
     internal static unsafe bool DigitalInputIteratorsDiffer(std.agh* iterator, std.agh* _Right)
     {
         int differ;
-        if (!vmn(iterator, _Right))
+        if (!IsEqualIterator((NativeOperatorShims.VectorIterator2*)iterator, (NativeOperatorShims.VectorIterator2*)_Right))
         {
             differ = 1;
         }
@@ -593,7 +593,7 @@ internal partial class Module1
     internal static unsafe bool CounterInputIteratorsDiffer(std.ep* iterator, std.ep* _Right)
     {
         int differ;
-        if (!vmo(iterator, _Right))
+        if (!IsEqualIterator((NativeOperatorShims.DequeIterator2*)iterator, (NativeOperatorShims.DequeIterator2*)_Right))
         {
             differ = 1;
         }
@@ -607,27 +607,27 @@ internal partial class Module1
 
     internal static unsafe void DestroyBde(std.bde* value)
     {
-        vkn((std.bdv*)value);
+        DestroyValue((NativeOperatorShims.ChannelListAValue*)value);
     }
 
     internal static unsafe void DestroyBdi(std.bdi* value)
     {
-        vlb((std.bdw*)value);
+        DestroyValue((NativeOperatorShims.VectorBase2Value*)value);
     }
 
     internal static unsafe void DestroyBdm(std.bdm* value)
     {
-        vlp((std.bdx*)value);
+        DestroyValue((NativeOperatorShims.ChannelListCValue*)value);
     }
 
     internal static unsafe void DestroyBdq(std.bdq* value)
     {
-        vmb((std.bdz*)value);
+        DestroyValue((NativeOperatorShims.ListSourceValue*)value);
     }
 
     internal static unsafe void DestroyBdu(std.bdu* value)
     {
-        vmj((std.bea*)value);
+        DestroyValue((NativeOperatorShims.DequeHeaderValue*)value);
     }
 
     /// <summary>
@@ -651,21 +651,21 @@ internal partial class Module1
 
     internal static unsafe std.bcy* GetAnalogInputBegin(std.ei* vector, std.bcy* iterator)
     {
-        vnr(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
+        ConstructDequeIterator((NativeOperatorShims.DequeIteratorValue*)iterator, (boost.DequeElement*)*(int*)((nint)vector + 12), (NativeOperatorShims._Container_base_aux*)vector);
         std.bcy* result = iterator;
         return result;
     }
 
     internal static unsafe std.bcy* GetAnalogInputEnd(std.ei* vector, std.bcy* iterator)
     {
-        vnr(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructDequeIterator((NativeOperatorShims.DequeIteratorValue*)iterator, (boost.DequeElement*)*(int*)((nint)vector + 16), (NativeOperatorShims._Container_base_aux*)vector);
         std.bcy* result = iterator;
         return result;
     }
 
     internal static unsafe uint GetAnalogInputMaxSize(std.ei* vector)
     {
-        uint maxSize = vms((std.bdb*)((nint)vector + 8));
+        uint maxSize = GetMaxSize((NativeOperatorShims.NativeAssignOpD*)((nint)vector + 8));
         return maxSize;
     }
 
@@ -690,7 +690,7 @@ internal partial class Module1
             // on that path.
             if (GetAnalogInputMaxSize(vector) < _Capacity)
             {
-                vkl();
+                ThrowDequeLengthError();
             }
             else
             {
@@ -705,7 +705,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAnalogInputRange(std.ei* vector, boost.ac* _First, boost.ac* _Last)
     {
-        vox(_First, _Last, (std.bdb*)((nint)vector + 8));
+        DestroyDequeRange((boost.DequeElement*)_First, (boost.DequeElement*)_Last, (NativeOperatorShims.NativeAssignOpD*)((nint)vector + 8));
     }
 
     /// <summary>
@@ -730,7 +730,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.ac* FillAnalogInputs(std.ei* vector, boost.ac* _Ptr, uint _Count, boost.ac* _Val)
     {
-        voy(_Ptr, _Count, _Val, (std.bdb*)((nint)vector + 8));
+        UninitFillRange((boost.DequeElement*)_Ptr, _Count, (boost.DequeElement*)_Val, (NativeOperatorShims.NativeAssignOpD*)((nint)vector + 8));
         boost.ac* end = (boost.ac*)((nint)_Ptr + (_Count * 8U));
         return end;
     }
@@ -759,7 +759,7 @@ internal partial class Module1
 
     internal static unsafe boost.ac* AllocateAnalogInputBuffer(std.bdb* allocator, uint _Count)
     {
-        boost.ac* buffer = voz(_Count, 0);
+        boost.ac* buffer = (boost.ac*)AllocateDequeElements(_Count, 0);
         return buffer;
     }
 
@@ -780,21 +780,21 @@ internal partial class Module1
 
     internal static unsafe std.bcz* GetDigitalInputBegin(std.abx* vector, std.bcz* iterator)
     {
-        vnt(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
+        ConstructVectorIterator((NativeOperatorShims.VectorNodeIterator*)iterator, (boost.DiChannelHolder*)*(int*)((nint)vector + 12), (NativeOperatorShims._Container_base_aux*)vector);
         std.bcz* result = iterator;
         return result;
     }
 
     internal static unsafe std.bcz* GetDigitalInputEnd(std.abx* vector, std.bcz* iterator)
     {
-        vnt(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructVectorIterator((NativeOperatorShims.VectorNodeIterator*)iterator, (boost.DiChannelHolder*)*(int*)((nint)vector + 16), (NativeOperatorShims._Container_base_aux*)vector);
         std.bcz* result = iterator;
         return result;
     }
 
     internal static unsafe uint GetDigitalInputMaxSize(std.abx* vector)
     {
-        uint maxSize = vmw((std.bdf*)((nint)vector + 8));
+        uint maxSize = GetMaxSize((NativeOperatorShims.NativeAssignOpE*)((nint)vector + 8));
         return maxSize;
     }
 
@@ -816,7 +816,7 @@ internal partial class Module1
         {
             if (GetDigitalInputMaxSize(vector) < _Capacity)
             {
-                vkz();
+                ThrowVectorLengthError();
             }
             else
             {
@@ -831,7 +831,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyDigitalInputRange(std.abx* vector, boost.ad* _First, boost.ad* _Last)
     {
-        vpb(_First, _Last, (std.bdf*)((nint)vector + 8));
+        DestroyVectorRange((boost.DiChannelHolder*)_First, (boost.DiChannelHolder*)_Last, (NativeOperatorShims.NativeAssignOpE*)((nint)vector + 8));
     }
 
     internal static unsafe void ReleaseDigitalInputs(std.abx* vector)
@@ -848,7 +848,7 @@ internal partial class Module1
 
     internal static unsafe boost.ad* FillDigitalInputs(std.abx* vector, boost.ad* _Ptr, uint _Count, boost.ad* _Val)
     {
-        vpc(_Ptr, _Count, _Val, (std.bdf*)((nint)vector + 8));
+        UninitFillRange((boost.DiChannelHolder*)_Ptr, _Count, (boost.DiChannelHolder*)_Val, (NativeOperatorShims.NativeAssignOpE*)((nint)vector + 8));
         boost.ad* end = (boost.ad*)((nint)_Ptr + (_Count * 8U));
         return end;
     }
@@ -871,7 +871,7 @@ internal partial class Module1
 
     internal static unsafe boost.ad* AllocateDigitalInputBuffer(std.bdf* allocator, uint _Count)
     {
-        boost.ad* buffer = vpd(_Count, 0);
+        boost.ad* buffer = (boost.ad*)AllocateDiChannels(_Count, 0);
         return buffer;
     }
 
@@ -892,21 +892,21 @@ internal partial class Module1
 
     internal static unsafe std.bda* GetCounterInputBegin(std.eo* vector, std.bda* iterator)
     {
-        vnv(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
+        ConstructListIterator((NativeOperatorShims.ListNodeIterator*)iterator, (boost.CounterHandle*)*(int*)((nint)vector + 12), (NativeOperatorShims._Container_base_aux*)vector);
         std.bda* result = iterator;
         return result;
     }
 
     internal static unsafe std.bda* GetCounterInputEnd(std.eo* vector, std.bda* iterator)
     {
-        vnv(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructListIterator((NativeOperatorShims.ListNodeIterator*)iterator, (boost.CounterHandle*)*(int*)((nint)vector + 16), (NativeOperatorShims._Container_base_aux*)vector);
         std.bda* result = iterator;
         return result;
     }
 
     internal static unsafe uint GetCounterInputMaxSize(std.eo* vector)
     {
-        uint maxSize = vna((std.bdj*)((nint)vector + 8));
+        uint maxSize = GetMaxSize((NativeOperatorShims.NativeAssignOpF*)((nint)vector + 8));
         return maxSize;
     }
 
@@ -928,7 +928,7 @@ internal partial class Module1
         {
             if (GetCounterInputMaxSize(vector) < _Capacity)
             {
-                vln();
+                ThrowListLengthError();
             }
             else
             {
@@ -943,7 +943,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCounterInputRange(std.eo* vector, boost.ae* _First, boost.ae* _Last)
     {
-        vpf(_First, _Last, (std.bdj*)((nint)vector + 8));
+        DestroyListRange((boost.CounterHandle*)_First, (boost.CounterHandle*)_Last, (NativeOperatorShims.NativeAssignOpF*)((nint)vector + 8));
     }
 
     internal static unsafe void ReleaseCounterInputs(std.eo* vector)
@@ -960,7 +960,7 @@ internal partial class Module1
 
     internal static unsafe boost.ae* FillCounterInputs(std.eo* vector, boost.ae* _Ptr, uint _Count, boost.ae* _Val)
     {
-        vpg(_Ptr, _Count, _Val, (std.bdj*)((nint)vector + 8));
+        UninitFillRange((boost.CounterHandle*)_Ptr, _Count, (boost.CounterHandle*)_Val, (NativeOperatorShims.NativeAssignOpF*)((nint)vector + 8));
         boost.ae* end = (boost.ae*)((nint)_Ptr + (_Count * 8U));
         return end;
     }
@@ -983,7 +983,7 @@ internal partial class Module1
 
     internal static unsafe boost.ae* AllocateCounterInputBuffer(std.bdj* allocator, uint _Count)
     {
-        boost.ae* buffer = vph(_Count, 0);
+        boost.ae* buffer = (boost.ae*)AllocateCounterHandles(_Count, 0);
         return buffer;
     }
 
@@ -1004,21 +1004,21 @@ internal partial class Module1
 
     internal static unsafe std.bdy* GetTriggerBegin(std.aki* vector, std.bdy* iterator)
     {
-        vnz(iterator, *(int*)((nint)vector + 12), (std._Container_base_aux*)vector);
+        ConstructMapIterator((NativeOperatorShims.MapNodeIterator*)iterator, (boost.MctHandle*)*(int*)((nint)vector + 12), (NativeOperatorShims._Container_base_aux*)vector);
         std.bdy* result = iterator;
         return result;
     }
 
     internal static unsafe std.bdy* GetTriggerEnd(std.aki* vector, std.bdy* iterator)
     {
-        vnz(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructMapIterator((NativeOperatorShims.MapNodeIterator*)iterator, (boost.MctHandle*)*(int*)((nint)vector + 16), (NativeOperatorShims._Container_base_aux*)vector);
         std.bdy* result = iterator;
         return result;
     }
 
     internal static unsafe std.aod* GetTriggerEnd(std.aki* vector, std.aod* iterator)
     {
-        tlz(iterator, *(int*)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructMapIterator((NativeOperatorShims.MapNodeIterator*)iterator, (boost.MctHandle*)*(int*)((nint)vector + 16), (NativeOperatorShims._Container_base_aux*)vector);
         std.aod* result = iterator;
         return result;
     }
@@ -1040,13 +1040,13 @@ internal partial class Module1
         }
         else
         {
-            if (vnc(vector) < _Capacity)
+            if (GetCapacity((NativeOperatorShims.ListSource*)vector) < _Capacity)
             {
-                vnf();
+                ThrowMapLengthError();
             }
             else
             {
-                *(int*)((nint)vector + 12) = (int)vni((std.bdn*)((nint)vector + 8), _Capacity);
+                *(int*)((nint)vector + 12) = (int)Allocate((NativeOperatorShims.NativeAssignOpG*)((nint)vector + 8), _Capacity);
                 *(int*)((nint)vector + 16) = *(int*)((nint)vector + 12);
                 *(int*)((nint)vector + 20) = (int)(*(int*)((nint)vector + 12) + (_Capacity * 8U));
             }
@@ -1059,8 +1059,8 @@ internal partial class Module1
     {
         if (*(int*)((nint)vector + 12) != 0)
         {
-            vnd(vector, (boost.ah*)*(int*)((nint)vector + 12), (boost.ah*)*(int*)((nint)vector + 16));
-            vnh((std.bdn*)((nint)vector + 8), (boost.ah*)*(int*)((nint)vector + 12), (uint)(*(int*)((nint)vector + 20) - (long)*(int*)((nint)vector + 12)) >> 3);
+            DestroyRange((NativeOperatorShims.ListSource*)vector, (boost.MctHandle*)*(int*)((nint)vector + 12), (boost.MctHandle*)*(int*)((nint)vector + 16));
+            Deallocate((NativeOperatorShims.NativeAssignOpG*)((nint)vector + 8), (boost.MctHandle*)*(int*)((nint)vector + 12), (uint)(*(int*)((nint)vector + 20) - (long)*(int*)((nint)vector + 12)) >> 3);
         }
         *(int*)((nint)vector + 12) = 0;
         *(int*)((nint)vector + 16) = 0;
@@ -1069,7 +1069,7 @@ internal partial class Module1
 
     internal static unsafe boost.ah* FillTriggers(std.aki* vector, boost.ah* _Ptr, uint _Count, boost.ah* _Val)
     {
-        vpj(_Ptr, _Count, _Val, (std.bdn*)((nint)vector + 8));
+        UninitFillRange((boost.MctHandle*)_Ptr, _Count, (boost.MctHandle*)_Val, (NativeOperatorShims.NativeAssignOpG*)((nint)vector + 8));
         boost.ah* end = (boost.ah*)((nint)_Ptr + (_Count * 8U));
         return end;
     }
@@ -1120,13 +1120,13 @@ internal partial class Module1
         }
         else
         {
-            if (vnj(vector) < _Capacity)
+            if (GetCapacity((NativeOperatorShims.DequeHeader*)vector) < _Capacity)
             {
-                vnl();
+                ThrowPointerLengthError();
             }
             else
             {
-                *(int*)((nint)vector + 12) = (int)vnn((std.bdr*)((nint)vector + 8), _Capacity);
+                *(int*)((nint)vector + 12) = (int)AllocateBlock((NativeOperatorShims.NativeAssignOpH*)((nint)vector + 8), _Capacity);
                 *(int*)((nint)vector + 16) = *(int*)((nint)vector + 12);
                 *(int*)((nint)vector + 20) = (int)(*(int*)((nint)vector + 12) + (_Capacity * 12U));
             }
@@ -1137,7 +1137,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAwcRange(std.aj* vector, boost.awc* _First, boost.awc* _Last)
     {
-        vpk(_First, _Last, (std.bdr*)((nint)vector + 8));
+        DestroyPointerRange((boost.ElementRef*)_First, (boost.ElementRef*)_Last, (NativeOperatorShims.NativeAssignOpH*)((nint)vector + 8));
     }
 
     /// <summary>

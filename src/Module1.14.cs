@@ -5,7 +5,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wnh(boost.archive.detail.bfk* self, uint flags)
     {
-        return xta((boost.archive.detail.basic_oserializer*)self);
+        return IsOSerializerTracking((boost.archive.detail.basic_oserializer*)self);
     }
     internal unsafe static uint wni(boost.archive.detail.bfk* self)
     {
@@ -34,12 +34,12 @@ internal partial class Module1
     {
         // Registers the object with the shared singleton module on construction; wod undoes it and
         // must run once for each call here.
-        ouo((boost.serialization.singleton_module*)self);
+        InitNoncopyable((singleton_module*)self);
         return self;
     }
     internal unsafe static void wod(boost.serialization.bfn* self)
     {
-        oup((boost.serialization.singleton_module*)self);
+        DisposeNoncopyable((singleton_module*)self);
     }
     internal unsafe static galsaren.lgr5300.USB1616LGRDataLog._SCAN_ITEM_* woe(std.bam* _It)
     {
@@ -113,7 +113,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wow(boost.archive.detail.bfs* self, uint flags)
     {
-        return xss((boost.archive.detail.basic_iserializer*)self);
+        return IsISerializerTracking((boost.archive.detail.basic_iserializer*)self);
     }
     internal unsafe static uint wox(boost.archive.detail.bfs* self)
     {
@@ -152,7 +152,7 @@ internal partial class Module1
     {
         // Destroys the contents first; the memory is freed only when bit 1 of flags is set, so a
         // caller that owns the storage itself can pass 0.
-        wyg(buf);
+        DestroyContainer(buf);
         if ((flags & 1u) != 0u)
         {
             delete(buf);
@@ -341,7 +341,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wro(boost.archive.detail.bgj* self, uint flags)
     {
-        return xta((boost.archive.detail.basic_oserializer*)self);
+        return IsOSerializerTracking((boost.archive.detail.basic_oserializer*)self);
     }
     internal unsafe static uint wrp(boost.archive.detail.bgj* self)
     {
@@ -367,12 +367,12 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.bgm* wsj(boost.serialization.bgm* self)
     {
-        ouo((boost.serialization.singleton_module*)self);
+        InitNoncopyable((singleton_module*)self);
         return self;
     }
     internal unsafe static void wsk(boost.serialization.bgm* self)
     {
-        oup((boost.serialization.singleton_module*)self);
+        DisposeNoncopyable((singleton_module*)self);
     }
     internal unsafe static void wsl(boost.archive.detail.gx* self, std.baq* t, int tag)
     {
@@ -436,7 +436,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wtb(boost.archive.detail.bgr* self, uint flags)
     {
-        return xss((boost.archive.detail.basic_iserializer*)self);
+        return IsISerializerTracking((boost.archive.detail.basic_iserializer*)self);
     }
     internal unsafe static uint wtc(boost.archive.detail.bgr* self)
     {
@@ -552,7 +552,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wun(boost.archive.detail.bgx* self, uint flags)
     {
-        return xta((boost.archive.detail.basic_oserializer*)self);
+        return IsOSerializerTracking((boost.archive.detail.basic_oserializer*)self);
     }
     internal unsafe static uint wuo(boost.archive.detail.bgx* self)
     {
@@ -578,19 +578,19 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.bha* wvi(boost.serialization.bha* self)
     {
-        ouo((boost.serialization.singleton_module*)self);
+        InitNoncopyable((singleton_module*)self);
         return self;
     }
     internal unsafe static void wvj(boost.serialization.bha* self)
     {
-        oup((boost.serialization.singleton_module*)self);
+        DisposeNoncopyable((singleton_module*)self);
     }
     internal unsafe static void wvk(boost.archive.gt* self, boost.serialization.akc* t, int tag)
     {
         // Reads a 16-bit value between its named start and end tags.
-        xqa((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), swv(t));
+        xqa((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), GetUShortNvpName(t));
         wvw((boost.archive.detail.gx*)self, wvu(t), 0);
-        xpz((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), swv(t));
+        xpz((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), GetUShortNvpName(t));
     }
     internal unsafe static void wvl(boost.archive.gt* self, boost.serialization.bgt* t, int tag)
     {
@@ -686,7 +686,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool wwj(boost.archive.detail.bhg* self, uint flags)
     {
-        return xss((boost.archive.detail.basic_iserializer*)self);
+        return IsISerializerTracking((boost.archive.detail.basic_iserializer*)self);
     }
     internal unsafe static uint wwk(boost.archive.detail.bhg* self)
     {
@@ -734,9 +734,9 @@ internal partial class Module1
     internal unsafe static void wxg(boost.archive.gt* self, boost.serialization.akd* t, int tag)
     {
         // Reads a double between its named start and end tags.
-        xqa((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), swx(t));
+        xqa((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), GetDoubleNvpName(t));
         wxi((boost.archive.detail.gx*)self, wxh(t), 0);
-        xpz((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), swx(t));
+        xpz((boost.archive.gt*)okx((boost.archive.detail.gb*)((int)self + 8)), GetDoubleNvpName(t));
     }
     internal unsafe static double* wxh(boost.serialization.akd* self)
     {
@@ -771,21 +771,21 @@ internal partial class Module1
     {
         // Sets the basefield bits (mask 3584) to the 512 flag, so integers format as decimal; the
         // mask clears the other base flags first, so only one base is ever active.
-        xuo(_Iosbase, 512, 3584);
+        lif(_Iosbase, 512, 3584);
         return _Iosbase;
     }
     internal unsafe static std.ios_base* wxq(std.ios_base* _Iosbase)
     {
         // Same mask with the 2048 flag, switching integer formatting to hexadecimal; switching
         // back and forth never leaves two base flags set together.
-        xuo(_Iosbase, 2048, 3584);
+        lif(_Iosbase, 2048, 3584);
         return _Iosbase;
     }
     internal unsafe static std.azm* wiu(std.azl* vector, std.azm* result)
     {
         // Builds the result iterator from the element pointer stored 16 bytes into the vector and
         // ties it to the vector as its owning container.
-        wyf(result, *(int*)((int)vector + 16), (std._Container_base_aux*)vector);
+        ConstructScanIterator(result, (USB1616LGRDataLog._SCAN_ITEM_*)(*(int*)((int)vector + 16)), (std._Container_base_aux*)vector);
         return result;
     }
     internal unsafe static std.azm* wxr(galsaren.lgr5300.USB1616LGRDataLog* log, std.azm* result)
@@ -797,7 +797,7 @@ internal partial class Module1
     }
     internal unsafe static std.azm* wxs(galsaren.lgr5300.USB1616LGRDataLog* log, std.azm* result)
     {
-        wit((std.azl*)((int)log + 520), result);
+        ScanVectorBegin((std.azl*)((int)log + 520), result);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -841,7 +841,7 @@ internal partial class Module1
     }
     internal unsafe static std.bap* wyc(std.bap* iterator)
     {
-        nvi((std._Iterator_base_aux*)iterator);
+        IteratorBaseAuxConstruct((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 }

@@ -23,7 +23,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		nvh((std._Iterator_base_aux*)self, _Pvector);
+		IteratorAdopt((std._Iterator_base_aux*)self, _Pvector);
 		*(USB1616LGRDataLog._SCAN_ITEM_**)((byte*)self + 4) = _Ptr;
 		return self;
 	}
@@ -43,7 +43,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyContainer(std.axl* self)
 	{
-		vda((std.ax*)self);
+		DestroyOrderedMap((std.OrderedMap*)self);
 	}
 
 	internal static unsafe USB1616LGRDataLog* GetDataLog(boost.aae* pointer)
@@ -54,13 +54,13 @@ internal partial class Module1
 
 	internal static unsafe void DestroySet(std.bho* self)
 	{
-		wzz((std.bhn*)self);
+		DestroyMapTree((std.MapTree*)self);
 	}
 
 	[SpecialName]
 	internal static unsafe std.bho* AssignSet(std.bho* self, std.bho* other)
 	{
-		wzy((std.bhn*)self, (std.bhn*)other);
+		AssignMapTree((std.MapTree*)self, (std.MapTree*)other);
 		return self;
 	}
 
@@ -70,7 +70,7 @@ internal partial class Module1
 		*(void**)self = *(void**)other;
 		// The stored pointer sits at offset 0 and its count at 4. Both are taken from other, so
 		// they stay matched.
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 		return self;
 	}
 
@@ -86,13 +86,13 @@ internal partial class Module1
 	internal static unsafe boost.ak* AssignDevicePointer(boost.ak* self, boost.ak* other)
 	{
 		*(void**)self = *(void**)other;
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 		return self;
 	}
 
 	internal static unsafe void DestroyConfigPointer(boost.bhp* self)
 	{
-		nvf((boost.detail.shared_count*)((byte*)self + 4));
+		SharedCountDestructor((boost.detail.shared_count*)((byte*)self + 4));
 	}
 
 	internal static unsafe void ImportFromPath(USB1616LGRDevice* device, boost.filesystem.fb* path)
@@ -105,7 +105,7 @@ internal partial class Module1
 
 	internal static unsafe int QueryDevice(USB1616LGRDevice* device)
 	{
-		int result = wzk(device);
+		int result = ReadDeviceState(device);
 		return result;
 	}
 
@@ -114,19 +114,19 @@ internal partial class Module1
 		long now = GetTime(null);
 		// The cast keeps only the low 32 bits of the _time64 result, so a seconds count above
 		// 2,147,483,647 arrives negative. The raw status is returned unchanged.
-		int status = vgv(vgq(), 2, *(int*)((byte*)device + 112), 0, 296, (int)now);
+		int status = UsbSendControl(GetUsbHandle(), 2, *(int*)((byte*)device + 112), 0, 296, (int)now);
 		return status;
 	}
 
 	internal static unsafe void DestroyInfoPointer(boost.bhq* self)
 	{
-		nvf((boost.detail.shared_count*)((byte*)self + 4));
+		SharedCountDestructor((boost.detail.shared_count*)((byte*)self + 4));
 	}
 
 	internal static unsafe boost.bhp* InitConfigPointer(boost.bhp* self)
 	{
 		*(void**)self = null;
-		nvv((boost.detail.shared_count*)((byte*)self + 4));
+		ClearSharedCount((boost.detail.shared_count*)((byte*)self + 4));
 		return self;
 	}
 
@@ -160,7 +160,7 @@ internal partial class Module1
 	internal static unsafe boost.ak* InitDevicePointer(boost.ak* self)
 	{
 		*(void**)self = null;
-		nvv((boost.detail.shared_count*)((byte*)self + 4));
+		ClearSharedCount((boost.detail.shared_count*)((byte*)self + 4));
 		return self;
 	}
 
@@ -186,7 +186,7 @@ internal partial class Module1
 	internal static unsafe boost.aux* InitCqPointer(boost.aux* self)
 	{
 		*(void**)self = null;
-		nvv((boost.detail.shared_count*)((byte*)self + 4));
+		ClearSharedCount((boost.detail.shared_count*)((byte*)self + 4));
 		return self;
 	}
 
@@ -200,7 +200,7 @@ internal partial class Module1
 	internal static unsafe boost.bhp* AssignConfigPointer(boost.bhp* self, boost.bhp* other)
 	{
 		*(void**)self = *(void**)other;
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 		return self;
 	}
 
@@ -221,7 +221,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyTreeBase(std.bhv* self)
 	{
-		uhy((std.aur*)self);
+		DestroyAllocatorHolder((std.AllocatorHolder*)self);
 	}
 
 	internal static unsafe void DestroyConfigPointerSlot(boost.bhp*** self)
@@ -233,7 +233,7 @@ internal partial class Module1
 		SwapConfigRaw((USB1616LGRDeviceConfig**)self, (USB1616LGRDeviceConfig**)other);
 		// The raw pointers and the counts at offset 4 are swapped as a pair. Swapping only one
 		// would join a pointer to another object's count.
-		oqv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SwapSharedCounts((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 	}
 
 	internal static unsafe sbyte* NodeIsNil(std.bhu._Node* _Pnode)
@@ -265,7 +265,7 @@ internal partial class Module1
 
 	internal static unsafe std.auj* GetAllocator(std.bhn* tree, std.auj* result)
 	{
-		uhx(result, (std.auj*)((byte*)tree + 20));
+		AssignAllocator((std.NodeAllocator*)result, (std.NodeAllocator*)((byte*)tree + 20));
 		std.auj* allocator = result;
 		return allocator;
 	}
@@ -285,14 +285,14 @@ internal partial class Module1
 
 	internal static unsafe std.bhw* SetEqualRange(std.bhn* tree, std.bhw* result, int* _Keyval)
 	{
-		xbv(tree, result, _Keyval);
+		EqualRangeCore((std.MapTree*)tree, (std.IteratorPair*)result, _Keyval);
 		std.bhw* range = result;
 		return range;
 	}
 
 	internal static unsafe void CopyTree(std.bhn* tree, std.bhn* _Right)
 	{
-		*TreeRoot(tree) = xay(tree, *TreeRoot(_Right), *(std.bhu._Node**)((byte*)tree + 24));
+		*TreeRoot(tree) = (std.bhu._Node*)CopyMapTreeNodes((std.MapTree*)tree, (std.IntTreeNodeBase._Node*)*TreeRoot(_Right), (std.IntTreeNodeBase._Node*)*(std.bhu._Node**)((byte*)tree + 24));
 		*(int*)((byte*)tree + 28) = (int)TreeSize(_Right);
 		// An empty source leaves a nil root. Leftmost and rightmost then point back at the head,
 		// matching InitTree, so begin equals end.
@@ -315,7 +315,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void InitTree(std.bhn* tree)
 	{
-		*(std.bhu._Node**)((byte*)tree + 24) = xcc(tree);
+		*(std.bhu._Node**)((byte*)tree + 24) = (std.bhu._Node*)CreateHeadNode((std.MapTree*)tree);
 		*NodeIsNil(*(std.bhu._Node**)((byte*)tree + 24)) = 1;
 		*TreeRoot(tree) = *(std.bhu._Node**)((byte*)tree + 24);
 		*TreeLeftmost(tree) = *(std.bhu._Node**)((byte*)tree + 24);
@@ -344,7 +344,7 @@ internal partial class Module1
 	internal static unsafe void SwapDevicePointer(boost.ak* self, boost.ak* other)
 	{
 		SwapDeviceRaw((USB1616LGRDevice**)self, (USB1616LGRDevice**)other);
-		oqv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SwapSharedCounts((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 	}
 
 	internal static unsafe std.bhn.iterator* ConstructSetIterator(std.bhn.iterator* self, std.bhu._Node* _Pnode, std.bhn* _Plist)
@@ -362,7 +362,7 @@ internal partial class Module1
 
 	internal static unsafe int* ConstIteratorValue(std.bhn.const_iterator* iterator)
 	{
-		if (!nvm((std._Iterator_base_aux*)iterator))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -388,7 +388,7 @@ internal partial class Module1
 	{
 		// Both iterators must pass nvm and nvj, or _invalid_parameter_noinfo is called. Only then
 		// are the node addresses compared.
-		if (!nvm((std._Iterator_base_aux*)iterator) || !nvj((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)_Right))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator) || !IteratorSameContainer((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -429,7 +429,7 @@ internal partial class Module1
 
 	internal static unsafe uint TreeMaxSize(std.bhn* tree)
 	{
-		uint size = ujk((std.auj*)((byte*)tree + 20));
+		uint size = GetMaxAllocationCount((BaseAllocator*)((byte*)tree + 20));
 		return size;
 	}
 
@@ -454,7 +454,7 @@ internal partial class Module1
 		{
 			// When usk returns true for the node's key and the search key, the search goes right.
 			// Otherwise the node becomes the candidate bound and the search goes left.
-			if (usk((std.avf*)((byte*)tree + 8), NodeKey(node), _Keyval))
+			if (CompareLess((AwIterator*)((byte*)tree + 8), NodeKey(node), _Keyval))
 			{
 				node = *NodeRight(node);
 			}
@@ -562,13 +562,13 @@ internal partial class Module1
 
 	internal static unsafe std.bhn.const_iterator* ConstructConstIterator(std.bhn.const_iterator* self, std.bhu._Node* _Pnode, std.bhn* _Plist)
 	{
-		uji((std.auu*)self);
+		InitializeIteratorBase((std.aal*)self);
 		*(std.bhu._Node**)((byte*)self + 4) = _Pnode;
 		if (_Plist == null)
 		{
 			_invalid_parameter_noinfo();
 		}
-		nvh((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
+		IteratorAdopt((std._Iterator_base_aux*)self, (std._Container_base_aux*)_Plist);
 		return self;
 	}
 
@@ -581,7 +581,7 @@ internal partial class Module1
 
 	internal static unsafe void StepForward(std.bhn.const_iterator* iterator)
 	{
-		if (!nvm((std._Iterator_base_aux*)iterator))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -631,7 +631,7 @@ internal partial class Module1
 
 	internal static unsafe std.bhu._Node* AllocateNode(std.bhx* allocator, uint _Count)
 	{
-		std.bhu._Node* node = xdg(_Count, null);
+		std.bhu._Node* node = (std.bhu._Node*)AllocateTreeNodes(_Count, null);
 		return node;
 	}
 
@@ -647,7 +647,7 @@ internal partial class Module1
 
 	internal static unsafe void StepBackward(std.bhn.const_iterator* iterator)
 	{
-		if (!nvm((std._Iterator_base_aux*)iterator))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -707,14 +707,14 @@ internal partial class Module1
 	internal static unsafe boost.y* ConvertConfigPointer(boost.y* self, boost.bhp* r, boost.detail.sp_empty tag)
 	{
 		*(void**)self = *(void**)r;
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
 		return self;
 	}
 
 	internal static unsafe boost.q* ConvertInfoPointer(boost.q* self, boost.bhq* r, boost.detail.sp_empty tag)
 	{
 		*(void**)self = *(void**)r;
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
 		return self;
 	}
 
@@ -771,7 +771,7 @@ internal partial class Module1
 	internal static unsafe void SwapCqPointer(boost.aux* self, boost.aux* other)
 	{
 		SwapCqRaw((std.cq**)self, (std.cq**)other);
-		oqv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SwapSharedCounts((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 	}
 
 	internal static unsafe boost.detail.sp_any_pointer* AnyPointerFromConfigPointer(boost.detail.sp_any_pointer* self, boost.bhp* source)
@@ -812,7 +812,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeConfigCounter(boost.detail.bhz* counter)
 	{
-		xek(*(USB1616LGRDeviceConfig**)((byte*)counter + 12));
+		DeleteDeviceConfig(*(USB1616LGRDeviceConfig**)((byte*)counter + 12));
 	}
 
 	internal static unsafe void* GetConfigCounterDeleter(boost.detail.bhz* counter, type_info* type)
@@ -822,7 +822,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeInfoCounter(boost.detail.bia* counter)
 	{
-		xel(*(USB1616LGRDeviceInfo**)((byte*)counter + 12));
+		DeleteDeviceInfo(*(USB1616LGRDeviceInfo**)((byte*)counter + 12));
 	}
 
 	internal static unsafe void* GetInfoCounterDeleter(boost.detail.bia* counter, type_info* type)
@@ -832,12 +832,12 @@ internal partial class Module1
 
 	internal static unsafe void DestroyConfigCounter(boost.detail.bhz* counter)
 	{
-		orq((boost.detail.sp_counted_base*)counter);
+		DestroyCountedBase((boost.detail.sp_counted_base*)counter);
 	}
 
 	internal static unsafe void DestroyInfoCounter(boost.detail.bia* counter)
 	{
-		orq((boost.detail.sp_counted_base*)counter);
+		DestroyCountedBase((boost.detail.sp_counted_base*)counter);
 	}
 
 	internal static unsafe boost.detail.sp_any_pointer* AnyPointerFromCqPointer(boost.detail.sp_any_pointer* self, boost.aux* source)
@@ -855,7 +855,7 @@ internal partial class Module1
 		// xey is called only when pe is non-null.
 		if (pe != null)
 		{
-			xey(pe, ppx, py);
+			AttachDeleter((Deleter*)pe, (SharedSource*)ppx, py);
 		}
 	}
 
@@ -871,7 +871,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeDeviceCounter(boost.detail.bic* counter)
 	{
-		xex(*(USB1616LGRDevice**)((byte*)counter + 12));
+		DeleteSharedPtrHolder(*(SharedPtrHolder**)((byte*)counter + 12));
 	}
 
 	internal static unsafe void* GetDeviceCounterDeleter(boost.detail.bic* counter, type_info* type)
@@ -881,12 +881,12 @@ internal partial class Module1
 
 	internal static unsafe void DestroyCqCounter(boost.detail.bib* counter)
 	{
-		orq((boost.detail.sp_counted_base*)counter);
+		DestroyCountedBase((boost.detail.sp_counted_base*)counter);
 	}
 
 	internal static unsafe void DestroyDeviceCounter(boost.detail.bic* counter)
 	{
-		orq((boost.detail.sp_counted_base*)counter);
+		DestroyCountedBase((boost.detail.sp_counted_base*)counter);
 	}
 
 	internal static unsafe void DeleteCq(std.cq* x)
@@ -895,7 +895,7 @@ internal partial class Module1
 		// A null pointer does nothing. Otherwise plk is called with 1u.
 		if (target != null)
 		{
-			plk(target, 1u);
+			DeleteCfWithFlags((CfStringHandle*)target, 1u);
 		}
 	}
 
@@ -905,7 +905,7 @@ internal partial class Module1
 	internal static unsafe boost.w* AliasLocationPointer(boost.w* self, boost.ak* r, Location* p)
 	{
 		*(Location**)self = p;
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)r + 4));
 		return self;
 	}
 

@@ -584,7 +584,7 @@ internal partial class Module1
     internal unsafe static SByte* LogicErrorWhat(std.logic_error* error)
     {
         // The message string sits at offset 12 of the error object.
-        var result = xpg(((std.al*)(((Int32)(error)) + 12)));
+        var result = GetCString(((std.al*)(((Int32)(error)) + 12)));
         return result;
     }
     internal unsafe static boost.ac* AnalogChannelIteratorDereference(std.ej* iterator)
@@ -797,7 +797,7 @@ internal partial class Module1
         // The raw pointers and the share counts are swapped in separate steps. Both must be
         // swapped, or each pointer would end up paired with the other's count.
         oak(((galsaren.Config._Image_**)(pointer)), ((galsaren.Config._Image_**)(other)));
-        oqv(((boost.detail.shared_count*)(((Int32)(pointer)) + 4)), ((boost.detail.shared_count*)(((Int32)(other)) + 4)));
+        SwapSharedCounts(((boost.detail.shared_count*)(((Int32)(pointer)) + 4)), ((boost.detail.shared_count*)(((Int32)(other)) + 4)));
         return ;
     }
     internal unsafe static void ImageListValDestroy(std.fl* list)
@@ -820,7 +820,7 @@ internal partial class Module1
         // The buffer pointer and its count are swapped together so that ownership still matches
         // the data.
         oam(((System.UInt16**)(buffer)), ((System.UInt16**)(other)));
-        oqv(((boost.detail.shared_count*)(((Int32)(buffer)) + 4)), ((boost.detail.shared_count*)(((Int32)(other)) + 4)));
+        SwapSharedCounts(((boost.detail.shared_count*)(((Int32)(buffer)) + 4)), ((boost.detail.shared_count*)(((Int32)(other)) + 4)));
         return ;
     }
     internal unsafe static void ImagePointerRelease(boost.ey*** pointer)
@@ -985,7 +985,7 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.fz* MakeStringNvp(boost.serialization.fz* pair, SByte* name, std.al* t)
     {
-        oax(pair, name, t);
+        ConstructNamedString(((boost.serialization.NamedString*)(pair)), name, ((std.ErrorMessageBuffer*)(t)));
         var result = pair;
         return result;
     }
@@ -1006,7 +1006,7 @@ internal partial class Module1
     internal unsafe static boost.gc* CrcConstruct(boost.gc* crc, UInt32 init_rem)
     {
         *((Int32*)(crc)) = ((Int32)(obc(init_rem)));
-        obt();
+        CheckCrcState();
         return crc;
     }
     internal unsafe static void CrcProcessBytes(boost.gc* crc, void* buffer, UInt32 byte_count)
@@ -1014,7 +1014,7 @@ internal partial class Module1
         var bytes = ((System.Byte*)(buffer));
         // The end of the range is the start plus byte_count. A count of zero yields an empty
         // range.
-        obs(crc, ((void*)(bytes)), ((void*)(((Int32)(bytes)) + ((Int32)(byte_count)))));
+        ProcessCrcBytes(((boost.CrcComputer*)(crc)), bytes, ((System.Byte*)(((Int32)(bytes)) + ((Int32)(byte_count)))));
         return ;
     }
     internal unsafe static UInt32 CrcChecksum(boost.gc* crc)
@@ -1025,7 +1025,7 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.gd* MakeConstStringNvp(boost.serialization.gd* pair, SByte* name, std.al* t)
     {
-        oay(pair, name, t);
+        ConstructNamedStringPair(((boost.serialization.NamedStringPair*)(pair)), name, ((std.ErrorMessageBuffer*)(t)));
         var result = pair;
         return result;
     }
@@ -1037,7 +1037,7 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.ge* MakeIntNvp(boost.serialization.ge* pair, SByte* name, Int32* t)
     {
-        oaz(pair, name, t);
+        ConstructNamedInt(((boost.serialization.NamedInt*)(pair)), name, t);
         var result = pair;
         return result;
     }
@@ -1049,7 +1049,7 @@ internal partial class Module1
     }
     internal unsafe static boost.serialization.gf* MakeConstIntNvp(boost.serialization.gf* pair, SByte* name, Int32* t)
     {
-        oba(pair, name, t);
+        ConstructNamedIntPair(((boost.serialization.NamedIntPair*)(pair)), name, t);
         var result = pair;
         return result;
     }

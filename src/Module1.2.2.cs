@@ -71,7 +71,7 @@ internal partial class Module1
     }
     internal static unsafe void oaw(std.fn._Node* a)
     {
-        opt((boost.y*)((nint)a + 8));
+        ReleaseZ((boost.ConfigHolder*)((nint)a + 8));
     }
     internal static unsafe void obb(boost.eu* a, ushort* x)
     {
@@ -93,7 +93,7 @@ internal partial class Module1
     }
     internal static unsafe void obi(boost.detail.gi* a)
     {
-        orq((boost.detail.sp_counted_base*)a);
+        DestroyCountedBase((boost.detail.sp_counted_base*)a);
     }
     internal static unsafe std.gj* obk(std.gj* a, sbyte** _Val1, std.al** _Val2)
     {
@@ -159,7 +159,7 @@ internal partial class Module1
     }
     internal static unsafe void oca(ushort* x)
     {
-        xpi((void*)x);
+        FreeMemory((void*)x);
     }
     /// <summary>
     /// Reverses the bit order of a 32-bit word: bit i moves to bit 31-i. For example, 0x00000001
@@ -217,7 +217,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.y* ocj(std.ev.ew* a)
     {
-        if (!nvm((std._Iterator_base_aux*)a))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -225,12 +225,12 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        boost.y* result = nzl(*(int*)((nint)a + 4));
+        boost.y* result = ImageNodeValue((std.fn._Node*)*(int*)((nint)a + 4));
         return result;
     }
     internal static unsafe std.ev.ew* ock(std.ev.ew* a)
     {
-        if (!nvm((std._Iterator_base_aux*)a))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -238,17 +238,17 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        *(int*)((nint)a + 4) = *(int*)nyx(*(int*)((nint)a + 4));
+        *(int*)((nint)a + 4) = *(int*)ImageNodeNext((std.fn._Node*)*(int*)((nint)a + 4));
         std.ev.ew* result = a;
         return result;
     }
     internal static unsafe std.ev.ew* ocl(std.ev.ew* a)
     {
-        if (!nvm((std._Iterator_base_aux*)a))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
-        *(int*)((nint)a + 4) = *(int*)nyy(*(int*)((nint)a + 4));
+        *(int*)((nint)a + 4) = *(int*)ImageNodePrev((std.fn._Node*)*(int*)((nint)a + 4));
         if (*(int*)((nint)a + 4) == *(int*)((nint)nvl((std._Iterator_base_aux*)a) + 20))
         {
             _invalid_parameter_noinfo();
@@ -287,7 +287,7 @@ internal partial class Module1
     {
         // Comparing iterators that fail the nvj check is reported as invalid before positions are
         // compared.
-        if (!nvm((std._Iterator_base_aux*)a) || !nvj((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a) || !IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -373,7 +373,7 @@ internal partial class Module1
     }
     internal static unsafe void odh(boost.detail.gv* a)
     {
-        odq(*(int*)((nint)a + 12));
+        DisposeOwnedObject(*(void**)((nint)a + 12));
     }
     internal static unsafe void* odi(boost.detail.gv* a, type_info* b)
     {
@@ -391,11 +391,11 @@ internal partial class Module1
     }
     internal static unsafe void odo(boost.detail.gv* a)
     {
-        orq((boost.detail.sp_counted_base*)a);
+        DestroyCountedBase((boost.detail.sp_counted_base*)a);
     }
     internal static unsafe void odp(boost.detail.gw* a)
     {
-        orq((boost.detail.sp_counted_base*)a);
+        DestroyCountedBase((boost.detail.sp_counted_base*)a);
     }
     internal static unsafe void odr(boost.archive.xml_oarchive* ar, std.al* t)
     {
@@ -521,7 +521,7 @@ internal partial class Module1
     internal static unsafe boost.ff* nyc(boost.ff* a, boost.ff* b)
     {
         *(int*)a = *(int*)b;
-        nvv((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
         return a;
     }
     internal static unsafe bool oev(galsaren.Config* a, galsaren.eDeviceType devType)
@@ -556,13 +556,13 @@ internal partial class Module1
     internal static unsafe boost.q* ofd(boost.q* a)
     {
         *(int*)a = 0;
-        nvv((boost.detail.shared_count*)((nint)a + 4));
+        ClearSharedCount((boost.detail.shared_count*)((nint)a + 4));
         return a;
     }
     internal static unsafe boost.q* ofd(boost.q* a, boost.q* b)
     {
         *(int*)a = *(int*)b;
-        nvv((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
+        SharedCountCopy((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
         return a;
     }
     internal static unsafe std.dr* off(std.dr* a, std.ho* b)
@@ -705,7 +705,7 @@ internal partial class Module1
     }
     internal static unsafe void ogm(boost.q* a)
     {
-        nvf((boost.detail.shared_count*)((nint)a + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((nint)a + 4));
     }
     internal static unsafe void ogn(galsaren.LocationItem* a, boost.q* kid)
     {
@@ -756,7 +756,7 @@ internal partial class Module1
     internal static unsafe void ogy(boost.y* a, boost.y* other)
     {
         ogx((galsaren.Config**)a, (galsaren.Config**)other);
-        oqv((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
+        SwapSharedCounts((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
     }
     internal static unsafe boost.filesystem.file_status* oha(boost.filesystem.file_status* a, boost.filesystem.fb* ph)
     {
@@ -771,7 +771,7 @@ internal partial class Module1
     }
     internal static unsafe std._Aux_cont* ohe(std.dr* a, uint _Count)
     {
-        std._Aux_cont* result = ohd(_Count, 0);
+        std._Aux_cont* result = AllocateAuxContainers(_Count, null);
         return result;
     }
     /// <summary>
@@ -794,7 +794,7 @@ internal partial class Module1
     }
     internal static unsafe void ohn(boost.ff* a)
     {
-        nvf((boost.detail.shared_count*)((nint)a + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((nint)a + 4));
     }
     internal static unsafe void ohp(galsaren.LocationItem* a, std.al* name)
     {
@@ -862,7 +862,7 @@ internal partial class Module1
     }
     internal static unsafe bool ohz(std.aw.const_iterator* a, std.aw.const_iterator* _Right)
     {
-        if (!nvm((std._Iterator_base_aux*)a) || !nvj((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a) || !IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -980,7 +980,7 @@ internal partial class Module1
     }
     internal static unsafe void oij(boost.jj* a)
     {
-        nvf((boost.detail.shared_count*)((nint)a + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((nint)a + 4));
     }
     internal static unsafe void oik(std.jk* a)
     {

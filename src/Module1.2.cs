@@ -150,7 +150,7 @@ internal partial class Module1
     internal static unsafe DataLogValueHolder* AssignPointer(DataLogValueHolder* _this, DataLogValueHolder* def)
     {
         _this->p = def->p;
-        CopySharedCount(&_this->pn, &def->pn);
+        SharedCountCopy(&_this->pn, &def->pn);
         return _this;
     }
 
@@ -168,7 +168,7 @@ internal partial class Module1
         _this->p = r->p;
         if (_this->p != 0)
         {
-            AddWeakReference(_this->p);
+            ong((boost.detail.sp_counted_base*)_this->p);
         }
 
         return _this;
@@ -191,7 +191,7 @@ internal partial class Module1
     {
         _this->p = r->p;
         // The short-circuit skips TryAddReference when there is no block at all.
-        if (_this->p != 0 && !TryAddReference(_this->p))
+        if (_this->p != 0 && !omn(_this->p))
         {
             _this->p = 0;
         }
@@ -218,12 +218,12 @@ internal partial class Module1
         {
             if (temp != 0)
             {
-                AddWeakReference(temp);
+                ong((boost.detail.sp_counted_base*)temp);
             }
 
             if (_this->p != 0)
             {
-                ReleaseWeak(_this->p);
+                nvd(_this->p);
             }
 
             _this->p = temp;
@@ -252,13 +252,13 @@ internal partial class Module1
     {
         if (_this->p != 0)
         {
-            ReleaseWeak(_this->p);
+            nvd(_this->p);
         }
     }
 
     internal static unsafe void ReleaseWeakRef(WeakPointerBase* _this) => ReleaseWeakCount(&_this->pn);
 
-    internal static unsafe void ReleaseSharedRef(DataLogValueHolder* _this) => ReleaseSharedCount(&_this->pn);
+    internal static unsafe void ReleaseSharedRef(DataLogValueHolder* _this) => SharedCountDestructor(&_this->pn);
 
     /// <summary>
     /// Drops the pointer and the count block reference without calling any release on the old
@@ -277,7 +277,7 @@ internal partial class Module1
     internal static unsafe ConfigHolder* AssignSharedPointer(ConfigHolder* _this, ConfigHolder* r)
     {
         _this->p = r->p;
-        CopySharedCount(&_this->pn, &r->pn);
+        SharedCountCopy(&_this->pn, &r->pn);
         return _this;
     }
 
@@ -293,7 +293,7 @@ internal partial class Module1
     /// Container field.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIteratorValid(NativeOperatorShims._Iterator_base_secure* _this) => _this->Container != 0;
+    internal static unsafe bool IsIteratorValid(std._Iterator_base_secure* _this) => _this->Container != 0;
 
     internal static unsafe directory_entry* PassThroughEntry(directory_entry* x) => x;
 
@@ -360,7 +360,7 @@ internal partial class Module1
         return CastToIterator(_this);
     }
 
-    internal static unsafe void ReleaseCountedBase(DirItrCountedImpl* _this) => DestroyCountedBase((sp_counted_base*)_this);
+    internal static unsafe void ReleaseCountedBase(DirItrCountedImpl* _this) => DestroyCountedBase((boost.detail.sp_counted_base*)_this);
 
     internal static unsafe void DestroyDirItrImp(DirItrCountedImpl* _this) => DisposeDirItrImp((dir_itr_imp*)_this->Target);
 
@@ -434,7 +434,7 @@ internal partial class Module1
         return _this;
     }
 
-    internal static unsafe void ReleaseDirItr(DirectoryIteratorImpl* _this) => ReleaseSharedCount(&_this->pn);
+    internal static unsafe void ReleaseDirItr(DirectoryIteratorImpl* _this) => SharedCountDestructor(&_this->pn);
 
     internal static unsafe directory_iterator* InitIterator(directory_iterator* _this)
     {
@@ -446,7 +446,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ReleaseZ(ConfigHolder* _this) => ReleaseSharedCount(&_this->pn);
+    internal static unsafe void ReleaseZ(ConfigHolder* _this) => SharedCountDestructor(&_this->pn);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsOption468Set(USB1616LGRConfig* _this) => _this->Option468 != 0;
@@ -626,7 +626,7 @@ internal partial class Module1
 
     internal static unsafe void SetSampleTime(Config* _this, int ts) => _this->SampleTime = ts;
 
-    internal static unsafe void ReleaseAgCount(SharedAgNode* _this) => ReleaseSharedCount(&_this->pn);
+    internal static unsafe void ReleaseAgCount(SharedAgNode* _this) => SharedCountDestructor(&_this->pn);
 
     internal static unsafe int GetSampleTime(Config* _this) => _this->SampleTime;
 

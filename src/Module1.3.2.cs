@@ -7,20 +7,20 @@ internal partial class Module1
 	internal unsafe static void ois(std.aw.const_iterator* a)
 	{
 		// nvm must accept the iterator before its node is read.
-		if (!global::Module1.nvm((std._Iterator_base_aux*)a))
+		if (!global::Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
 		{
 			_invalid_parameter_noinfo();
 		}
 		// Advancing from a flagged node goes to _invalid_parameter_noinfo instead of moving.
 		// Otherwise, when the +8 link is unflagged, the iterator moves to what oiq returns for
 		// that link.
-		if (*global::Module1.oir(*(int*)((nint)a + 4)) != 0)
+		if (*global::Module1.oir((std.jg._Node*)(*(int*)((nint)a + 4))) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*global::Module1.oir(*(int*)global::Module1.ojg((std.jg._Node*)(*(int*)((nint)a + 4)))) == 0)
+		else if (*global::Module1.oir(*global::Module1.ojg((std.jg._Node*)(*(int*)((nint)a + 4)))) == 0)
 		{
-			*(int*)((nint)a + 4) = global::Module1.oiq(*(int*)global::Module1.ojg((std.jg._Node*)(*(int*)((nint)a + 4))));
+			*(int*)((nint)a + 4) = (int)global::Module1.oiq(*global::Module1.ojg((std.jg._Node*)(*(int*)((nint)a + 4))));
 		}
 		else
 		{
@@ -63,7 +63,7 @@ internal partial class Module1
 
 	internal unsafe static std.jm* oiw(std.jm* a)
 	{
-		global::Module1.nvi((std._Iterator_base_aux*)a);
+		global::Module1.IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
 		return a;
 	}
 
@@ -85,7 +85,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		global::Module1.nvh((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
+		global::Module1.IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
 		return a;
 	}
 
@@ -351,7 +351,7 @@ internal partial class Module1
 
 	internal unsafe static void okk(boost.archive.go* a, boost.archive.tracking_type* t, int __unnamed001)
 	{
-		global::Module1.oko((boost.archive.gt*)a, t, 0);
+		global::Module1.oko((boost.archive.gt*)a, (boost.archive.class_id_optional_type*)t, 0);
 	}
 
 	internal unsafe static boost.archive.xml_iarchive* okl(boost.archive.detail.gb* a, boost.archive.tracking_type* t)
@@ -370,7 +370,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_iarchive* okn(boost.archive.detail.gb* a, boost.archive.class_name_type* t)
 	{
-		global::Module1.xqk((boost.archive.go*)global::Module1.okx(a), t, 0);
+		global::Module1.LoadClassNameOverride((boost.archive.IArchiveBase*)global::Module1.okx(a), t, 0);
 		boost.archive.xml_iarchive* result = global::Module1.okx(a);
 		return result;
 	}
@@ -407,7 +407,7 @@ internal partial class Module1
 
 	internal unsafe static void okr(boost.archive.go* a, boost.archive.class_id_type* t, int __unnamed001)
 	{
-		global::Module1.oko((boost.archive.gt*)a, t, 0);
+		global::Module1.oko((boost.archive.gt*)a, (boost.archive.class_id_optional_type*)t, 0);
 	}
 
 	internal unsafe static boost.archive.xml_iarchive* oks(boost.archive.detail.gb* a, boost.archive.class_id_type* t)
@@ -424,7 +424,7 @@ internal partial class Module1
 
 	internal unsafe static void okt(boost.archive.go* a, boost.archive.object_id_type* t, int __unnamed001)
 	{
-		global::Module1.oko((boost.archive.gt*)a, t, 0);
+		global::Module1.oko((boost.archive.gt*)a, (boost.archive.class_id_optional_type*)t, 0);
 	}
 
 	internal unsafe static boost.archive.xml_iarchive* oku(boost.archive.detail.gb* a, boost.archive.object_id_type* t)
@@ -441,7 +441,7 @@ internal partial class Module1
 
 	internal unsafe static void okv(boost.archive.go* a, boost.archive.version_type* t, int __unnamed001)
 	{
-		global::Module1.oko((boost.archive.gt*)a, t, 0);
+		global::Module1.oko((boost.archive.gt*)a, (boost.archive.class_id_optional_type*)t, 0);
 	}
 
 	internal unsafe static boost.archive.xml_iarchive* okw(boost.archive.detail.gb* a, boost.archive.version_type* t)
@@ -520,7 +520,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static boost.archive.xml_oarchive* ole(boost.archive.detail.ga* a, boost.archive.tracking_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveOverride((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -532,7 +532,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* olg(boost.archive.detail.ga* a, boost.archive.class_name_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveOverride((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -544,7 +544,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* olh(boost.archive.detail.ga* a, boost.archive.class_id_reference_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -556,7 +556,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* oli(boost.archive.detail.ga* a, boost.archive.class_id_optional_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -568,7 +568,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* olj(boost.archive.detail.ga* a, boost.archive.class_id_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -580,7 +580,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* olk(boost.archive.detail.ga* a, boost.archive.object_reference_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -592,7 +592,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* oll(boost.archive.detail.ga* a, boost.archive.object_id_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -604,7 +604,7 @@ internal partial class Module1
 
 	internal unsafe static boost.archive.xml_oarchive* olm(boost.archive.detail.ga* a, boost.archive.version_type* t)
 	{
-		global::Module1.xqq((boost.archive.gn*)global::Module1.oln(a), t, 0);
+		global::Module1.SaveArchiveItem((boost.archive.OArchiveBase*)global::Module1.oln(a), t, 0);
 		boost.archive.xml_oarchive* result = global::Module1.oln(a);
 		return result;
 	}
@@ -639,7 +639,7 @@ internal partial class Module1
 
 	internal unsafe static ulong olr(boost.filesystem.fb* ph)
 	{
-		ulong result = global::Module1.olq(ph);
+		ulong result = global::Module1.QueryFileSize((boost.filesystem3.FilePath*)ph, null);
 		return result;
 	}
 
@@ -700,14 +700,14 @@ internal partial class Module1
 
 	internal unsafe static boost.filesystem.file_status* oly(boost.filesystem.file_status* a, boost.filesystem.fb* ph, boost.system.error_code* ec)
 	{
-		global::Module1.olx(a, ph, ec);
+		global::Module1.QueryFileStatus((boost.filesystem3.file_status*)a, (boost.filesystem3.FilePath*)ph, ec);
 		boost.filesystem.file_status* result = a;
 		return result;
 	}
 
 	internal unsafe static bool omb(boost.filesystem.fb* ph)
 	{
-		bool result = global::Module1.oma(ph);
+		bool result = global::Module1.QueryPathExists((boost.filesystem3.FilePath*)ph, null);
 		return result;
 	}
 
@@ -717,7 +717,7 @@ internal partial class Module1
 	internal unsafe static boost.ey* omc(boost.ey* a, boost.ey* b)
 	{
 		*(int*)a = *(int*)b;
-		global::Module1.nvv((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
+		global::Module1.SharedCountCopy((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
 		return a;
 	}
 
@@ -761,7 +761,7 @@ internal partial class Module1
 		*(int*)a = (int)(*(int*)r);
 		if (*(int*)a != 0u)
 		{
-			global::Module1.ong(*(int*)a);
+			global::Module1.ong((boost.detail.sp_counted_base*)(*(int*)a));
 		}
 		return a;
 	}
@@ -968,7 +968,7 @@ internal partial class Module1
 
 	internal unsafe static void onm(boost.ey* a)
 	{
-		global::Module1.nvf((boost.detail.shared_count*)((nint)a + 4));
+		global::Module1.SharedCountDestructor((boost.detail.shared_count*)((nint)a + 4));
 	}
 
 	/// <summary>
@@ -977,7 +977,7 @@ internal partial class Module1
 	internal unsafe static boost.ey* omc(boost.ey* a)
 	{
 		*(int*)a = 0;
-		global::Module1.nvv((boost.detail.shared_count*)((nint)a + 4));
+		global::Module1.ClearSharedCount((boost.detail.shared_count*)((nint)a + 4));
 		return a;
 	}
 
@@ -996,14 +996,14 @@ internal partial class Module1
 	internal unsafe static boost.y* onq(boost.y* a, boost.y* b)
 	{
 		*(int*)a = *(int*)b;
-		global::Module1.nvv((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
+		global::Module1.SharedCountCopy((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
 		return a;
 	}
 
 	internal unsafe static boost.y* onq(boost.y* a)
 	{
 		*(int*)a = 0;
-		global::Module1.nvv((boost.detail.shared_count*)((nint)a + 4));
+		global::Module1.ClearSharedCount((boost.detail.shared_count*)((nint)a + 4));
 		return a;
 	}
 
@@ -1021,7 +1021,7 @@ internal partial class Module1
 
 	internal unsafe static boost.filesystem.fy* ont(boost.filesystem.km* a)
 	{
-		boost.filesystem.fy* result = (boost.filesystem.fy*)global::Module1.opj((boost.kp*)a);
+		boost.filesystem.fy* result = (boost.filesystem.fy*)global::Module1.GetDirItrImp((DirectoryIteratorImpl*)a);
 		return result;
 	}
 
@@ -1104,7 +1104,7 @@ internal partial class Module1
 
 	internal unsafe static void ood(boost.filesystem.km* f)
 	{
-		global::Module1.opl(f);
+		global::Module1.ResetIterator((directory_iterator*)f);
 	}
 
 	internal unsafe static boost.filesystem.km* xzi(boost.ko* a)
@@ -1121,7 +1121,7 @@ internal partial class Module1
 
 	internal unsafe static void oof(boost.detail.ks* a)
 	{
-		global::Module1.orq((boost.detail.sp_counted_base*)a);
+		global::Module1.DestroyCountedBase((boost.detail.sp_counted_base*)a);
 	}
 
 	/// <summary>
@@ -1129,7 +1129,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ooh(boost.detail.ks* a)
 	{
-		global::Module1.oom(*(int*)((nint)a + 12));
+		global::Module1.oom((boost.filesystem.detail.kq*)(*(int*)((nint)a + 12)));
 	}
 
 	/// <summary>
@@ -1146,7 +1146,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* ool(boost.filesystem.detail.kq* a, uint b)
 	{
-		global::Module1.ook(a);
+		global::Module1.DestructDirItrImp((dir_itr_imp*)a);
 		if ((b & 1u) != 0u)
 		{
 			delete((void*)a);
@@ -1191,7 +1191,7 @@ internal partial class Module1
 
 	internal unsafe static boost.filesystem.fb* ooy(boost.filesystem.fb* a, boost.filesystem.fb* rhs)
 	{
-		boost.filesystem.fb* result = global::Module1.ooy(a, global::Module1.xpg(global::Module1.oox(rhs)));
+		boost.filesystem.fb* result = global::Module1.ooy(a, global::Module1.GetCString(global::Module1.oox(rhs)));
 		return result;
 	}
 }

@@ -273,7 +273,7 @@ internal partial class Module1
 		boost.filesystem3.FilePath* p
 	)
 	{
-		lee(a, p, 0);
+		QueryFileStatus(a, p, null);
 		boost.filesystem3.file_status* result = a;
 		return result;
 	}
@@ -325,8 +325,8 @@ internal partial class Module1
 		std.ErrorMessageBuffer* path
 	)
 	{
-		lbv((std.ErrorMessageBuffer*)((nint)a + 36), path);
-		lgn((std.ErrorMessageBuffer*)((nint)a + 64));
+		AssignString((std.ErrorMessageBuffer*)((nint)a + 36), path);
+		ClearString((std.ErrorMessageBuffer*)((nint)a + 64));
 	}
 	/// <summary>
 	/// True only when the first int of the object is 0.
@@ -415,7 +415,7 @@ internal partial class Module1
 	)
 	{
 		*(int*)a = *(int*)r;
-		etq((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
+		SharedCountCopy((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
 		return a;
 	}
 	/// <summary>
@@ -520,7 +520,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* evtName
 	)
 	{
-		lbv((std.ErrorMessageBuffer*)a, evtName);
+		AssignString((std.ErrorMessageBuffer*)a, evtName);
 	}
 	internal static unsafe std.ErrorMessageBuffer* GetEventName
 	(
@@ -539,7 +539,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* dataName
 	)
 	{
-		lbv((std.ErrorMessageBuffer*)((nint)a + 28), dataName);
+		AssignString((std.ErrorMessageBuffer*)((nint)a + 28), dataName);
 	}
 	internal static unsafe std.ErrorMessageBuffer* GetDataName
 	(
@@ -576,7 +576,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* fileext
 	)
 	{
-		lbv((std.ErrorMessageBuffer*)((nint)a + 148), fileext);
+		AssignString((std.ErrorMessageBuffer*)((nint)a + 148), fileext);
 	}
 	internal static unsafe void SetDescription
 	(
@@ -584,7 +584,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* desc
 	)
 	{
-		lbv((std.ErrorMessageBuffer*)((nint)a + 220), desc);
+		AssignString((std.ErrorMessageBuffer*)((nint)a + 220), desc);
 	}
 	internal static unsafe std.ja* DecrementIterator
 	(
@@ -711,7 +711,7 @@ internal partial class Module1
 	)
 	{
 		int d;
-		if ((nint)gwm(a) == (nint)gwm(b))
+		if ((nint)GetLocationPointer((NativeLocationHandle*)a) == (nint)GetLocationPointer((NativeLocationHandle*)b))
 		{
 			d = 1;
 		}
@@ -879,7 +879,7 @@ internal partial class Module1
 		boost.filesystem3.FilePath* p
 	)
 	{
-		ulong a = lhh(p, 0);
+		ulong a = QueryFileSize(p, null);
 		return a;
 	}
 	internal static unsafe void ClearContainer
@@ -944,7 +944,7 @@ internal partial class Module1
 		std.zs.const_iterator* _Right
 	)
 	{
-		if (!ete((std._Iterator_base_aux*)a) || !etb((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)a) || !IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1147,11 +1147,11 @@ internal partial class Module1
 		std.zs.const_iterator* a
 	)
 	{
-		if (!ete((std._Iterator_base_aux*)a))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)a))
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*(int*)((nint)a + 4) == *(int*)((nint)etd((std._Iterator_base_aux*)a) + 24))
+		if (*(int*)((nint)a + 4) == *(int*)((nint)GetContainer((std._Iterator_base_aux*)a) + 24))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1379,7 +1379,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		esz((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
+		IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
 		return a;
 	}
 	/// <summary>
@@ -1406,7 +1406,7 @@ internal partial class Module1
 	)
 	{
 		std.zy._Node** current = (std.zy._Node**)((nint)a + 4);
-		if (!ete((std._Iterator_base_aux*)a))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)a))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1446,7 +1446,7 @@ internal partial class Module1
 		std.aam* a
 	)
 	{
-		eta((std._Iterator_base_aux*)a);
+		IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
 		return a;
 	}
 	/// <summary>
@@ -1518,7 +1518,7 @@ internal partial class Module1
 	)
 	{
 		std.zy._Node** current = (std.zy._Node**)((nint)a + 4);
-		if (!ete((std._Iterator_base_aux*)a))
+		if (!IteratorHasContainer((std._Iterator_base_aux*)a))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1697,9 +1697,9 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Switches on the device-type int at offset 4 of the header; only type 2 is handled, and that
-	/// header is read as a volume structure.
+	/// header is read as a volume structure. Returns the volume's drive letter, or 0.
 	/// </summary>
-	internal static unsafe void OnDeviceBroadcast
+	internal static unsafe sbyte OnDeviceBroadcast
 	(
 		_DEV_BROADCAST_HDR* pHdr,
 		[MarshalAs(UnmanagedType.U1)]
@@ -1715,9 +1715,10 @@ internal partial class Module1
 			// The int at offset 12 of the volume structure goes through ina, and the result is
 			// kept as a single signed byte.
 			sbyte unitmask = FirstDriveFromMask((uint)(*(int*)((nint)pVol + 12)));
+			return unitmask;
 		}
-		break;
 		}
+		return 0;
 	}
 	/// <summary>
 	/// Only the shared count at offset 4 is handed to esx; the first field is not changed.
@@ -1727,7 +1728,7 @@ internal partial class Module1
 		boost.SharedPtrHolder* a
 	)
 	{
-		esx((boost.detail.shared_count*)((nint)a + 4));
+		SharedCountDestructor((boost.detail.shared_count*)((nint)a + 4));
 	}
 	/// <summary>
 	/// Fills b through esi, using the int at offset 20 of a and a itself as the owning container.

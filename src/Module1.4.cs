@@ -337,7 +337,7 @@ internal unsafe partial class Module1
         boost.detail.shared_count* _Other = &r->pn;
         // The count is copied after px, so px and pn describe the same object when the method
         // returns.
-        etq(_Tmp, _Other);
+        SharedCountCopy(_Tmp, _Other);
         return _Myself;
     }
 
@@ -388,11 +388,11 @@ internal unsafe partial class Module1
     {
         // The same 9-byte offset used by the entry points is applied here and at each level below;
         // every such cast depends on that layout.
-        lcm((OArchiveBase*)ToXmlOArchive((OArchiveDetail*)((nint)_This + 9)), GetContextName(t));
+        SaveStart((OArchiveBase*)ToXmlOArchive((OArchiveDetail*)((nint)_This + 9)), GetContextName(t));
         // SaveLinkObject leads to SaveXmlLocations, then SaveXmlObject, and finally
         // WriteXmlObject, which writes the LocationsManager.
         SaveLinkObject((OArchiveLink*)_This, GetContextLocations(t), 0);
-        lcl((OArchiveBase*)ToXmlOArchive((OArchiveDetail*)((nint)_This + 9)), GetContextName(t));
+        SaveEnd((OArchiveBase*)ToXmlOArchive((OArchiveDetail*)((nint)_This + 9)), GetContextName(t));
     }
 
     internal static void ResetWithDeviceStorage(NativeLocationHandle* ppx, DeviceStorage* py, Deleter* pe)
@@ -419,9 +419,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void LoadImplObject(IArchiveImpl* _This, SerializationContext* t, int _param0)
     {
-        lcj((IArchiveImpl*)GetIArchiveFromDetail((IArchiveDetail*)((nint)_This + 9)), GetContextName(t));
+        LoadStart((IArchiveImpl*)GetIArchiveFromDetail((IArchiveDetail*)((nint)_This + 9)), GetContextName(t));
         LoadLinkObject((IArchiveLink*)_This, GetContextLocationsAlt(t), 0);
-        lci((IArchiveImpl*)GetIArchiveFromDetail((IArchiveDetail*)((nint)_This + 9)), GetContextName(t));
+        LoadEnd((IArchiveImpl*)GetIArchiveFromDetail((IArchiveDetail*)((nint)_This + 9)), GetContextName(t));
     }
 
     internal static void SaveLinkObject(OArchiveLink* _This, LocationsManager* t, int _param0)
@@ -737,7 +737,7 @@ internal unsafe partial class Module1
         _This->px = r->px;
         boost.detail.shared_count* _Tmp = &_This->pn;
         boost.detail.shared_count* _Other = &r->pn;
-        etq(_Tmp, _Other);
+        SharedCountCopy(_Tmp, _Other);
         return _This;
     }
 
@@ -751,7 +751,7 @@ internal unsafe partial class Module1
         _Myself->px = r->px;
         boost.detail.shared_count* _Tmp = &_Myself->pn;
         boost.detail.shared_count* _Other = &r->pn;
-        etq(_Tmp, _Other);
+        AssignSharedCount(_Tmp, _Other);
         return _Myself;
     }
 
@@ -772,7 +772,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseSharedCount(MctHandle* _This)
     {
-        esx(&_This->pn);
+        SharedCountDestructor(&_This->pn);
     }
 
     /// <summary>
@@ -782,7 +782,7 @@ internal unsafe partial class Module1
     {
         // A position equal to the count is rejected as well, so valid indices run from 0 to count
         // - 1.
-        if (_Pos >= eui(_Myself))
+        if (_Pos >= GetElementCount((NativeOperatorShims.ChannelListA*)_Myself))
             _invalid_parameter_noinfo();
 
         DequeElement* result = _Myself->_Myfirst + _Pos;
@@ -829,10 +829,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ListIterator* AdvanceRangeIterator(ListIterator* _This, int _Off)
     {
-        if (!ete((_Iterator_base_aux*)_This))
+        if (!IteratorHasContainer((_Iterator_base_aux*)_This))
             _invalid_parameter_noinfo();
 
-        ListSource* _Cont = (ListSource*)etd((_Iterator_base_aux*)_This);
+        ListSource* _Cont = (ListSource*)GetContainer((_Iterator_base_aux*)_This);
         // The allowed range is _Myfirst through _Mylast inclusive, so the position one past the
         // last element is accepted.
         if ((_This->_Ptr + _Off) > _Cont->_Mylast || (_This->_Ptr + _Off) < _Cont->_Myfirst)
@@ -864,7 +864,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseHandle(SharedAhNode* _This)
     {
-        esx(&_This->pn);
+        SharedCountDestructor(&_This->pn);
     }
 
     internal static void* DestroyAndFreeRef(ConfigHolder* _This, uint sp_this_size)
@@ -899,7 +899,7 @@ internal unsafe partial class Module1
     internal static FilePath* AssignPath(FilePath* _This, ErrorMessageBuffer* source)
     {
         lcr(&_This->_container);
-        ezn(source, &_This->_container, ldu());
+        ConvertPathSource((std.ErrorMessageBuffer*)source, (std.PathBase*)&_This->_container, GetPathCodecvt());
         FilePath* result = _This;
         return result;
     }
@@ -1073,7 +1073,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void IncrementConstIterator2(TreeSet.const_iterator* _This)
     {
-        if (!ete((_Iterator_base_aux*)_This))
+        if (!IteratorHasContainer((_Iterator_base_aux*)_This))
             _invalid_parameter_noinfo();
 
         // At the head, the iterator moves to the head's ixj link; if that is also nil the tree is
@@ -1165,14 +1165,14 @@ internal unsafe partial class Module1
     internal static SetValue* Assign(SetValue* _Myself, SetValue* __param1)
     {
         _Myself->first = __param1->first;
-        lbu(&_Myself->second, &__param1->second);
+        AssignString(&_Myself->second, &__param1->second);
         return _Myself;
     }
 
     internal static SetValue* AssignValue(SetValue* _Myself, int* _Val1, ErrorMessageBuffer* _Val2)
     {
         _Myself->first = *_Val1;
-        lbu(&_Myself->second, _Val2);
+        AssignString(&_Myself->second, _Val2);
         return _Myself;
     }
 
@@ -1188,10 +1188,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static SetValue* DereferenceConstIterator2(TreeSet.const_iterator* _This)
     {
-        if (!ete((_Iterator_base_aux*)_This))
+        if (!IteratorHasContainer((_Iterator_base_aux*)_This))
             _invalid_parameter_noinfo();
 
-        if (_This->ptr == ((TreeSet*)etd((_Iterator_base_aux*)_This))->_Myhead)
+        if (_This->ptr == ((TreeSet*)GetContainer((_Iterator_base_aux*)_This))->_Myhead)
             _invalid_parameter_noinfo();
 
         SetValue* result = GetNodeStorage(_This->ptr);
@@ -1336,7 +1336,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsEqualIterator(TreeSet.const_iterator* _This, TreeSet.const_iterator* _Right)
     {
-        if (!ete((_Iterator_base_aux*)_This) || !etb((_Iterator_base_aux*)_This, (_Iterator_base_aux*)_Right))
+        if (!IteratorHasContainer((_Iterator_base_aux*)_This) || !IteratorSameContainer((_Iterator_base_aux*)_This, (_Iterator_base_aux*)_Right))
             _invalid_parameter_noinfo();
 
         bool result = _This->ptr == _Right->ptr;

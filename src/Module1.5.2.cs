@@ -6,13 +6,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe boost.serialization.mv* ozc(boost.serialization.mv* a)
 	{
-		ouo((boost.serialization.singleton_module*)a);
+		InitNoncopyable((singleton_module*)a);
 		return a;
 	}
 
 	internal static unsafe void ozd(boost.serialization.mv* a)
 	{
-		oup((boost.serialization.singleton_module*)a);
+		DisposeNoncopyable((singleton_module*)a);
 	}
 
 	internal static unsafe void oze()
@@ -196,7 +196,7 @@ internal partial class Module1
 	internal static unsafe bool pat(boost.archive.detail.nf* a, uint b)
 	{
 		int result;
-		if ((xss((boost.archive.detail.basic_iserializer*)(a))) == false)
+		if ((IsISerializerTracking((boost.archive.detail.basic_iserializer*)(a))) == false)
 		{
 			result = 0;
 		}
@@ -251,7 +251,7 @@ internal partial class Module1
 	internal static unsafe bool pba(boost.archive.detail.nh* a, uint b)
 	{
 		int result;
-		if ((xss((boost.archive.detail.basic_iserializer*)(a))) == false)
+		if ((IsISerializerTracking((boost.archive.detail.basic_iserializer*)(a))) == false)
 		{
 			result = 0;
 		}
@@ -783,7 +783,7 @@ internal partial class Module1
 	internal static unsafe bool pfp(boost.archive.detail.nx* a, uint b)
 	{
 		int result;
-		if ((xta((boost.archive.detail.basic_oserializer*)(a))) == false)
+		if ((IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(a))) == false)
 		{
 			result = 0;
 		}
@@ -826,7 +826,7 @@ internal partial class Module1
 	internal static unsafe bool pfv(boost.archive.detail.nz* a, uint b)
 	{
 		int result;
-		if ((xta((boost.archive.detail.basic_oserializer*)(a))) == false)
+		if ((IsOSerializerTracking((boost.archive.detail.basic_oserializer*)(a))) == false)
 		{
 			result = 0;
 		}
@@ -890,24 +890,24 @@ internal partial class Module1
 
 	internal static unsafe boost.serialization.oe* phh(boost.serialization.oe* a)
 	{
-		ouo((boost.serialization.singleton_module*)(a));
+		InitNoncopyable((singleton_module*)(a));
 		return a;
 	}
 
 	internal static unsafe void phi(boost.serialization.oe* a)
 	{
-		oup((boost.serialization.singleton_module*)(a));
+		DisposeNoncopyable((singleton_module*)(a));
 	}
 
 	internal static unsafe boost.serialization.og* phj(boost.serialization.og* a)
 	{
-		ouo((boost.serialization.singleton_module*)(a));
+		InitNoncopyable((singleton_module*)(a));
 		return a;
 	}
 
 	internal static unsafe void phk(boost.serialization.og* a)
 	{
-		oup((boost.serialization.singleton_module*)(a));
+		DisposeNoncopyable((singleton_module*)(a));
 	}
 
 	internal static unsafe void phl(boost.archive.xml_oarchive* ar, galsaren.Repository* t)
@@ -1228,7 +1228,7 @@ internal partial class Module1
 	internal static unsafe bool pjt(boost.archive.detail.ox* a, uint b)
 	{
 		int result;
-		if ((xss((boost.archive.detail.basic_iserializer*)(a))) == false)
+		if ((IsISerializerTracking((boost.archive.detail.basic_iserializer*)(a))) == false)
 		{
 			result = 0;
 		}

@@ -77,12 +77,12 @@ internal partial class Module1
 			// The holder must point at the new block before the writes, because
 			// GetEventConfigPointer reads the address back from the holder.
 			InitEventPtr(eventPtr, eventConfig);
-			*(sbyte*)((byte*)GetEventConfigPointer(eventPtr) + 2) = 1;
-			*(sbyte*)((byte*)GetEventConfigPointer(eventPtr) + 3) = 1;
-			*(sbyte*)((byte*)GetEventConfigPointer(eventPtr) + 1) = 0;
-			*(sbyte*)GetEventConfigPointer(eventPtr) = 0;
-			*(short*)((byte*)GetEventConfigPointer(eventPtr) + 4) = 0;
-			*(short*)((byte*)GetEventConfigPointer(eventPtr) + 6) = 0;
+			*(sbyte*)((byte*)GetEventConfig(eventPtr) + 2) = 1;
+			*(sbyte*)((byte*)GetEventConfig(eventPtr) + 3) = 1;
+			*(sbyte*)((byte*)GetEventConfig(eventPtr) + 1) = 0;
+			*(sbyte*)GetEventConfig(eventPtr) = 0;
+			*(short*)((byte*)GetEventConfig(eventPtr) + 4) = 0;
+			*(short*)((byte*)GetEventConfig(eventPtr) + 6) = 0;
 		}
 
 		/// <summary>
@@ -272,7 +272,7 @@ internal partial class Module1
 		/// </summary>
 		internal unsafe static NativeOperatorShims.DequeIterator2* GetEnd(NativeOperatorShims.ChannelListC* list, NativeOperatorShims.DequeIterator2* iterator)
 		{
-			InitDequeIterator2(iterator, (boost.CounterHandle*)*(int*)((byte*)list + 16), (NativeOperatorShims._Container_base_aux*)list);
+			CounterChannelIteratorConstruct((std.ep*)iterator, (boost.ae*)*(int*)((byte*)list + 16), (std._Container_base_aux*)list);
 			return iterator;
 		}
 
@@ -289,7 +289,7 @@ internal partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe static bool IsEmpty(NativeOperatorShims.ListSource* source)
 		{
-			return GetRangeCount(source) == 0u;
+			return GetRangeCount((ListSource*)source) == 0u;
 		}
 
 		/// <summary>
@@ -461,7 +461,7 @@ internal partial class Module1
 		/// </summary>
 		internal unsafe static NativeOperatorShims.DequeIterator* Increment(NativeOperatorShims.DequeIterator* iterator)
 		{
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)iterator))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 			{
 				_invalid_parameter_noinfo();
 			}
@@ -489,7 +489,7 @@ internal partial class Module1
 		/// </summary>
 		internal unsafe static NativeOperatorShims.VectorIterator2* Increment(NativeOperatorShims.VectorIterator2* iterator)
 		{
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)iterator))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 			{
 				_invalid_parameter_noinfo();
 			}
@@ -516,7 +516,7 @@ internal partial class Module1
 		/// </summary>
 		internal unsafe static NativeOperatorShims.DequeIterator2* Increment(NativeOperatorShims.DequeIterator2* iterator)
 		{
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)iterator))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
 			{
 				_invalid_parameter_noinfo();
 			}
@@ -1187,7 +1187,7 @@ internal partial class Module1
 		{
 			// Comparing iterators from different containers would compare unrelated addresses, so
 			// that case is reported before any comparison happens.
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)left) || !SameContainer((NativeOperatorShims._Iterator_base_aux*)left, (NativeOperatorShims._Iterator_base_aux*)right))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)left) || !IteratorSameContainer((std._Iterator_base_aux*)left, (std._Iterator_base_aux*)right))
 			{
 				_invalid_parameter_noinfo();
 			}
@@ -1200,7 +1200,7 @@ internal partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe static bool IsEqualIterator(NativeOperatorShims.VectorIterator2* left, NativeOperatorShims.VectorIterator2* right)
 		{
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)left) || !SameContainer((NativeOperatorShims._Iterator_base_aux*)left, (NativeOperatorShims._Iterator_base_aux*)right))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)left) || !IteratorSameContainer((std._Iterator_base_aux*)left, (std._Iterator_base_aux*)right))
 			{
 				_invalid_parameter_noinfo();
 			}
@@ -1213,7 +1213,7 @@ internal partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe static bool IsEqualIterator(NativeOperatorShims.DequeIterator2* left, NativeOperatorShims.DequeIterator2* right)
 		{
-			if (!HasContainer((NativeOperatorShims._Iterator_base_aux*)left) || !SameContainer((NativeOperatorShims._Iterator_base_aux*)left, (NativeOperatorShims._Iterator_base_aux*)right))
+			if (!IteratorHasContainer((std._Iterator_base_aux*)left) || !IteratorSameContainer((std._Iterator_base_aux*)left, (std._Iterator_base_aux*)right))
 			{
 				_invalid_parameter_noinfo();
 			}

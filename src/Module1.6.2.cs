@@ -6,7 +6,7 @@ internal partial class Module1
 	internal static unsafe bool ptw(std.ri* comparer, std.al* left, std.al* right)
 	{
 		// The comparer argument is ignored; ordering comes entirely from xrv on the two values.
-		return xrv(left, right);
+		return xpf(left, right);
 	}
 
 	internal static unsafe uint puq(std.li* list)
@@ -23,7 +23,7 @@ internal partial class Module1
 
 	internal static unsafe void* ptn(boost.w* self, uint flags)
 	{
-		nvg(self);
+		LocationPtrDestructor(self);
 		// The destructor always runs; bit 0 of flags decides whether the memory is also freed. The
 		// same pointer is returned either way, so callers must not use it after passing 1.
 		if ((flags & 1U) != 0) delete((void*)self);
@@ -127,7 +127,7 @@ internal partial class Module1
 	internal static unsafe bool puj(boost.archive.detail.rm* serializer, uint version)
 	{
 		// The answer is delegated to the shared iserializer base instead of a constant.
-		return xss((boost.archive.detail.basic_iserializer*)serializer);
+		return IsISerializerTracking((boost.archive.detail.basic_iserializer*)serializer);
 	}
 
 	internal static unsafe uint puk(boost.archive.detail.rm* serializer)
@@ -153,8 +153,8 @@ internal partial class Module1
 	{
 		// The iterator must belong to a live container, otherwise the parameter handler runs
 		// before any node is touched.
-		if (!nvm((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
-		*(int*)((byte*)iterator + 4) = *(int*)nui(*(std.cy._Node**)((byte*)iterator + 4));
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
+		*(int*)((byte*)iterator + 4) = *(int*)LocationNodeNext(*(std.cy._Node**)((byte*)iterator + 4));
 		// After stepping, the node is compared with the value stored at offset 20 of the owning
 		// container. Landing on it goes to the parameter handler.
 		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)nvl((std._Iterator_base_aux*)iterator) + 20)) _invalid_parameter_noinfo();
@@ -212,7 +212,7 @@ internal partial class Module1
 
 	internal static unsafe void pvh(std.li.const_iterator* iterator)
 	{
-		if (!nvm((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
+		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
 		std.pp._Node** node = (std.pp._Node**)((byte*)iterator + 4);
 		// If the current node carries a nonzero flag, the iterator follows the pmo link instead of
 		// walking the tree. Landing on another flagged node is reported as an invalid parameter.
@@ -258,7 +258,7 @@ internal partial class Module1
 		*(int*)self = *(int*)other;
 		// The pointer word is copied first, then the count at offset 4 is shared with other. Both
 		// halves must stay paired, or the object and its count diverge.
-		nvv((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
+		SharedCountCopy((boost.detail.shared_count*)((byte*)self + 4), (boost.detail.shared_count*)((byte*)other + 4));
 		return (boost.w*)self;
 	}
 
@@ -528,7 +528,7 @@ internal partial class Module1
 	internal static unsafe bool pxy(boost.archive.detail.sw* serializer, uint version)
 	{
 		// Delegated to the common oserializer base, unlike pxs, which hard-codes false.
-		return xta((boost.archive.detail.basic_oserializer*)serializer);
+		return IsOSerializerTracking((boost.archive.detail.basic_oserializer*)serializer);
 	}
 
 	internal static unsafe uint pxz(boost.archive.detail.sw* serializer)
@@ -580,25 +580,25 @@ internal partial class Module1
 	internal static unsafe boost.serialization.tb* pzk(boost.serialization.tb* singleton)
 	{
 		// Base singleton setup runs before the pointer is handed back.
-		ouo((boost.serialization.singleton_module*)singleton);
+		InitNoncopyable((singleton_module*)singleton);
 		return (boost.serialization.tb*)singleton;
 	}
 
 	internal static unsafe void pzl(boost.serialization.tb* singleton)
 	{
 		// Teardown goes through the same base as construction.
-		oup((boost.serialization.singleton_module*)singleton);
+		DisposeNoncopyable((singleton_module*)singleton);
 	}
 
 	internal static unsafe boost.serialization.td* pzm(boost.serialization.td* singleton)
 	{
-		ouo((boost.serialization.singleton_module*)singleton);
+		InitNoncopyable((singleton_module*)singleton);
 		return (boost.serialization.td*)singleton;
 	}
 
 	internal static unsafe void pzn(boost.serialization.td* singleton)
 	{
-		oup((boost.serialization.singleton_module*)singleton);
+		DisposeNoncopyable((singleton_module*)singleton);
 	}
 
 	internal static unsafe void pzo(boost.archive.gt* self, boost.serialization.sd* t, int unused)
@@ -743,7 +743,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		// Empty state: a zero pointer word and a freshly initialised count at offset 4.
-		nvv((boost.detail.shared_count*)((byte*)self + 4));
+		ClearSharedCount((boost.detail.shared_count*)((byte*)self + 4));
 		return (boost.w*)self;
 	}
 
@@ -825,7 +825,7 @@ internal partial class Module1
 
 	internal static unsafe void qbd(boost.archive.hc* self, uint* t)
 	{
-		qbn((boost.archive.hd*)((byte*)self + 16), t);
+		rga((boost.archive.hd*)((byte*)self + 16), t);
 	}
 
 	internal static unsafe void qbg(boost.archive.xml_oarchive* ar, galsaren.Location* t, uint file_version)
@@ -964,7 +964,7 @@ internal partial class Module1
 	internal static unsafe bool qci(boost.archive.detail.tu* serializer, uint version)
 	{
 		// Delegated to the iserializer base, like puj.
-		return xss((boost.archive.detail.basic_iserializer*)serializer);
+		return IsISerializerTracking((boost.archive.detail.basic_iserializer*)serializer);
 	}
 
 	internal static unsafe uint qcj(boost.archive.detail.tu* serializer)
@@ -1000,7 +1000,7 @@ internal partial class Module1
 	internal static unsafe boost.archive.xml_oarchive* qde(boost.archive.detail.ga* self, boost.serialization.fz* t)
 	{
 		// Offset 8 again selects the inner archive part before forwarding.
-		return nzx((boost.archive.detail.ga*)((byte*)oln(self) + 8), t);
+		return SaveStringNvp((boost.archive.detail.ga*)((byte*)oln(self) + 8), t);
 	}
 
 	internal static unsafe boost.archive.xml_oarchive* qdf(boost.archive.detail.ga* self, boost.serialization.sf* t)
@@ -1015,7 +1015,7 @@ internal partial class Module1
 
 	internal static unsafe void qdi(boost.archive.xml_iarchive* ar, uint* t)
 	{
-		qdx((boost.archive.go*)ar, t);
+		XmlLoad((boost.archive.go*)ar, t);
 	}
 
 	internal static unsafe void qdj()
@@ -1057,6 +1057,6 @@ internal partial class Module1
 
 	internal static unsafe boost.archive.xml_oarchive* qds(boost.archive.detail.ga* self, boost.serialization.gd* t)
 	{
-		return oad((boost.archive.detail.ga*)((byte*)oln(self) + 8), t);
+		return SaveConstStringNvp((boost.archive.detail.ga*)((byte*)oln(self) + 8), t);
 	}
 }

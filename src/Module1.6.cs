@@ -133,7 +133,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void DestroyCsvLogPtr(boost.CsvLogSharedPtr* a)
     {
-        Module1.ReleaseSharedCount((boost.detail.shared_count*)((int)a + 4));
+        Module1.SharedCountDestructor((boost.detail.shared_count*)((int)a + 4));
     }
 
     /// <summary>
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
     internal static unsafe boost.NativeItemHandle* InitNativeItemHandle(boost.NativeItemHandle* a, boost.CsvLogSharedPtr* r, boost.detail.sp_empty __unnamed001)
     {
         *(int*)a = (*(int*)r);
-        Module1.CopySharedCount((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)r + 4));
+        Module1.SharedCountCopy((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)r + 4));
         boost.NativeItemHandle* return_buffer_;
         return_buffer_ = a;
         return return_buffer_;
@@ -259,7 +259,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.OrderedMap.const_iterator* BeginOrderedMap(std.OrderedMap* a, std.OrderedMap.const_iterator* b)
     {
-        Module1.InitConstIterator(b, (std.TreeBaseC._Node*)(*(int*)Module1.GetOrderedMapHead(a)), (std.OrderedMap*)a);
+        Module1.InitConstIterator(b, (std.TreeBaseC._Node*)(*(int*)Module1.vee((std.ax*)a)), (std.OrderedMap*)a);
         std.OrderedMap.const_iterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -283,7 +283,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.VectorIterator* VectorBeginIterator(std.VectorBase* a, std.VectorIterator* b)
     {
-        Module1.InitIterator(b, (galsaren.lgr5300._SCAN_ITEM_*)(*(int*)((int)a + 12)), (std._Container_base_aux*)a);
+        Module1.InitIterator((VectorIterator*)b, (galsaren.lgr5300._SCAN_ITEM_*)(*(int*)((int)a + 12)), (std._Container_base_aux*)a);
         std.VectorIterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.VectorIterator* VectorEndIterator(std.VectorBase* a, std.VectorIterator* b)
     {
-        Module1.InitIterator(b, (galsaren.lgr5300._SCAN_ITEM_*)(*(int*)((int)a + 16)), (std._Container_base_aux*)a);
+        Module1.InitIterator((VectorIterator*)b, (galsaren.lgr5300._SCAN_ITEM_*)(*(int*)((int)a + 16)), (std._Container_base_aux*)a);
         std.VectorIterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
         bool result_;
         // The stored position is a signed int; the unchecked cast keeps its bit pattern, so a
         // stored value of -1 reaches TestBit as uint.MaxValue.
-        result_ = Module1.TestBit((std.BitSet*)(*(int*)a), unchecked((uint)(*(int*)((int)a + 4))));
+        result_ = Module1.TestBit((BitSet*)(*(int*)a), unchecked((uint)(*(int*)((int)a + 4))));
         return result_;
     }
 
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
     internal static unsafe ushort* GetNodeKey(std.TreeBaseC._Node* _Pnode)
     {
         ushort* return_buffer_;
-        return_buffer_ = (ushort*)Module1.GetStorageKey(Module1.GetNodeStorage2(_Pnode));
+        return_buffer_ = (ushort*)Module1.GetStorageKey((std.NodeStorage*)Module1.veo((std.bac._Node*)_Pnode));
         return return_buffer_;
     }
 
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.VectorIterator* IncrementVectorIterator(std.VectorIterator* a)
     {
-        if (!Module1.HasContainer((std._Iterator_base_aux*)a))
+        if (!Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -495,23 +495,23 @@ internal unsafe partial class Module1
     internal static unsafe std.TreeBaseC._Node* OrderedMapLowerBound(std.OrderedMap* a, ushort* _Keyval)
     {
         std.TreeBaseC._Node* _Trynode1;
-        _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.GetOrderedMapRoot((std.OrderedMap*)a));
+        _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.vei((std.ax*)a));
         std.TreeBaseC._Node* _Wherenode;
         _Wherenode = (std.TreeBaseC._Node*)(*(int*)((int)a + 24));
         // The descent ends at the first nil node, so its length is at most the tree's height.
-        while ((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)_Trynode1) == 0))
+        while ((*Module1.vdw((std.bac._Node*)_Trynode1) == 0))
         {
             // When the node's key is below the search key, the answer must lie to the right.
             // Otherwise this node is the best candidate so far, and the search goes left looking
             // for a smaller qualifying key.
             if (Module1.IsKeyLess((std.AyIterator*)((int)a + 8), (ushort*)Module1.GetNodeKey((std.TreeBaseC._Node*)_Trynode1), (ushort*)_Keyval))
             {
-                _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.GetNodeRight((std.TreeBaseC._Node*)_Trynode1));
+                _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.vdz((std.bac._Node*)_Trynode1));
             }
             else
             {
                 _Wherenode = _Trynode1;
-                _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.GetNodeLeft((std.TreeBaseC._Node*)_Trynode1));
+                _Trynode1 = (std.TreeBaseC._Node*)(*(int*)Module1.vdx((std.bac._Node*)_Trynode1));
             }
         }
 
@@ -538,7 +538,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe galsaren.lgr5300._SCAN_ITEM_* DereferenceVectorIterator(std.VectorIterator* a)
     {
-        if (!Module1.HasContainer((std._Iterator_base_aux*)a))
+        if (!Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -560,7 +560,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int VectorIteratorDistance(std.VectorIterator* a, std.VectorIterator* _Right)
     {
-        if ((!Module1.HasContainer((std._Iterator_base_aux*)a) || !Module1.SameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)))
+        if ((!Module1.IteratorHasContainer((std._Iterator_base_aux*)a) || !Module1.IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -589,7 +589,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.NodeStorage* DereferenceOrderedMapConstIterator(std.OrderedMap.const_iterator* a)
     {
-        if (!Module1.HasContainer((std._Iterator_base_aux*)a))
+        if (!Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
         }
 
         std.NodeStorage* return_buffer_;
-        return_buffer_ = Module1.GetNodeStorage2((std.TreeBaseC._Node*)(*(int*)((int)a + 4)));
+        return_buffer_ = (std.NodeStorage*)Module1.veo((std.bac._Node*)(*(int*)((int)a + 4)));
         return return_buffer_;
     }
 
@@ -654,24 +654,24 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void DecrementOrderedMapNode(std.OrderedMap.const_iterator* a)
     {
-        if (!Module1.HasContainer((std._Iterator_base_aux*)a))
+        if (!Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             Module1._invalid_parameter_noinfo();
         }
 
         // Case for the head, that is end: the head's right link becomes the current node. If that
         // node is nil as well, the tree is empty and the step is reported as invalid.
-        if ((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)(*(int*)((int)a + 4))) != 0))
+        if ((*Module1.vdw((std.bac._Node*)(*(int*)((int)a + 4))) != 0))
         {
-            *(int*)((int)a + 4) = (*(int*)Module1.GetNodeRight((std.TreeBaseC._Node*)(*(int*)((int)a + 4))));
-            if ((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)(*(int*)((int)a + 4))) != 0))
+            *(int*)((int)a + 4) = (*(int*)Module1.vdz((std.bac._Node*)(*(int*)((int)a + 4))));
+            if ((*Module1.vdw((std.bac._Node*)(*(int*)((int)a + 4))) != 0))
             {
                 Module1._invalid_parameter_noinfo();
             }
         }
-        else if ((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)(*(int*)Module1.GetNodeLeft((std.TreeBaseC._Node*)(*(int*)((int)a + 4))))) == 0))
+        else if ((*Module1.vdw((std.bac._Node*)(*(int*)Module1.vdx((std.bac._Node*)(*(int*)((int)a + 4))))) == 0))
         {
-            *(int*)((int)a + 4) = (int)Module1.MinNode((std.TreeBaseC._Node*)(*(int*)Module1.GetNodeLeft((std.TreeBaseC._Node*)(*(int*)((int)a + 4)))));
+            *(int*)((int)a + 4) = (int)Module1.vef((std.bac._Node*)(*(int*)Module1.vdx((std.bac._Node*)(*(int*)((int)a + 4)))));
         }
         else
         {
@@ -681,8 +681,8 @@ internal unsafe partial class Module1
             std.TreeBaseC._Node* _Pnode;
             while (true)
             {
-                _Pnode = (std.TreeBaseC._Node*)(*(int*)Module1.GetNodeParent((std.TreeBaseC._Node*)(*(int*)((int)a + 4))));
-                if (((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)_Pnode) != 0) || ((*(int*)((int)a + 4)) != (*(int*)Module1.GetNodeLeft((std.TreeBaseC._Node*)_Pnode)))))
+                _Pnode = (std.TreeBaseC._Node*)(*(int*)Module1.vdy((std.bac._Node*)(*(int*)((int)a + 4))));
+                if (((*Module1.vdw((std.bac._Node*)_Pnode) != 0) || ((*(int*)((int)a + 4)) != (*(int*)Module1.vdx((std.bac._Node*)_Pnode)))))
                 {
                     break;
                 }
@@ -692,7 +692,7 @@ internal unsafe partial class Module1
 
             // After the climb, a nil current node is reported as invalid; any other result takes
             // the parent found by the loop.
-            if ((*Module1.GetNodeIsNil2((std.TreeBaseC._Node*)(*(int*)((int)a + 4))) != 0))
+            if ((*Module1.vdw((std.bac._Node*)(*(int*)((int)a + 4))) != 0))
             {
                 Module1._invalid_parameter_noinfo();
             }
@@ -731,7 +731,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.VectorIterator* AdvanceVectorIterator(std.VectorIterator* a, int _Off)
     {
-        if (!Module1.HasContainer((std._Iterator_base_aux*)a))
+        if (!Module1.IteratorHasContainer((std._Iterator_base_aux*)a))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -1138,7 +1138,7 @@ internal unsafe partial class Module1
     internal static unsafe boost.SharedPtrHolder* CopySharedPtrHolder(boost.SharedPtrHolder* a, boost.SharedPtrHolder* b)
     {
         *(int*)a = (*(int*)b);
-        Module1.CopySharedCount((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
+        Module1.SharedCountCopy((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
         return (boost.SharedPtrHolder*)a;
     }
 
@@ -1168,7 +1168,7 @@ internal unsafe partial class Module1
     internal static unsafe boost.SharedSource* CopySharedSource(boost.SharedSource* a, boost.SharedSource* b)
     {
         *(int*)a = (*(int*)b);
-        Module1.CopySharedCount((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
+        Module1.SharedCountCopy((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
         boost.SharedSource* return_buffer_;
         return_buffer_ = a;
         return return_buffer_;
@@ -1179,7 +1179,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void DestroyDeviceConfigPtr(boost.DeviceConfigSharedPtr* a)
     {
-        Module1.ReleaseSharedCount((boost.detail.shared_count*)((int)a + 4));
+        Module1.SharedCountDestructor((boost.detail.shared_count*)((int)a + 4));
     }
 
     internal static unsafe void WriteToPath(galsaren.lgr5300.USB1616LGRDevice* a, boost.filesystem3.FilePath* path)
@@ -1263,7 +1263,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void DestroyDeviceInfoPtr(boost.DeviceInfoSharedPtr* a)
     {
-        Module1.ReleaseSharedCount((boost.detail.shared_count*)((int)a + 4));
+        Module1.SharedCountDestructor((boost.detail.shared_count*)((int)a + 4));
     }
 
     /// <summary>
@@ -1334,7 +1334,7 @@ internal unsafe partial class Module1
     internal static unsafe int* DereferenceMapTreeIterator(std.MapTree.iterator* a)
     {
         int* return_buffer_;
-        return_buffer_ = Module1.Dereference((std.MapTree.const_iterator*)a);
+        return_buffer_ = Module1.Dereference((MapTree.const_iterator*)a);
         return return_buffer_;
     }
 
@@ -1343,7 +1343,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.MapTree.iterator* IncrementMapTreeIterator(std.MapTree.iterator* a)
     {
-        Module1.Increment((std.MapTree.const_iterator*)a);
+        Module1.Increment((MapTree.const_iterator*)a);
         std.MapTree.iterator* return_buffer_;
         return_buffer_ = a;
         return return_buffer_;
@@ -1357,7 +1357,7 @@ internal unsafe partial class Module1
     {
         bool result_;
         int tmp10_;
-        if (!Module1.IsEqualTo((std.MapTree.const_iterator*)a, (std.MapTree.const_iterator*)_Right))
+        if (!Module1.IsEqualTo((MapTree.const_iterator*)a, (MapTree.const_iterator*)_Right))
         {
             tmp10_ = 1;
         }
@@ -1395,7 +1395,7 @@ internal unsafe partial class Module1
     internal static unsafe boost.DeviceConfigSharedPtr* InitDeviceConfigPtr(boost.DeviceConfigSharedPtr* a, boost.DeviceConfigSharedPtr* b)
     {
         *(int*)a = (*(int*)b);
-        Module1.CopySharedCount((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
+        Module1.SharedCountCopy((boost.detail.shared_count*)((int)a + 4), (boost.detail.shared_count*)((int)b + 4));
         return (boost.DeviceConfigSharedPtr*)a;
     }
 
@@ -1455,7 +1455,7 @@ internal unsafe partial class Module1
     internal static unsafe int* GetNodeValue(std.IntTreeNodeBase._Node* _Pnode)
     {
         int* return_buffer_;
-        return_buffer_ = Module1.PassInt((int*)Module1.GetValueField((std.IntTreeNodeBase._Node*)_Pnode));
+        return_buffer_ = Module1.PassInt((int*)Module1.GetValueField((MapTreeNodeBase._Node*)_Pnode));
         return return_buffer_;
     }
 
@@ -1484,7 +1484,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.NodeAllocator* GetMapTreeAllocator(std.MapTree* a, std.NodeAllocator* b)
     {
-        Module1.AssignAllocator(b, (std.NodeAllocator*)((int)a + 20));
+        Module1.AssignAllocator((std.aaa*)b, (std.aaa*)((int)a + 20));
         std.NodeAllocator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -1505,7 +1505,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.MapTree.iterator* FindMapTreeLowerBound(std.MapTree* a, std.MapTree.iterator* b, int* _Keyval)
     {
-        Module1.MakeMapTreeIterator(b, Module1.FindLowerBound((std.MapTree*)a, (int*)_Keyval), (std.MapTree*)a);
+        Module1.MakeMapTreeIterator(b, (std.IntTreeNodeBase._Node*)Module1.FindLowerBound((MapTree*)a, (int*)_Keyval), (std.MapTree*)a);
         std.MapTree.iterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -1530,19 +1530,19 @@ internal unsafe partial class Module1
     internal static unsafe void CopyMapTree(std.MapTree* a, std.MapTree* _Right)
     {
         *(int*)Module1.GetRootLink((std.MapTree*)a) = (int)Module1.CopyMapTreeNodes((std.MapTree*)a, (std.IntTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)_Right)), (std.IntTreeNodeBase._Node*)(*(int*)((int)a + 24)));
-        *(int*)((int)a + 28) = (int)Module1.GetSize((std.MapTree*)_Right);
+        *(int*)((int)a + 28) = (int)Module1.GetSize((MapTree*)_Right);
         // For a non-empty copy, the leftmost and head links are set from FindRightmost and
         // FindLeftmost of the new root. For an empty copy, both links point back at the head, so
         // begin equals end.
         if ((*Module1.GetNodeIsNil((std.IntTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)a))) == 0))
         {
-            *(int*)Module1.GetLeftmostLink((std.MapTree*)a) = (int)Module1.FindRightmost((std.IntTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)a)));
-            *(int*)Module1.GetHeadLink((std.MapTree*)a) = (int)Module1.FindLeftmost((std.IntTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)a)));
+            *(int*)Module1.GetLeftmostLink((std.MapTree*)a) = (int)Module1.FindRightmost((MapTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)a)));
+            *(int*)Module1.GetHeadLink((MapTree*)a) = (int)Module1.FindLeftmost((MapTreeNodeBase._Node*)(*(int*)Module1.GetRootLink((std.MapTree*)a)));
         }
         else
         {
             *(int*)Module1.GetLeftmostLink((std.MapTree*)a) = (*(int*)((int)a + 24));
-            *(int*)Module1.GetHeadLink((std.MapTree*)a) = (*(int*)((int)a + 24));
+            *(int*)Module1.GetHeadLink((MapTree*)a) = (*(int*)((int)a + 24));
         }
     }
 
@@ -1557,7 +1557,7 @@ internal unsafe partial class Module1
         *Module1.GetNodeIsNil((std.IntTreeNodeBase._Node*)(*(int*)((int)a + 24))) = 1;
         *(int*)Module1.GetRootLink((std.MapTree*)a) = (*(int*)((int)a + 24));
         *(int*)Module1.GetLeftmostLink((std.MapTree*)a) = (*(int*)((int)a + 24));
-        *(int*)Module1.GetHeadLink((std.MapTree*)a) = (*(int*)((int)a + 24));
+        *(int*)Module1.GetHeadLink((MapTree*)a) = (*(int*)((int)a + 24));
         *(int*)((int)a + 28) = 0;
     }
 
@@ -1577,7 +1577,7 @@ internal unsafe partial class Module1
     internal static unsafe std.IntTreeNodeBase._Node** GetRootLink(std.MapTree* a)
     {
         std.IntTreeNodeBase._Node** return_buffer_;
-        return_buffer_ = Module1.GetParentField((std.IntTreeNodeBase._Node*)(*(int*)((int)a + 24)));
+        return_buffer_ = Module1.GetParentField((MapTreeNodeBase._Node*)(*(int*)((int)a + 24)));
         return return_buffer_;
     }
 
@@ -1607,7 +1607,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.MapTree.iterator* MakeMapTreeIterator(std.MapTree.iterator* a, std.IntTreeNodeBase._Node* _Pnode, std.MapTree* _Plist)
     {
-        Module1.InitIterator((std.MapTree.const_iterator*)a, (std.IntTreeNodeBase._Node*)_Pnode, (std.MapTree*)_Plist);
+        Module1.InitIterator((MapTree.const_iterator*)a, (MapTreeNodeBase._Node*)_Pnode, (MapTree*)_Plist);
         return (std.MapTree.iterator*)a;
     }
 
@@ -1616,7 +1616,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.MapTree.iterator* DecrementMapTreeIterator(std.MapTree.iterator* a)
     {
-        Module1.DecrementIterator((std.MapTree.const_iterator*)a);
+        Module1.DecrementIterator((MapTree.const_iterator*)a);
         std.MapTree.iterator* return_buffer_;
         return_buffer_ = a;
         return return_buffer_;

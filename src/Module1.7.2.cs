@@ -128,7 +128,7 @@ internal partial class Module1
 	internal static unsafe boost.ua* qnu([Out] boost.ua* a)
 	{
 		*(int*)(void*)a = 0;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
+		ClearSharedCount((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
 		return a;
 	}
 
@@ -139,7 +139,7 @@ internal partial class Module1
 	internal static unsafe void qnv(boost.ua* a, [In] [Out] boost.ua* other)
 	{
 		qot((galsaren.PathBuilder**)(void*)a, (galsaren.PathBuilder**)(void*)other);
-		oqv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
+		SwapSharedCounts((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
 	}
 
 	/// <summary>
@@ -159,13 +159,13 @@ internal partial class Module1
 
 	internal static unsafe boost.serialization.wj* qoe(boost.serialization.wj* a)
 	{
-		ouo((boost.serialization.singleton_module*)(void*)a);
+		InitNoncopyable((singleton_module*)(void*)a);
 		return a;
 	}
 
 	internal static unsafe void qof(boost.serialization.wj* a)
 	{
-		oup((boost.serialization.singleton_module*)(void*)a);
+		DisposeNoncopyable((singleton_module*)(void*)a);
 	}
 
 	internal static unsafe void qoh(boost.archive.go* a, [In] boost.serialization.wd* t, int __unnamed001)
@@ -185,7 +185,7 @@ internal partial class Module1
 	internal static unsafe boost.jj* qok([Out] boost.jj* a, boost.ua* r, void* p)
 	{
 		*(int*)(void*)a = (int)p;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
 		return a;
 	}
 
@@ -196,7 +196,7 @@ internal partial class Module1
 	internal static unsafe boost.ua* qol(boost.ua* a, boost.jj* r, galsaren.PathBuilder* p)
 	{
 		*(int*)(void*)a = (int)p;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
 		return a;
 	}
 
@@ -300,7 +300,7 @@ internal partial class Module1
 	internal static unsafe bool qpb(boost.archive.detail.wq* a, uint __unnamed001)
 	{
 		int _Tmp0;
-		if (!xta((boost.archive.detail.basic_oserializer*)a))
+		if (!IsOSerializerTracking((boost.archive.detail.basic_oserializer*)a))
 			_Tmp0 = 0;
 		else
 			_Tmp0 = 1;
@@ -434,7 +434,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void qqq(boost.detail.wu* p)
 	{
-		orq((boost.detail.sp_counted_base*)(void*)p);
+		DestroyCountedBase((boost.detail.sp_counted_base*)(void*)p);
 	}
 
 	/// <summary>
@@ -620,7 +620,7 @@ internal partial class Module1
 	internal static unsafe bool qrq(boost.archive.detail.xc* a, uint __unnamed001)
 	{
 		int _Tmp0;
-		if (!xss((boost.archive.detail.basic_iserializer*)a))
+		if (!IsISerializerTracking((boost.archive.detail.basic_iserializer*)a))
 			_Tmp0 = 0;
 		else
 			_Tmp0 = 1;
@@ -782,7 +782,7 @@ internal partial class Module1
 
 	internal static unsafe void qtd(boost.archive.xml_iarchive* p0, galsaren.PathBuilder* p1, uint __unnamed002)
 	{
-		qti(p1);
+		ConstructPathBuilder(p1);
 	}
 
 	internal static unsafe void qte(boost.archive.go* a, [In] boost.serialization.wt* t, int __unnamed001)
@@ -958,7 +958,7 @@ internal partial class Module1
 	internal static unsafe boost.ua* qnu([Out] boost.ua* a, [In] boost.ua* _0)
 	{
 		*(int*)(void*)a = *(int*)(void*)_0;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)_0 + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)_0 + 4uL));
 		return a;
 	}
 
@@ -1014,7 +1014,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void qun(boost.ua* p)
 	{
-		nvf((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
+		SharedCountDestructor((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
 	}
 
 	internal static unsafe uint* quo(boost.serialization.collection_size_type* a)
@@ -1073,17 +1073,17 @@ internal partial class Module1
 
 	internal static unsafe void quv(boost.aac* p)
 	{
-		nvf((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
+		SharedCountDestructor((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
 	}
 
 	internal static unsafe void quw(boost.aad* p)
 	{
-		nvf((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
+		SharedCountDestructor((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
 	}
 
 	internal static unsafe void qux(boost.aae* p)
 	{
-		nvf((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
+		SharedCountDestructor((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
 	}
 
 	/// <summary>
@@ -1092,7 +1092,7 @@ internal partial class Module1
 	internal static unsafe boost.aac* quy([Out] boost.aac* a)
 	{
 		*(int*)(void*)a = 0;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
+		ClearSharedCount((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
 		return a;
 	}
 
@@ -1120,7 +1120,7 @@ internal partial class Module1
 	internal static unsafe boost.aad* qvc([Out] boost.aad* a)
 	{
 		*(int*)(void*)a = 0;
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
+		ClearSharedCount((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL));
 		return a;
 	}
 
@@ -1143,7 +1143,7 @@ internal partial class Module1
 	internal static unsafe boost.aac* quy([Out] boost.aac* a, [In] boost.aac* param1)
 	{
 		*(int*)(void*)a = (int)(*(int*)(void*)param1);
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)param1 + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)param1 + 4uL));
 		boost.aac* result = a;
 		return result;
 	}
@@ -1155,7 +1155,7 @@ internal partial class Module1
 	internal static unsafe boost.aad* qvc([Out] boost.aad* a, [In] boost.aad* param1)
 	{
 		*(int*)(void*)a = (int)(*(int*)(void*)param1);
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)param1 + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)param1 + 4uL));
 		boost.aad* result = a;
 		return result;
 	}
@@ -1166,7 +1166,7 @@ internal partial class Module1
 	internal static unsafe void qvh(boost.aac* a, [In] [Out] boost.aac* other)
 	{
 		qvn((galsaren.lgr5300.USB1616LGRConfig**)(void*)a, (galsaren.lgr5300.USB1616LGRConfig**)(void*)other);
-		oqv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
+		SwapSharedCounts((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
 	}
 
 	internal static unsafe void qvi(boost.aad*** param0)
@@ -1179,7 +1179,7 @@ internal partial class Module1
 	internal static unsafe void qvj(boost.aad* a, [In] [Out] boost.aad* other)
 	{
 		qvo((galsaren.Repository**)(void*)a, (galsaren.Repository**)(void*)other);
-		oqv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
+		SwapSharedCounts((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)other + 4uL));
 	}
 
 	/// <summary>
@@ -1188,7 +1188,7 @@ internal partial class Module1
 	internal static unsafe boost.y* obo([Out] boost.y* a, boost.aac* r, boost.detail.sp_empty param2)
 	{
 		*(int*)(void*)a = (int)(*(int*)(void*)r);
-		nvv((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
+		SharedCountCopy((boost.detail.shared_count*)((ulong)(long)(nint)a + 4uL), (boost.detail.shared_count*)((ulong)(long)(nint)r + 4uL));
 		boost.y* result = a;
 		return result;
 	}
@@ -1230,7 +1230,7 @@ internal partial class Module1
 		if (!((long)(nint)tmp_ == (long)(nint)(*(int*)(void*)a)))
 		{
 			if ((long)(nint)tmp_ != 0L)
-				nvu(tmp_);
+				nvu((int)tmp_);
 			if (((long)(nint)(*(int*)(void*)a) != 0L))
 				nve(*(int*)(void*)a);
 			*(int*)(void*)a = (int)tmp_;
@@ -1269,7 +1269,7 @@ internal partial class Module1
 
 	internal static unsafe void qvz(boost.aah* p)
 	{
-		nvf((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
+		SharedCountDestructor((boost.detail.shared_count*)((ulong)(long)(nint)p + 4uL));
 	}
 
 	internal static unsafe void qwh(galsaren.DataLog* p0, [In] std.al* filesString)

@@ -21,7 +21,7 @@ internal partial class Module1 {
     /// read.
     /// </summary>
     internal static unsafe int* Dereference(MapTree.const_iterator* a) {
-        if (!HasContainer((std._Iterator_base_aux*)a)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
         if (*(MapTreeNodeBase._Node**)((byte*)a + 4) == *(MapTreeNodeBase._Node**)((byte*)GetContainer((std._Iterator_base_aux*)a) + 24)) {
@@ -45,7 +45,7 @@ internal partial class Module1 {
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqualTo(MapTree.const_iterator* a, MapTree.const_iterator* _Right) {
-        if (!HasContainer((std._Iterator_base_aux*)a) || !IsSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a) || !IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right)) {
             _invalid_parameter_noinfo();
         }
         return *(MapTreeNodeBase._Node**)((byte*)a + 4) == *(MapTreeNodeBase._Node**)((byte*)_Right + 4);
@@ -111,13 +111,13 @@ internal partial class Module1 {
     internal static unsafe MapTreeNodeBase._Node* FindLowerBound(MapTree* a, int* _Keyval) {
         MapTreeNodeBase._Node* b = *GetRootLink(a);
         MapTreeNodeBase._Node* c = *(MapTreeNodeBase._Node**)((byte*)a + 24);
-        while (*GetIsNilField(b) == 0) {
+        while (*GetNodeIsNil(b) == 0) {
             // The comparison uses the comparator stored at offset 8 of the tree.
-            if (CompareLess((AwIterator*)((byte*)a + 8), GetKeyField(b), _Keyval)) {
-                b = *GetRightField(b);
+            if (CompareLess((AwIterator*)((byte*)a + 8), GetNodeValue(b), _Keyval)) {
+                b = *GetNodeRightLink(b);
             } else {
                 c = b;
-                b = *GetLeftField(b);
+                b = *GetNodeLeftLink(b);
             }
         }
         return c;
@@ -129,24 +129,24 @@ internal partial class Module1 {
     /// right subtree, and _Wherenode becomes b's left child.
     /// </summary>
     internal static unsafe void RemoveNode(MapTree* a, MapTreeNodeBase._Node* _Wherenode) {
-        MapTreeNodeBase._Node* b = *GetRightField(_Wherenode);
-        *GetRightField(_Wherenode) = *GetLeftField(b);
+        MapTreeNodeBase._Node* b = *GetNodeRightLink(_Wherenode);
+        *GetNodeRightLink(_Wherenode) = *GetNodeLeftLink(b);
         // When b's left subtree is nil it is the shared sentinel, whose parent link must not be
         // overwritten.
-        if (*GetIsNilField(*GetLeftField(b)) == 0) {
-            *GetParentField(*GetLeftField(b)) = _Wherenode;
+        if (*GetNodeIsNil(*GetNodeLeftLink(b)) == 0) {
+            *GetParentField(*GetNodeLeftLink(b)) = _Wherenode;
         }
         *GetParentField(b) = *GetParentField(_Wherenode);
         // Finds which link pointed at _Wherenode (the root link, the parent's left link or the
         // parent's right link) and redirects it to b.
         if (_Wherenode == *GetRootLink(a)) {
             *GetRootLink(a) = b;
-        } else if (_Wherenode == *GetLeftField(*GetParentField(_Wherenode))) {
-            *GetLeftField(*GetParentField(_Wherenode)) = b;
+        } else if (_Wherenode == *GetNodeLeftLink(*GetParentField(_Wherenode))) {
+            *GetNodeLeftLink(*GetParentField(_Wherenode)) = b;
         } else {
-            *GetRightField(*GetParentField(_Wherenode)) = b;
+            *GetNodeRightLink(*GetParentField(_Wherenode)) = b;
         }
-        *GetLeftField(b) = _Wherenode;
+        *GetNodeLeftLink(b) = _Wherenode;
         *GetParentField(_Wherenode) = b;
     }
 
@@ -155,8 +155,8 @@ internal partial class Module1 {
     /// key in the subtree.
     /// </summary>
     internal static unsafe MapTreeNodeBase._Node* FindLeftmost(MapTreeNodeBase._Node* _Pnode) {
-        while (*GetIsNilField(*GetRightField(_Pnode)) == 0) {
-            _Pnode = *GetRightField(_Pnode);
+        while (*GetNodeIsNil(*GetNodeRightLink(_Pnode)) == 0) {
+            _Pnode = *GetNodeRightLink(_Pnode);
         }
         return _Pnode;
     }
@@ -166,8 +166,8 @@ internal partial class Module1 {
     /// subtree. IncrementNode2 relies on this to find a successor.
     /// </summary>
     internal static unsafe MapTreeNodeBase._Node* FindRightmost(MapTreeNodeBase._Node* _Pnode) {
-        while (*GetIsNilField(*GetLeftField(_Pnode)) == 0) {
-            _Pnode = *GetLeftField(_Pnode);
+        while (*GetNodeIsNil(*GetNodeLeftLink(_Pnode)) == 0) {
+            _Pnode = *GetNodeLeftLink(_Pnode);
         }
         return _Pnode;
     }
@@ -176,7 +176,7 @@ internal partial class Module1 {
     /// This is the head node's right link; ClearTree resets it to the head itself.
     /// </summary>
     internal static unsafe MapTreeNodeBase._Node** GetHeadLink(MapTree* a) {
-        return GetRightField(*(MapTreeNodeBase._Node**)((byte*)a + 24));
+        return GetNodeRightLink(*(MapTreeNodeBase._Node**)((byte*)a + 24));
     }
 
     /// <summary>
@@ -184,20 +184,20 @@ internal partial class Module1 {
     /// _Wherenode becomes b's right child.
     /// </summary>
     internal static unsafe void RemoveNodeMirrored(MapTree* a, MapTreeNodeBase._Node* _Wherenode) {
-        MapTreeNodeBase._Node* b = *GetLeftField(_Wherenode);
-        *GetLeftField(_Wherenode) = *GetRightField(b);
-        if (*GetIsNilField(*GetRightField(b)) == 0) {
-            *GetParentField(*GetRightField(b)) = _Wherenode;
+        MapTreeNodeBase._Node* b = *GetNodeLeftLink(_Wherenode);
+        *GetNodeLeftLink(_Wherenode) = *GetNodeRightLink(b);
+        if (*GetNodeIsNil(*GetNodeRightLink(b)) == 0) {
+            *GetParentField(*GetNodeRightLink(b)) = _Wherenode;
         }
         *GetParentField(b) = *GetParentField(_Wherenode);
         if (_Wherenode == *GetRootLink(a)) {
             *GetRootLink(a) = b;
-        } else if (_Wherenode == *GetRightField(*GetParentField(_Wherenode))) {
-            *GetRightField(*GetParentField(_Wherenode)) = b;
+        } else if (_Wherenode == *GetNodeRightLink(*GetParentField(_Wherenode))) {
+            *GetNodeRightLink(*GetParentField(_Wherenode)) = b;
         } else {
-            *GetLeftField(*GetParentField(_Wherenode)) = b;
+            *GetNodeLeftLink(*GetParentField(_Wherenode)) = b;
         }
-        *GetRightField(b) = _Wherenode;
+        *GetNodeRightLink(b) = _Wherenode;
         *GetParentField(_Wherenode) = b;
     }
 
@@ -214,12 +214,12 @@ internal partial class Module1 {
     /// reported through _invalid_parameter_noinfo, but by then the node is already written.
     /// </summary>
     internal static unsafe MapTree.const_iterator* InitIterator(MapTree.const_iterator* a, MapTreeNodeBase._Node* _Pnode, MapTree* _Plist) {
-        InitializeIteratorBase((TreeIteratorBase*)a);
+        InitializeIteratorBase((std.aal*)a);
         *(MapTreeNodeBase._Node**)((byte*)a + 4) = _Pnode;
         if (_Plist == null) {
             _invalid_parameter_noinfo();
         }
-        AdoptContainer((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
+        IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
         return a;
     }
 
@@ -235,21 +235,21 @@ internal partial class Module1 {
     /// parent reached from a left child becomes the result, or the nil head if the climb runs out.
     /// </summary>
     internal static unsafe void IncrementNode2(MapTree.const_iterator* a) {
-        if (!HasContainer((std._Iterator_base_aux*)a)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
         MapTreeNodeBase._Node** ptr = (MapTreeNodeBase._Node**)((byte*)a + 4);
-        if (*GetIsNilField(*ptr) != 0) {
+        if (*GetNodeIsNil(*ptr) != 0) {
             _invalid_parameter_noinfo();
-        } else if (*GetIsNilField(*GetRightField(*ptr)) == 0) {
-            *ptr = FindRightmost(*GetRightField(*ptr));
+        } else if (*GetNodeIsNil(*GetNodeRightLink(*ptr)) == 0) {
+            *ptr = FindRightmost(*GetNodeRightLink(*ptr));
         } else {
             // b ends as the parent reached from a left link or as a nil node. For the largest key
             // it is the head, so the iterator becomes the end position.
             MapTreeNodeBase._Node* b;
             while (true) {
                 b = *GetParentField(*ptr);
-                if (*GetIsNilField(b) != 0 || *ptr != *GetRightField(b)) {
+                if (*GetNodeIsNil(b) != 0 || *ptr != *GetNodeRightLink(b)) {
                     break;
                 }
                 *ptr = b;
@@ -265,9 +265,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void EraseSubtree(MapTree* a, MapTreeNodeBase._Node* _Rootnode) {
         MapTreeNodeBase._Node* b = _Rootnode;
-        while (*GetIsNilField(b) == 0) {
-            EraseSubtree(a, *GetRightField(b));
-            b = *GetLeftField(b);
+        while (*GetNodeIsNil(b) == 0) {
+            EraseSubtree(a, *GetNodeRightLink(b));
+            b = *GetNodeLeftLink(b);
             // _Rootnode is the node being freed in this pass; it is then replaced by the saved
             // left child.
             DestroyNode((NodeAllocator2*)((byte*)a + 12), _Rootnode);
@@ -296,29 +296,29 @@ internal partial class Module1 {
     /// right child.
     /// </summary>
     internal static unsafe void Decrement(MapTree.const_iterator* a) {
-        if (!HasContainer((std._Iterator_base_aux*)a)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
         MapTreeNodeBase._Node** ptr = (MapTreeNodeBase._Node**)((byte*)a + 4);
-        if (*GetIsNilField(*ptr) != 0) {
-            *ptr = *GetRightField(*ptr);
-            if (*GetIsNilField(*ptr) != 0) {
+        if (*GetNodeIsNil(*ptr) != 0) {
+            *ptr = *GetNodeRightLink(*ptr);
+            if (*GetNodeIsNil(*ptr) != 0) {
                 _invalid_parameter_noinfo();
             }
-        } else if (*GetIsNilField(*GetLeftField(*ptr)) == 0) {
-            *ptr = FindLeftmost(*GetLeftField(*ptr));
+        } else if (*GetNodeIsNil(*GetNodeLeftLink(*ptr)) == 0) {
+            *ptr = FindLeftmost(*GetNodeLeftLink(*ptr));
         } else {
             MapTreeNodeBase._Node* b;
             while (true) {
                 b = *GetParentField(*ptr);
-                if (*GetIsNilField(b) != 0 || *ptr != *GetLeftField(b)) {
+                if (*GetNodeIsNil(b) != 0 || *ptr != *GetNodeLeftLink(b)) {
                     break;
                 }
                 *ptr = b;
             }
             // A nil node reached by the climb means there is no smaller key, so stepping before
             // the first element is reported as invalid.
-            if (*GetIsNilField(*ptr) != 0) {
+            if (*GetNodeIsNil(*ptr) != 0) {
                 _invalid_parameter_noinfo();
             } else {
                 *ptr = b;
@@ -346,13 +346,13 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ConfigHolder* CopySharedHandle(ConfigHolder* a, ConfigSharedPtr* r, boost.detail.sp_empty empty) {
         *(int*)a = *(int*)r;
-        CopySharedCount((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        SharedCountCopy((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return a;
     }
 
     internal static unsafe NativeItemHandle* CopySharedHandleAlt(NativeItemHandle* a, ItemSharedPtr* r, boost.detail.sp_empty empty) {
         *(int*)a = *(int*)r;
-        CopySharedCount((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        SharedCountCopy((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return a;
     }
 
@@ -531,7 +531,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe NativeLocationHandle* ConstructFromLocation(NativeLocationHandle* a, SharedSource* r, galsaren.Location* p) {
         *(galsaren.Location**)a = p;
-        CopySharedCount((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        SharedCountCopy((boost.detail.shared_count*)((byte*)a + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return a;
     }
 
@@ -641,7 +641,7 @@ internal partial class Module1 {
     /// returned either way.
     /// </summary>
     internal static unsafe void* DestroyWithFlags(SharedSource* a, uint flags) {
-        ReleaseUsbDevice(a);
+        tyl((boost.ak*)a);
         if ((flags & 1u) != 0u) {
             delete((void*)a);
         }
@@ -733,7 +733,7 @@ internal partial class Module1 {
     /// Elements are 8 bytes wide, starting at the array pointer at offset 12.
     /// </summary>
     internal static unsafe DiChannelHolder* GetAeAt(VectorBase2* a, uint _Pos) {
-        if (_Pos >= GetVectorSize(a)) {
+        if (_Pos >= GetVectorSize((NativeOperatorShims.VectorBase2*)a)) {
             _invalid_parameter_noinfo();
         }
         return (DiChannelHolder*)(*(byte**)((byte*)a + 12) + _Pos * 8u);
@@ -743,7 +743,7 @@ internal partial class Module1 {
     /// Same 8-byte element access, with the limit taken from GetChannelCount.
     /// </summary>
     internal static unsafe CounterHandle* GetAfAt(ChannelListC* a, uint _Pos) {
-        if (_Pos >= GetChannelCount(a)) {
+        if (_Pos >= GetElementCount((NativeOperatorShims.ChannelListC*)a)) {
             _invalid_parameter_noinfo();
         }
         return (CounterHandle*)(*(byte**)((byte*)a + 12) + _Pos * 8u);
@@ -993,7 +993,7 @@ internal partial class Module1 {
     /// the end position.
     /// </summary>
     internal static unsafe galsaren.lgr5300.USB1616LGREncoder._ENTRY_** DereferenceIterator(ListIteratorBase* a) {
-        if (!HasContainer((std._Iterator_base_aux*)a)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
         if (*(ListNodeBase._Node**)((byte*)a + 4) == *(ListNodeBase._Node**)((byte*)GetContainer((std._Iterator_base_aux*)a) + 20)) {
@@ -1007,7 +1007,7 @@ internal partial class Module1 {
     /// at the head, is invalid.
     /// </summary>
     internal static unsafe ListIteratorBase* IncrementIterator(ListIteratorBase* a) {
-        if (!HasContainer((std._Iterator_base_aux*)a)) {
+        if (!IteratorHasContainer((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
         if (*(ListNodeBase._Node**)((byte*)a + 4) == *(ListNodeBase._Node**)((byte*)GetContainer((std._Iterator_base_aux*)a) + 20)) {

@@ -84,7 +84,7 @@ internal partial class Module1
     *(int*)target = *(int*)source;
     // The shared_count sits right after the 4-byte object pointer. That layout only holds where
     // pointers are 4 bytes wide.
-    nvv((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
+    SharedCountCopy((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
     return target;
   }
 
@@ -201,7 +201,7 @@ internal partial class Module1
   internal static unsafe bool ConfigOSerializerTracking(boost.archive.detail.aar* serializer, uint flags)
   {
     // Tracking for the config serializer is decided by xta. The flags value is not used.
-    return xta((boost.archive.detail.basic_oserializer*)serializer);
+    return IsOSerializerTracking((boost.archive.detail.basic_oserializer*)serializer);
   }
 
   internal static unsafe uint ConfigOSerializerVersion(boost.archive.detail.aar* serializer)
@@ -244,13 +244,13 @@ internal partial class Module1
   {
     // A singleton module must be constructed through ouo before its first use and released through
     // oup exactly once.
-    ouo((boost.serialization.singleton_module*)module);
+    InitNoncopyable((singleton_module*)module);
     return module;
   }
 
   internal static unsafe void SingletonModuleDestruct(boost.serialization.aav* module)
   {
-    oup((boost.serialization.singleton_module*)module);
+    DisposeNoncopyable((singleton_module*)module);
   }
 
   internal static unsafe boost.detail.sp_any_pointer* AnyPointerInit(boost.detail.sp_any_pointer* target, boost.q* source)
@@ -369,7 +369,7 @@ internal partial class Module1
   {
     // The iterator must be valid, as checked by nvm, before its node pointer is followed.
     // Otherwise the invalid-parameter handler runs first.
-    if (!nvm((std._Iterator_base_aux*)iterator))
+    if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
     {
       _invalid_parameter_noinfo();
     }
@@ -449,12 +449,12 @@ internal partial class Module1
   {
     // This releases the count block itself through the shared base destructor. It is separate from
     // CountedDispose, which releases the owned pointer.
-    orq((boost.detail.sp_counted_base*)counted);
+    DestroyCountedBase((boost.detail.sp_counted_base*)counted);
   }
 
   internal static unsafe void CountedDestroy(boost.detail.aay* counted)
   {
-    orq((boost.detail.sp_counted_base*)counted);
+    DestroyCountedBase((boost.detail.sp_counted_base*)counted);
   }
 
   internal static unsafe void SaveValue(boost.archive.detail.gs* archive, uint* value, int unused)
@@ -680,13 +680,13 @@ internal partial class Module1
   /// </summary>
   internal static unsafe boost.serialization.abi* SingletonModuleConstruct(boost.serialization.abi* module)
   {
-    ouo((boost.serialization.singleton_module*)module);
+    InitNoncopyable((singleton_module*)module);
     return module;
   }
 
   internal static unsafe void SingletonModuleDestruct(boost.serialization.abi* module)
   {
-    oup((boost.serialization.singleton_module*)module);
+    DisposeNoncopyable((singleton_module*)module);
   }
 
   internal static unsafe void LoadInvoke(boost.archive.xml_iarchive* ar, uint* value)
@@ -886,7 +886,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void* ObjectScalarDelete(boost.y* value, uint flags)
   {
-    opt(value);
+    ReleaseZ((boost.ConfigHolder*)value);
     if ((flags & 1u) != 0u)
     {
       delete(value);

@@ -89,13 +89,13 @@ internal partial class Module1
 	internal static unsafe agr* sdi(agr* self)
 	{
 		// Runs the singleton_module setup on self; sdj runs the matching teardown through oup.
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sdj(agr* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe void sdk(gs* self, LocationItem* t, int unused)
@@ -488,7 +488,7 @@ internal partial class Module1
 	{
 		int result;
 		// Returns whatever xta reports for this serializer; the version argument is not used.
-		if (xta((basic_oserializer*)self))
+		if (IsOSerializerTracking((basic_oserializer*)self))
 		{
 			result = 1;
 		}
@@ -526,7 +526,7 @@ internal partial class Module1
 	internal static unsafe bool sgd(ahu* self, uint version)
 	{
 		int result;
-		if (xta((basic_oserializer*)self))
+		if (IsOSerializerTracking((basic_oserializer*)self))
 		{
 			result = 1;
 		}
@@ -563,7 +563,7 @@ internal partial class Module1
 	internal static unsafe bool sgj(ahw* self, uint version)
 	{
 		int result;
-		if (xta((basic_oserializer*)self))
+		if (IsOSerializerTracking((basic_oserializer*)self))
 		{
 			result = 1;
 		}
@@ -600,7 +600,7 @@ internal partial class Module1
 	internal static unsafe bool sgp(ahy* self, uint version)
 	{
 		int result;
-		if (xta((basic_oserializer*)self))
+		if (IsOSerializerTracking((basic_oserializer*)self))
 		{
 			result = 1;
 		}
@@ -692,35 +692,35 @@ internal partial class Module1
 
 	internal static unsafe aih* sjm(aih* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sjn(aih* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe aij* sjo(aij* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sjp(aij* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe ail* sjq(ail* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sjr(ail* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe void sjs(xml_oarchive* ar, ac* t)
@@ -1072,35 +1072,35 @@ internal partial class Module1
 
 	internal static unsafe ajc* som(ajc* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void son(ajc* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe aje* soo(aje* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sop(aje* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe ajg* soq(ajg* self)
 	{
-		ouo((singleton_module*)self);
+		InitNoncopyable((singleton_module*)self);
 		return self;
 	}
 
 	internal static unsafe void sor(ajg* self)
 	{
-		oup((singleton_module*)self);
+		DisposeNoncopyable((singleton_module*)self);
 	}
 
 	internal static unsafe void sos(xml_iarchive* ar, Config* t)

@@ -83,22 +83,22 @@ internal partial class Module1
 
     internal static unsafe void ReleaseAjShared(SharedPointerBase* a)
     {
-        DestroySharedCount((shared_count*)((byte*)a + 4));
+        SharedCountDestructor((shared_count*)((byte*)a + 4));
     }
 
     internal static unsafe void ReleaseWpShared(WeakPtrWp* a)
     {
-        DestroySharedCount((shared_count*)((byte*)a + 4));
+        SharedCountDestructor((shared_count*)((byte*)a + 4));
     }
 
     internal static unsafe void ReleaseAiShared(NullCheck* a)
     {
-        DestroySharedCount((shared_count*)((byte*)a + 4));
+        SharedCountDestructor((shared_count*)((byte*)a + 4));
     }
 
     internal static unsafe void ReleaseWqShared(WeakRepoPtr* a)
     {
-        DestroySharedCount((shared_count*)((byte*)a + 4));
+        SharedCountDestructor((shared_count*)((byte*)a + 4));
     }
 
     internal static unsafe bool IsZeroValue(ConfigHolder* a)
@@ -186,14 +186,14 @@ internal partial class Module1
     internal static unsafe NullCheck* AssignSharedPtr(NullCheck* a, NullCheck* source)
     {
         *(void**)a = *(void**)source;
-        CopySharedCount((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
+        SharedCountCopy((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
         return a;
     }
 
     internal static unsafe WeakRepoPtr* AssignWeakRepository(WeakRepoPtr* a, WeakRepoPtr* source)
     {
         *(void**)a = *(void**)source;
-        CopySharedCount((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
+        SharedCountCopy((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
         return a;
     }
 
@@ -241,7 +241,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRange(VectorBase* a, _SCAN_ITEM_* first, _SCAN_ITEM_* last)
     {
-        DestroyElements(first, last, (VectorAllocator*)((byte*)a + 8));
+        DestroyElements(first, last, (VectorAllocator*)((byte*)a + 8), NonscalarPtrTag(&first, &last));
     }
 
     internal static unsafe void ReleaseVectorStorage(VectorBase* a)
@@ -314,7 +314,7 @@ internal partial class Module1
 
     internal static unsafe bool IteratorEqual(VectorIterator* a, VectorIterator* right)
     {
-        if (!HasContainer((_Iterator_base_aux*)a) || !SameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)right))
+        if (!IteratorHasContainer((_Iterator_base_aux*)a) || !IteratorSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)right))
         {
             _invalid_parameter_noinfo();
         }
@@ -441,11 +441,11 @@ internal partial class Module1
         {
             if (incoming != null)
             {
-                AddReferenceCopy(incoming);
+                AddReferenceCopy((boost.detail.sp_counted_base*)incoming);
             }
             if (*current != null)
             {
-                ReleaseCountedBase(*current);
+                ReleaseCountedBase((boost.detail.sp_counted_base*)*current);
             }
             *current = incoming;
         }
@@ -460,7 +460,7 @@ internal partial class Module1
 
     internal static unsafe ContainerIteratorBase* ReleaseIteratorBase(ContainerIteratorBase* a)
     {
-        InitIteratorBaseAux((_Iterator_base_aux*)a);
+        IteratorBaseAuxConstruct((_Iterator_base_aux*)a);
         return a;
     }
 
@@ -479,7 +479,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        AdoptContainer((_Iterator_base_aux*)a, vector);
+        IteratorAdopt((_Iterator_base_aux*)a, vector);
         *(_SCAN_ITEM_**)((byte*)a + 4) = ptr;
         return a;
     }
@@ -613,7 +613,7 @@ internal partial class Module1
     internal static unsafe NativeItemHandle* ConstructWeakFromShared(NativeItemHandle* a, SharedPointerBase* source, sp_empty tag)
     {
         *(void**)a = *(void**)source;
-        CopySharedCount((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
+        SharedCountCopy((shared_count*)((byte*)a + 4), (shared_count*)((byte*)source + 4));
         return a;
     }
 
@@ -659,7 +659,7 @@ internal partial class Module1
 
     internal static unsafe ListContainer.ListIteratorBase* MoveMapIteratorPrevious(ListContainer.ListIteratorBase* a)
     {
-        if (!HasContainer((_Iterator_base_aux*)a))
+        if (!IteratorHasContainer((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -694,12 +694,12 @@ internal partial class Module1
 
     internal static unsafe void FinalizeSpCountedXn(SpCountedXn* a)
     {
-        DestroyCountedBase((sp_counted_base*)a);
+        DestroyCountedBase((boost.detail.sp_counted_base*)a);
     }
 
     internal static unsafe void FinalizeSpCountedXo(SpCountedXo* a)
     {
-        DestroyCountedBase((sp_counted_base*)a);
+        DestroyCountedBase((boost.detail.sp_counted_base*)a);
     }
 
     internal static unsafe uint GetDataLogValue(DataLog* a)
@@ -724,7 +724,7 @@ internal partial class Module1
 
     internal static unsafe NativeItemHandle* DereferenceMapIterator(ListContainer.ListIteratorBase* a)
     {
-        if (!HasContainer((_Iterator_base_aux*)a))
+        if (!IteratorHasContainer((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -738,7 +738,7 @@ internal partial class Module1
 
     internal static unsafe bool MapIteratorEqual(ListContainer.ListIteratorBase* a, ListContainer.ListIteratorBase* right)
     {
-        if (!HasContainer((_Iterator_base_aux*)a) || !SameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)right))
+        if (!IteratorHasContainer((_Iterator_base_aux*)a) || !IteratorSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)right))
         {
             _invalid_parameter_noinfo();
         }
@@ -752,7 +752,7 @@ internal partial class Module1
 
     internal static unsafe ListContainer.ListIteratorBase* MoveMapIteratorNext(ListContainer.ListIteratorBase* a)
     {
-        if (!HasContainer((_Iterator_base_aux*)a))
+        if (!IteratorHasContainer((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }

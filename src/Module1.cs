@@ -418,7 +418,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static boost.ConfigHolder* GetIteratorTarget(std.MapContainer.MapConstIterator* iterator)
     {
-        if (!HasContainer((std._Iterator_base_aux*)iterator))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
         {
             _invalid_parameter_noinfo();
         }
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return GetNodeValue(node);
+        return (boost.ConfigHolder*)ImageNodeValue((std.fn._Node*)node);
     }
 
     /// <summary>
@@ -437,7 +437,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.MapContainer.MapConstIterator* IncrementIterator(std.MapContainer.MapConstIterator* iterator)
     {
-        if (!HasContainer((std._Iterator_base_aux*)iterator))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
         {
             _invalid_parameter_noinfo();
         }
@@ -446,7 +446,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        *node = *NextNodeLink(*node);
+        *node = *(std.MapTreeNodes._Node**)ImageNodeNext((std.fn._Node*)*node);
         return iterator;
     }
 
@@ -456,12 +456,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.MapContainer.MapConstIterator* AdvanceIterator(std.MapContainer.MapConstIterator* iterator)
     {
-        if (!HasContainer((std._Iterator_base_aux*)iterator))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)iterator))
         {
             _invalid_parameter_noinfo();
         }
         std.MapTreeNodes._Node** node = (std.MapTreeNodes._Node**)((byte*)iterator + 4);
-        *node = *PreviousNodeLink(*node);
+        *node = *(std.MapTreeNodes._Node**)ImageNodePrev((std.fn._Node*)*node);
         if (*node == *(std.MapTreeNodes._Node**)((byte*)GetContainer((std._Iterator_base_aux*)iterator) + 20))
         {
             _invalid_parameter_noinfo();
@@ -497,7 +497,7 @@ internal unsafe partial class Module1
     {
         // Both iterators must be attached, and to the same container. Only then is equality
         // decided, by comparing their node pointers at offset 4.
-        if (!HasContainer((std._Iterator_base_aux*)iterator) || !HasSameContainer((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)right))
+        if (!IteratorHasContainer((std._Iterator_base_aux*)iterator) || !IteratorSameContainer((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)right))
         {
             _invalid_parameter_noinfo();
         }
@@ -809,7 +809,7 @@ internal unsafe partial class Module1
     internal static boost.UShortSharedPointer* AssignSharedPointer(boost.UShortSharedPointer* target, boost.UShortSharedPointer* source)
     {
         *(void**)target = *(void**)source;
-        CopySharedCount((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
         return target;
     }
 
@@ -861,7 +861,7 @@ internal unsafe partial class Module1
     internal static boost.NativeItemHandle* AssignSharedWrapper(boost.NativeItemHandle* target, boost.NativeItemHandle* source)
     {
         *(void**)target = *(void**)source;
-        CopySharedCount((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
+        SharedCountCopy((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
         return target;
     }
 
@@ -884,7 +884,7 @@ internal unsafe partial class Module1
     internal static void ReleaseChildPointer(boost.NativeItemHandle* handle)
     {
         // The handle's count part is 4 bytes in, after the raw pointer.
-        DestroySharedCount((boost.detail.shared_count*)((byte*)handle + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((byte*)handle + 4));
     }
 
     internal static void RemoveLocationChild(galsaren.LocationItem* item, boost.NativeItemHandle* kid)
@@ -1007,14 +1007,14 @@ internal unsafe partial class Module1
     internal static void ReleaseSharedCount(boost.UShortSharedPointer* pointer)
     {
         // The count part of the shared pointer is 4 bytes in.
-        DestroySharedCount((boost.detail.shared_count*)((byte*)pointer + 4));
+        SharedCountDestructor((boost.detail.shared_count*)((byte*)pointer + 4));
     }
 
     internal static void SetLocationLabel(galsaren.LocationItem* item, std.ErrorMessageBuffer* name)
     {
         // Assigns into the label buffer 188 bytes into the item, the same buffer GetLocationLabel
         // returns.
-        AssignString((std.ErrorMessageBuffer*)((byte*)item + 188), name);
+        AssignString((ErrorMessageBuffer*)((byte*)item + 188), (ErrorMessageBuffer*)name);
     }
 
     internal static void LoadTrackingType(boost.archive.IArchiveBase* archive, boost.archive.tracking_type* value, int version)

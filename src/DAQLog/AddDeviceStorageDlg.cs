@@ -143,5 +143,19 @@ namespace DAQLog
 			continueButton.Visible = true;
 			Ok.Visible=false;
 		}
+
+		/// <summary>
+		/// Swaps the insert-card prompt for the list of removable drives and trades Continue for
+		/// OK.
+		/// </summary>
+		private void continueButton_Click(object sender, System.EventArgs e)
+		{
+			panelControlSplitContainer.Panel1.Controls.Clear();
+			devStorePanel = new DeviceStoragePanel();
+			panelControlSplitContainer.Panel1.Controls.Add(devStorePanel);
+			devStorePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			continueButton.Visible = false;
+			Ok.Visible = true;
+		}
 	}
 }

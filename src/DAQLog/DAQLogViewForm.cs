@@ -201,6 +201,140 @@ namespace DAQLog
 
         }
 
+        /// <summary>
+        /// Puts the locations explorer into the left pane and the blank splash screen into the
+        /// details pane, then closes the start-up splash form.
+        /// </summary>
+        private void DAQLogViewForm_Load(object sender, EventArgs e)
+        {
+            splashScreen = new UserControl();
+            splashScreen.Dock = DockStyle.Fill;
+            DirectoryDetailSplit.Panel2.Controls.Add(splashScreen);
+
+            explorer = new LocationsExplorer();
+            explorer.Parent = this;
+            explorer.Dock = DockStyle.Fill;
+            DirectoryDetailSplit.Panel1.Controls.Add(explorer);
+
+            if (splash != null)
+            {
+                splash.Close();
+                splash.Dispose();
+                splash = null;
+            }
+            RefreshButtons();
+        }
+
+        /// <summary>
+        /// Closing the window asks to save a dirty settings file as File > Exit does (Exit asks
+        /// before it closes, so its own close is not asked again), then the locations are saved.
+        /// </summary>
+        private void DAQLogViewForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason != CloseReason.ApplicationExitCall && explorer != null && curItem() != null
+                && curItem().Type == 1 && curItem().Dirty)
+            {
+                string message = string.Format("Do you want to save changes to \n{0}?", curItem().DisplayName);
+                if (MessageBox.Show(message, "Save Changes...", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    curItem().Save();
+                }
+            }
+            galsaren.LocationAdapter.SaveLocations();
+        }
+
+        /// <summary>
+        /// Shows a settings file as tabs of settings pages over the item's native configuration:
+        /// description and logging options, acquisition and trigger, analog, counter and digital
+        /// inputs, and log events. Every edit goes straight to the configuration and marks the item
+        /// dirty; saving is File > Save.
+        /// </summary>
+        private unsafe void ShowConfigDetails()
+        {
+            DirectoryDetailSplit.Panel2.Controls.Clear();
+            if (details != null)
+            {
+                details.Dispose();
+            }
+            details = null;
+
+            galsaren.LocationItemAdapter lia = curItem();
+            galsaren.lgr5300.USB1616LGRConfig* cfg = lia.Config;
+            TabControl tabs = new TabControl();
+            tabs.Dock = DockStyle.Fill;
+            void AddPage(string title, UserControl page)
+            {
+                TabPage tab = new TabPage(title);
+                tab.AutoScroll = true;
+                page.Dock = DockStyle.Fill;
+                tab.Controls.Add(page);
+                tabs.TabPages.Add(tab);
+            }
+            AddPage("Description", new DAQLog.lgr5300.DescPage(lia, cfg));
+            AddPage("Acquisition", new DAQLog.lgr5300.DAQPage(cfg));
+            AddPage("Analog Inputs", new DAQLog.lgr5300.AIPage(cfg));
+            AddPage("Counter Inputs", new DAQLog.lgr5300.CIPage(cfg));
+            AddPage("Digital Inputs", new DAQLog.lgr5300.DIPage(cfg));
+            AddPage("Log Events", new DAQLog.lgr5300.EventPage(cfg));
+
+            details = new UserControl();
+            details.Controls.Add(tabs);
+            DirectoryDetailSplit.Panel2.Controls.Add(details);
+            details.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>
+        /// Shows a data file: its native data log is read from the file, then the log page (source,
+        /// start time, conversion target) and the settings it was recorded with sit in two tabs. The
+        /// settings are the item's configuration. A file that cannot be read shows the location
+        /// details instead. The data log is freed with the view.
+        /// </summary>
+        private unsafe void ShowDataDetails()
+        {
+            galsaren.LocationItemAdapter lia = curItem();
+            galsaren.lgr5300.USB1616LGRDataLog* dl = (galsaren.lgr5300.USB1616LGRDataLog*)global::Module1.@new(592u);
+            global::Module1.ConstructLocationItem((galsaren.LocationItem*)dl, 592u);
+            byte* text = stackalloc byte[28];
+            galsaren.LocationAdapter.ToNative((std.al*)text, lia.Path);
+            global::Module1.xpm((std.al*)global::Module1.GetLocationPath((galsaren.LocationItem*)dl), (std.al*)text);
+            bool read = global::Module1.DataLogReadFile((galsaren.DataLog*)dl, (std.al*)text);
+            global::Module1.xph((std.al*)text);
+            if (!read)
+            {
+                global::Module1.delete(dl);
+                ShowLocationDetails(curLoc());
+                return;
+            }
+
+            DirectoryDetailSplit.Panel2.Controls.Clear();
+            if (details != null)
+            {
+                details.Dispose();
+            }
+            details = null;
+
+            galsaren.lgr5300.USB1616LGRConfig* cfg = lia.Config;
+            TabControl tabs = new TabControl();
+            tabs.Dock = DockStyle.Fill;
+            TabPage logTab = new TabPage("Log");
+            UserControl logPage = new DAQLog.lgr5300.LogPage(dl, cfg);
+            logPage.Dock = DockStyle.Fill;
+            logTab.Controls.Add(logPage);
+            tabs.TabPages.Add(logTab);
+            TabPage settingsTab = new TabPage("Settings");
+            UserControl settingsPage = new DAQLog.lgr5300.SettingsPage((global::USB1616LGRDataLog*)dl, cfg);
+            settingsPage.Dock = DockStyle.Fill;
+            settingsTab.Controls.Add(settingsPage);
+            tabs.TabPages.Add(settingsTab);
+
+            IntPtr dataLog = (IntPtr)dl;
+            details = new UserControl();
+            details.Disposed += delegate { global::Module1.delete((void*)dataLog); };
+            details.Controls.Add(tabs);
+            DirectoryDetailSplit.Panel2.Controls.Add(details);
+            details.Dock = DockStyle.Fill;
+        }
+
         private void DisposeManaged()
         {
             ReleaseResources();
@@ -338,14 +472,26 @@ namespace DAQLog
                             if (m.WParam.ToInt32() == 32768)
                             {
                                 //REM New Device Arrival
-                                global::Module1.OnDeviceBroadcast(head, true);
+                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, true) + ":\\", true);
                             }
                             else if (m.WParam.ToInt32() == 32772)
                             {
                                 //REM Device Removed
-                                global::Module1.OnDeviceBroadcast(head, false);
+                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, false) + ":\\", false);
                             }
 
+                        }
+                    }
+                    // Device type 5 is a device interface: an attached or detached logger.
+                    else if (*(int*)((byte*)head + 4) == 5)
+                    {
+                        if (m.WParam.ToInt32() == 32768)
+                        {
+                            explorer.OnDeviceArrival(head);
+                        }
+                        else if (m.WParam.ToInt32() == 32772)
+                        {
+                            explorer.OnDeviceRemoveComplete(head);
                         }
                     }
                 }

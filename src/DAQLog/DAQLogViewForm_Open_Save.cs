@@ -176,7 +176,7 @@ namespace DAQLog
 
         private void aboutDAQLoggerViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (AboutForm about = new AboutForm())
+            using (OmegaAboutForm about = new OmegaAboutForm())
             {
                 about.ShowDialog();
             }

@@ -11,6 +11,37 @@ namespace DAQLog
 		private System.ComponentModel.Container components;
 
 		/// <summary>
+		/// Lists every ready removable drive with a FAT file system, one item per drive, each
+		/// owning its native drive record through a DriveInfoAdapter in its Tag.
+		/// </summary>
+		unsafe public DeviceStoragePanel()
+		{
+			InitializeComponent();
+			uint drives = global::Module1.GetLogicalDrives();
+			sbyte* root = stackalloc sbyte[4];
+			root[1] = (sbyte)':';
+			root[2] = (sbyte)'\\';
+			root[3] = 0;
+			for (int i = 0; i < 26; i++)
+			{
+				if ((drives & (1u << i)) == 0)
+					continue;
+				root[0] = (sbyte)('A' + i);
+				galsaren._DRIVE_INFO_* pdi = global::Module1.ReadRemovableDrive(root);
+				if (pdi == null)
+					continue;
+				DriveInfoAdapter di = new DriveInfoAdapter(pdi);
+				ListViewItem item = new ListViewItem(di.Name);
+				item.Tag = di;
+				deviceStorageView.Items.Add(item);
+			}
+			if (deviceStorageView.Items.Count > 0)
+			{
+				deviceStorageView.Items[0].Selected = true;
+			}
+		}
+
+		/// <summary>
 		/// Only the first selected item is used. The returned pointer is owned by the
 		/// DriveInfoAdapter in that item's Tag.
 		/// </summary>

@@ -78,6 +78,25 @@ namespace DAQLog
             
             private Form _parent;
 
+            /// <summary>
+            /// Lists the logger models by name with their codes as values; the "Unknown" entry is
+            /// left out, so a new settings file always names a model. The first model starts
+            /// selected.
+            /// </summary>
+            private void DeviceTypeSelectPanel_Load(object sender, EventArgs e)
+            {
+                BindingList<galsaren.DeviceType> models = new BindingList<galsaren.DeviceType>();
+                foreach (galsaren.DeviceType model in galsaren.DeviceType.DeviceTypes())
+                {
+                    if (model.Code != galsaren.eDeviceType.ANY_DEVICE)
+                        models.Add(model);
+                }
+                deviceSelectCombo.DataSource = models;
+                deviceSelectCombo.DisplayMember = "Name";
+                deviceSelectCombo.ValueMember = "Code";
+                deviceSelectCombo.SelectedIndex = 0;
+            }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

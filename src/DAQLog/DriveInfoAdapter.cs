@@ -11,6 +11,12 @@ namespace DAQLog
 	{
 		unsafe galsaren._DRIVE_INFO_* _pdi;
 
+		/// <summary>Takes ownership of pdi.</summary>
+		unsafe public DriveInfoAdapter(galsaren._DRIVE_INFO_* pdi)
+		{
+			_pdi = pdi;
+		}
+
 		unsafe public galsaren._DRIVE_INFO_* DriveInfo
 		{
 			get
@@ -48,7 +54,7 @@ namespace DAQLog
 			{
 				if (_pdi != null)
 				{
-					galsaren.lgr5300delete(_pdi);
+					global::Module1.DriveInfoDeletingDestructor(_pdi, 1u);
 				}
 			}
 		}

@@ -187,7 +187,7 @@ namespace DAQLog
 			txtLocationType.Text = _la.TypeName;
 			// Any location type other than serial shows a file path; serial locations show their
 			// serial number instead.
-			if (galsaren.DeviceLocationType.kSerial != _la.Type)
+			if ((int)galsaren.DeviceLocationType.kSerial != _la.Type)
 			{
 				lblPath.Text = "Path:";
 				txtLocationPath.Text = _la.Path;

@@ -26,11 +26,10 @@ namespace DAQLog
 
         private const int DBT_DEVTYP_DEVICEINTERFACE = 5;
 
-        [DllImport("shell32.dll")]
-        private static extern bool SHChangeNotifyDeregister(uint hNotify);
+        // The shell32/user32 calls go to the device-notification stand-in (stubs/DeviceNotifications.cs).
+        private static bool SHChangeNotifyDeregister(uint hNotify) => global::Module1.SHChangeNotifyDeregister(hNotify);
 
-        [DllImport("user32.dll")]
-        private static extern unsafe bool UnregisterDeviceNotification(void* handle);
+        private static unsafe bool UnregisterDeviceNotification(void* handle) => global::Module1.UnregisterDeviceNotification(handle);
 
         private uint shChangeNotifyH = 0;
         private unsafe void* hNotifyArrival;
@@ -204,6 +203,29 @@ namespace DAQLog
             this.locationsView.Groups.Add(dataGroup);
         }
 
+        /// <summary>
+        /// Lists the locations, then registers the main window for device-interface notices, which
+        /// announce loggers as they are attached and detached; Dispose unregisters it.
+        /// </summary>
+        private unsafe void LocationsExplorer_Load(object sender, EventArgs e)
+        {
+            LocationsView_InitLocations();
+            int* filter = stackalloc int[8];
+            filter[0] = 32;
+            filter[1] = DBT_DEVTYP_DEVICEINTERFACE;
+            hNotifyArrival = global::Module1.RegisterDeviceNotification((void*)parent.Handle, filter, 0u);
+        }
+
+        /// <summary>Undoes what LocationsView_InitLocations hooked up on the two lists.</summary>
+        private void ListView_Uninitialize()
+        {
+            itemsView.DrawColumnHeader -= new DrawListViewColumnHeaderEventHandler(itemsView_DrawColumnHeader);
+            this.locationsView.SmallImageList = null;
+            this.locationsView.LargeImageList = null;
+            this.itemsView.StateImageList = null;
+            ItemsCacheClear();
+        }
+
         protected void LocationsView_InitLocations()
         {
             ListViewItem lvi = null;
@@ -363,7 +385,7 @@ namespace DAQLog
             return _itemsCacheMaxCount;
         }
 
-        protected void OnRefreshLocation(string path, [MarshalAs(UnmanagedType.U1)] bool isAvailable)
+        internal protected unsafe void OnRefreshLocation(string path, [MarshalAs(UnmanagedType.U1)] bool isAvailable)
         {
             string labelName = "";
             string driveLetter = "";
@@ -433,13 +455,14 @@ namespace DAQLog
             }
             else if (isAvailable )
             {
-                DriveInfo di = new DriveInfo(path);
                 // Only ready removable drives with a FAT-family file system are added as SD drive
-                // locations.
-                if (di.IsReady && (di.DriveType == DriveType.Removable) && (di.DriveFormat.Contains("FAT")))
+                // locations; the drive record is read as AddDeviceStorage reads it.
+                _DRIVE_INFO_* di = ReadRemovableDrive(path);
+                if (di != null)
                 {
-                    labelName = di.VolumeLabel;
-                    driveLetter = di.Name;
+                    labelName = new string(StdStringToCStr(di));
+                    driveLetter = new string(StdStringToCStr(((byte*)di) + 0x1C));
+                    global::Module1.DriveInfoDeletingDestructor(di, 1u);
                     newla = LocationAdapter.Create(labelName, driveLetter, (int)eLocationType.CardReader);
                     if (newla != null)
                     {
@@ -452,7 +475,7 @@ namespace DAQLog
             }
         }
 
-        protected unsafe void OnDeviceArrival(_DEV_BROADCAST_HDR* phdr)
+        internal protected unsafe void OnDeviceArrival(_DEV_BROADCAST_HDR* phdr)
         {
             ListViewItem lvi = null;
             _DEV_BROADCAST_DEVICEINTERFACE_A* pdi = null;
@@ -491,7 +514,7 @@ namespace DAQLog
             }
         }
 
-        protected unsafe void OnDeviceRemoveComplete(_DEV_BROADCAST_HDR* phdr)
+        internal protected unsafe void OnDeviceRemoveComplete(_DEV_BROADCAST_HDR* phdr)
         {
             ListViewItem found = null;
             int prevIndex;
@@ -1033,6 +1056,74 @@ namespace DAQLog
                 result = true;
             }
             return result;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool AddConfigStore()
+        {
+            return AddFolderLocation(eLocationType.ConfigStore, configGroup);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool AddDataStore()
+        {
+            return AddFolderLocation(eLocationType.DataStore, dataGroup);
+        }
+
+        /// <summary>
+        /// Same steps as AddDeviceStorage for a folder the user picks: the location is named after
+        /// the folder, listed in its group and selected.
+        /// </summary>
+        private bool AddFolderLocation(eLocationType type, ListViewGroup group)
+        {
+            using (FolderBrowserDialog pick = new FolderBrowserDialog())
+            {
+                if (DialogResult.OK != pick.ShowDialog())
+                    return false;
+
+                string path = pick.SelectedPath;
+                LocationAdapter la = LocationAdapter.Create(Path.GetFileName(path.TrimEnd(Path.DirectorySeparatorChar)), path, (int)type);
+                if (la == null)
+                    return false;
+
+                ListViewItem lvi = new ListViewItem(la.Name, ImgFolderClosed);
+                lvi.Group = group;
+                lvi.Tag = la;
+                lvi.ToolTipText = la.Hint;
+                this.locationsView.Items.Add(lvi);
+                lvi.Selected = true;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Asks first, then removes the selected items by the rules of RemoveItem_Click, which
+        /// deletes their files.
+        /// </summary>
+        public void DeleteSelectedItems()
+        {
+            if (currentLocation == null || itemsView.SelectedIndices.Count < 1)
+                return;
+            if (DialogResult.Yes != MessageBox.Show("Delete the selected items from the disk?", "Delete",
+                                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                return;
+            RemoveItem_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>The drive record of the removable FAT volume at root, or null.</summary>
+        private static unsafe _DRIVE_INFO_* ReadRemovableDrive(string root)
+        {
+            sbyte* text = stackalloc sbyte[root.Length + 1];
+            for (int i = 0; i < root.Length; i++)
+                text[i] = (sbyte)root[i];
+            text[root.Length] = 0;
+            return global::Module1.ReadRemovableDrive(text);
+        }
+
+        /// <summary>The selected drive record's label or drive letter, a std::string, as a C string.</summary>
+        private static unsafe sbyte* StdStringToCStr(void* str)
+        {
+            return global::Module1.GetCString(str);
         }
 
         //----------------------------------------------------------------------

@@ -25,6 +25,49 @@ namespace DAQLog
         private Button CancelBtn;
         private Button OK;
         private System.ComponentModel.Container components = null;
+
+        /// <summary>
+        /// The model the settings pages were built for; they are rebuilt when Next leaves the
+        /// device-type page with another model.
+        /// </summary>
+        private galsaren.eDeviceType _pagesDeviceType;
+
+        /// <summary>
+        /// The wizard edits the configuration config holds and takes the holder over: Dispose
+        /// releases and frees it. Without a help window of the caller's, one is opened for the
+        /// pages' help documents; when none can be created the wizard runs without help.
+        /// </summary>
+        public unsafe NewConfigDialog(galsaren.LocationAdapter loc, boost.configuration_p* config, HtmlFileDisplay help)
+        {
+            _loc = loc;
+            _config = config;
+            _htmlDisplay = help;
+            InitializeComponent();
+            if (_htmlDisplay == null)
+            {
+                try
+                {
+                    _htmlDisplay = new HtmlFileDisplay();
+                }
+                catch (Exception)
+                {
+                    _htmlDisplay = null;
+                }
+            }
+            if (_htmlDisplay != null)
+            {
+                _htmlDisplay.FormClosing += new FormClosingEventHandler(OnHelpFormClosing);
+            }
+        }
+
+        /// <summary>
+        /// The configuration the holder points at.
+        /// </summary>
+        private unsafe galsaren.lgr5300.USB1616LGRConfig* Configuration
+        {
+            get { return *(galsaren.lgr5300.USB1616LGRConfig**)_config; }
+        }
+
         unsafe protected override void Dispose(bool disposing)
         {
             if( disposing )
@@ -197,6 +240,90 @@ namespace DAQLog
                 _htmlDisplay.Activate();
             }
         }
+        /// <summary>
+        /// Leaving the device-type page stores the chosen model, name, notes and logging options
+        /// in the configuration and builds the settings pages for that model. Then the next page
+        /// is shown; on the last one Next turns off and Finish on.
+        /// </summary>
+        private void NextBtn_Click(object sender, EventArgs e)
+        {
+            int currPanelIdx = _panels.IndexOf(_currPanel);
+            if (currPanelIdx < 0)
+            {
+                ApplyDeviceTypePage();
+            }
+            currPanelIdx++;
+            if (currPanelIdx >= _panels.Count)
+                return;
+
+            panelButtonSplit.Panel1.Controls.Remove(_currPanel);
+            _currPanel = _panels[currPanelIdx];
+            panelButtonSplit.Panel1.Controls.Add(_currPanel);
+            _currPanel.Dock = DockStyle.Fill;
+
+            bool last = currPanelIdx == _panels.Count - 1;
+            BackBtn.Enabled = true;
+            NextBtn.Enabled = !last;
+            OK.Enabled = last;
+            Text = string.Format("New Log Settings -- {0}", _currPanel.Title);
+            if (null != _currPanel.Url && null != _htmlDisplay)
+            {
+                _htmlDisplay.Text = _currPanel.Title;
+                _htmlDisplay.Url = _currPanel.Url;
+                _htmlDisplay.Activate();
+            }
+        }
+
+        /// <summary>
+        /// Copies the device-type page into the configuration: the model code, the name (the
+        /// item's label), the notes (its description) and the five logging options.
+        /// </summary>
+        private unsafe void ApplyDeviceTypePage()
+        {
+            DeviceTypeSelectPanel select = (DeviceTypeSelectPanel)_typeSelectPanel.MainPanel;
+            galsaren.lgr5300.USB1616LGRConfig* cfg = Configuration;
+            galsaren.LocationItem* item = (galsaren.LocationItem*)cfg;
+            galsaren.eDeviceType deviceType = select.DeviceType;
+
+            global::Module1.SetDeviceType(item, deviceType);
+
+            byte* text = stackalloc byte[28];
+            galsaren.LocationAdapter.ToNative((std.al*)text, select.Name);
+            global::Module1.SetLocationLabel(item, (std.ErrorMessageBuffer*)text);
+            global::Module1.xph((std.al*)text);
+            galsaren.LocationAdapter.ToNative((std.al*)text, select.Notes);
+            global::Module1.SetDescription(item, (std.ErrorMessageBuffer*)text);
+            global::Module1.xph((std.al*)text);
+
+            global::Module1.SetOption464(cfg, select.OverwriteWhenFull);
+            global::Module1.SetOption465(cfg, select.HourlyFolders);
+            global::Module1.SetOption466(cfg, select.AutoRestart);
+            global::Module1.SetOption467(cfg, select.AutoStart);
+            global::Module1.SetOption468(cfg, select.UseRelay);
+
+            if (_panels.Count == 0 || _pagesDeviceType != deviceType)
+            {
+                foreach (NewConfigPage page in _panels)
+                    page.Dispose();
+                _panels.Clear();
+                _panels.Add(new NewConfigPage(new lgr5300.DAQPage(cfg), "Acquisition", null));
+                _panels.Add(new NewConfigPage(new lgr5300.AIPage(cfg), "Analog Inputs", null));
+                _panels.Add(new NewConfigPage(new lgr5300.CIPage(cfg), "Counter Inputs", null));
+                _panels.Add(new NewConfigPage(new lgr5300.DIPage(cfg), "Digital Inputs", null));
+                _panels.Add(new NewConfigPage(new lgr5300.EventPage(cfg), "Log Events", null));
+                _pagesDeviceType = deviceType;
+            }
+        }
+
+        /// <summary>
+        /// Finish closes the dialog with OK (its DialogResult); validating first ends any edit
+        /// still open in a page's grid, so that value reaches the configuration.
+        /// </summary>
+        private void OK_Click(object sender, EventArgs e)
+        {
+            ValidateChildren();
+        }
+
         private void CancelBtn_Click(object sender, EventArgs e)
         {
         }

@@ -13,6 +13,24 @@ namespace DAQLog
     {
         private string _title;
         private Uri _url;
+
+        /// <summary>
+        /// Puts panel into the first pane. url names the page's help document next to the
+        /// program; a missing document is only noticed by the help window that shows it. A null
+        /// url leaves Url null, so the help window keeps its current page.
+        /// </summary>
+        public NewConfigPage(UserControl panel, string title, string url)
+        {
+            mainPanel = panel;
+            _title = title;
+            if (url != null)
+            {
+                _url = new Uri(System.IO.Path.Combine(Application.StartupPath, url));
+            }
+            InitializeComponent();
+            this.panelSplit.Panel1.Controls.Add(mainPanel);
+            mainPanel.Dock = DockStyle.Fill;
+        }
         public UserControl MainPanel{ get { return mainPanel; }}
         public string Title
         {

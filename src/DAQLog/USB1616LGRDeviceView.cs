@@ -16,6 +16,39 @@ namespace DAQLog
         /// </summary>
         private unsafe boost.UsbDevice* _device;
 
+        public unsafe USB1616LGRDeviceView(LocationAdapter la)
+        {
+            _la = la;
+            _device = null;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Opens the attached logger behind the location and shows its serial number and model;
+        /// the clock then follows every second.
+        /// </summary>
+        private unsafe void Form_Load(object sender, EventArgs e)
+        {
+            txtLocationPath.Text = _la.SerialNo;
+            ushort pid = UsbDeviceFunctions.productId(_la.Path);
+            DeviceType model = DeviceType.FindByCode((eDeviceType)pid);
+            txtLocationType.Text = model != null ? model.Name : _la.TypeName;
+            _device = UsbDeviceFunctions.openDevice(_la.Path);
+            if (_device != null)
+            {
+                txtLocationPath.Text = UsbDeviceFunctions.serialNumber(UsbDeviceFunctions.getDeviceHandle(_device));
+                updateClockTimer_Tick(this, EventArgs.Empty);
+                updateClockTimer.Enabled = true;
+            }
+            btnSyncClock.Enabled = _device != null;
+        }
+
+        private unsafe void updateClockTimer_Tick(object sender, EventArgs e)
+        {
+            DateTime? clock = UsbDeviceFunctions.readClock(UsbDeviceFunctions.getDeviceHandle(_device));
+            deviceDateTime.Text = clock.HasValue ? clock.Value.ToString() : "NA";
+        }
+
         private unsafe void btnSyncClock_Click(object sender, EventArgs e)
         {
             // The clock timer is stopped while syncing so a tick cannot read the clock on the same

@@ -631,6 +631,31 @@ namespace DAQLog.lgr5300
 		}
 
 		/// <summary>
+		/// A range change on a channel that feeds the multi-channel trigger moves that trigger's
+		/// threshold and hysteresis, so the user is warned to check the Acquisition tab.
+		/// </summary>
+		private void aiGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (this.aiGrid.CurrentCell.ColumnIndex == this.colRange.Index)
+			{
+				// Get adapter for the current row
+				BindingSource bs = (BindingSource)aiGrid.DataSource;
+				// This uses the current row of the binding source, not e.RowIndex.
+				galsaren.lgr5300.AIAdapter adapter = (galsaren.lgr5300.AIAdapter)bs.Current;
+
+				// Give the warning
+				if (adapter.MCT)
+				{
+					string strMsg = "Changing the range of this channel changes the threshold\n";
+					strMsg += "(and hysteresis) used as a trigger for this input. \n\n";
+					strMsg += "Please check trigger settings in the Acquisition tab.\n";
+					string strCaption = "Multi-Channel Trigger Input";
+					DialogResult rslt = MessageBox.Show(strMsg, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
+			}
+		}
+
+		/// <summary>
 		/// The finally block makes the base disposal run even if releasing this page's own
 		/// resources throws. The finalizer path, with disposing false, only calls the base.
 		/// </summary>

@@ -1284,7 +1284,7 @@ namespace DAQLog.lgr5300
 
             // Walks the rows of the column's own grid. col is the column whose header cell raised
             // the event.
-            for (enumerator = column.DataGridView.Rows.GetEnumerator();
+            for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) enumerator.Current;
@@ -1306,7 +1306,7 @@ namespace DAQLog.lgr5300
 
             column = colObj as DataGridViewCheckBoxColumn;
 
-            for (enumerator = column.DataGridView.Rows.GetEnumerator();
+            for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) enumerator.Current;
@@ -1330,7 +1330,7 @@ namespace DAQLog.lgr5300
 
             column = col as DataGridViewColumn;
 
-            for (enumerator = column.DataGridView.Rows.GetEnumerator();
+            for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) enumerator.Current;
@@ -1350,7 +1350,7 @@ namespace DAQLog.lgr5300
 
             column = colObj as DataGridViewCheckBoxColumn;
 
-            for (enumerator = column.DataGridView.Rows.GetEnumerator();
+            for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) enumerator.Current;
@@ -1372,7 +1372,7 @@ namespace DAQLog.lgr5300
 
             column = col as DataGridViewColumn;
 
-            for (rowEnum = column.DataGridView.Rows.GetEnumerator();
+            for (rowEnum = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      rowEnum.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) rowEnum.Current;
@@ -1393,7 +1393,7 @@ namespace DAQLog.lgr5300
 
             column = colObj as DataGridViewCheckBoxColumn;
 
-            for (enumerator = column.DataGridView.Rows.GetEnumerator();
+            for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
             {
                 DataGridViewRow row = (DataGridViewRow) enumerator.Current;

@@ -159,6 +159,13 @@ namespace DAQLog.lgr5300
             autoRestartCheckBox.Checked = _cfg->AutoRestart;
             autoStartCheckBox.Checked = _cfg->AutoStart;
             setRelayCheckBox.Checked = _cfg->SetRelayWhenLogging;
+
+            // Attached only after the boxes are filled, so loading does not write back.
+            overWriteCheckBox.CheckedChanged += new EventHandler(overWriteCheckBox_CheckedChanged);
+            hourlyFolderCheckBox.CheckedChanged += new EventHandler(hourlyFolderCheckBox_CheckedChanged);
+            autoRestartCheckBox.CheckedChanged += new EventHandler(autoRestartCheckBox_CheckedChanged);
+            autoStartCheckBox.CheckedChanged += new EventHandler(autoStartCheckBox_CheckedChanged);
+            setRelayCheckBox.CheckedChanged += new EventHandler(setRelayCheckBox_CheckedChanged);
         }
         private System.Windows.Forms.CheckBox autoRestartCheckBox;
         private System.Windows.Forms.CheckBox autoStartCheckBox;

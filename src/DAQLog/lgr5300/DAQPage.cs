@@ -405,7 +405,7 @@ namespace DAQLog.lgr5300
             // Counts of scans are whole numbers; other duration units are shown with three
             // decimals.
             ScanCountFormat = "N0";
-            if (_daq.DurationUnit != eDAQDuration.Scans)
+            if (_daq.DurationUnit != eDAQDuration.scans)
             {
                 ScanCountFormat = "N3";
             }
@@ -547,6 +547,169 @@ namespace DAQLog.lgr5300
                 }
             }
             scanGrid.Rows[e.RowIndex].ErrorText = string.Empty;
+        }
+
+        /// <summary>
+        /// Set while the handlers below write adapter values back into the grid, so those writes
+        /// do not run the grid-to-adapter path again.
+        /// </summary>
+        private bool _showingValues;
+
+        /// <summary>
+        /// Writes an edited cell to the adapter and shows what the adapter kept. Pre-Trigger and
+        /// Post-Trigger rows: column 0 is the length in the duration unit, column 1 the rate in
+        /// the pacing unit, or the external clock divisor (shared by both rows) when the scans are
+        /// clocked externally. Units row: column 0 is the duration unit, column 1 the pacing unit;
+        /// a new unit changes the display format and re-reads every number, and switching to or
+        /// from the external clock changes which controls apply. Text that is not a number is
+        /// left to CellFormatting.
+        /// </summary>
+        private void scanGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (_showingValues || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+
+            DataGridViewCell cell = scanGrid[e.ColumnIndex, e.RowIndex];
+            if (cell.Value == null)
+                return;
+            bool extPacing = eDAQPacing.External == _daq.PacingUnit;
+
+            if (e.RowIndex < 2)
+            {
+                double value;
+                if (!double.TryParse(cell.Value.ToString(), out value))
+                    return;
+                if (e.ColumnIndex == 0)
+                {
+                    if (e.RowIndex == 0)
+                        _daq.PreTrigLength = value;
+                    else
+                        _daq.PostTrigLength = value;
+                }
+                else if (extPacing)
+                {
+                    _daq.ExtPacerDivisor = (int)value;
+                }
+                else if (e.RowIndex == 0)
+                {
+                    _daq.PreTrigRate = value;
+                }
+                else
+                {
+                    _daq.PostTrigRate = value;
+                }
+            }
+            else if (e.ColumnIndex == 0)
+            {
+                _daq.DurationUnit = (eDAQDuration)Enum.Parse(typeof(eDAQDuration), cell.Value.ToString());
+                ScanCountFormat = "N0";
+                if (_daq.DurationUnit != eDAQDuration.scans)
+                {
+                    ScanCountFormat = "N3";
+                }
+            }
+            else
+            {
+                _daq.PacingUnit = (eDAQPacing)Enum.Parse(typeof(eDAQPacing), cell.Value.ToString());
+                ShowPacing();
+            }
+
+            ShowScanValues();
+        }
+
+        /// <summary>
+        /// Re-reads lengths and rates (or the external clock divisor) from the adapter into the
+        /// four number cells.
+        /// </summary>
+        private void ShowScanValues()
+        {
+            bool extPacing = eDAQPacing.External == _daq.PacingUnit;
+            _showingValues = true;
+            try
+            {
+                preTrigCountCell.Value = _daq.PreTrigLength;
+                postTrigCountCell.Value = _daq.PostTrigLength;
+                preTrigRateCell.Value = extPacing ? (double)_daq.ExtPacerDivisor : _daq.PreTrigRate;
+                postTrigRateCell.Value = extPacing ? (double)_daq.ExtPacerDivisor : _daq.PostTrigRate;
+            }
+            finally
+            {
+                _showingValues = false;
+            }
+            scanGrid.Invalidate();
+        }
+
+        /// <summary>
+        /// Applies the pacing unit to the page as Load does: the rate format, the rate column
+        /// header, and which of output pacer, time stamp and external clock edge controls apply.
+        /// </summary>
+        private unsafe void ShowPacing()
+        {
+            bool extPacing = eDAQPacing.External == _daq.PacingUnit;
+            RateFormat = "N6";
+            if (extPacing)
+            {
+                RateFormat = "N0";
+            }
+            else
+            {
+                switch (_daq.PacingUnit)
+                {
+                    case eDAQPacing.mHz:
+                        RateFormat = "N2";
+                        break;
+                    case eDAQPacing.kHz:
+                        RateFormat = "N8";
+                        break;
+                    case eDAQPacing.msec:
+                        RateFormat = "N3";
+                        break;
+                    case eDAQPacing.min:
+                        RateFormat = "N7";
+                        break;
+                    case eDAQPacing.hr:
+                        RateFormat = "N9";
+                        break;
+                    default:
+                        RateFormat = "N6";
+                        break;
+                }
+            }
+
+            outPacerCheckBox.Enabled = !extPacing;
+            if (extPacing)
+            {
+                scanGrid.Columns[1].HeaderText = "ExtClock Divisor";
+                preTrigRateCell.ReadOnly = true;
+                // No time stamps with an external clock: the check box handler clears the stored
+                // choice.
+                chkTimeStamp.Checked = false;
+                chkTimeStamp.Enabled = false;
+                timeStampComboBox.Enabled = false;
+                radioRisingEdgeExtClk.Enabled = !_readOnly;
+                radioFallingEdgeExtClk.Enabled = !_readOnly;
+            }
+            else
+            {
+                scanGrid.Columns[1].HeaderText = "Scan Rate";
+                preTrigRateCell.ReadOnly = _readOnly || preTrigCountCell.OwningRow.ReadOnly;
+                chkTimeStamp.Enabled = true;
+                timeStampComboBox.Enabled = chkTimeStamp.Checked;
+                radioRisingEdgeExtClk.Enabled = false;
+                radioFallingEdgeExtClk.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// A pick in a units drop-down is committed at once, so CellValueChanged applies it
+        /// without waiting for the cell to lose focus.
+        /// </summary>
+        private void scanGrid_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (scanGrid.IsCurrentCellDirty)
+            {
+                scanGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
         }
     }
 }

@@ -55,6 +55,56 @@ namespace DAQLog.lgr5300
         }
 
         /// <summary>
+        /// Shows the adapter's pattern trigger: a masked bit shows its pattern bit as "0" or "1",
+        /// a bit outside the mask shows "X". With ro every button and radio is disabled. The bit
+        /// handlers are already attached, so they write the same values back, which leaves Dirty
+        /// alone.
+        /// </summary>
+        public DigPatternTrigPanel(DAQAdapter daq, bool ro)
+        {
+            _daq = daq;
+            _readOnly = ro;
+            InitializeComponent();
+
+            foreach (Control c in Controls)
+            {
+                CheckBox cb = c as CheckBox;
+                int bit;
+                if (cb == null || cb.Tag == null || !int.TryParse(cb.Tag.ToString(), out bit))
+                    continue;
+                if (!_daq.DigitalTrigMaskBit[bit])
+                {
+                    cb.CheckState = CheckState.Indeterminate;
+                    cb.Text = "X";
+                }
+                else if (_daq[bit])
+                {
+                    cb.CheckState = CheckState.Checked;
+                    cb.Text = "1";
+                }
+                else
+                {
+                    cb.CheckState = CheckState.Unchecked;
+                    cb.Text = "0";
+                }
+                cb.Enabled = !_readOnly;
+            }
+            allChk.Enabled = !_readOnly;
+
+            if (_daq.DigitalTrigMatch)
+                matchRadio.Checked = true;
+            else
+                misMatchRadio.Checked = true;
+            matchRadio.Enabled = !_readOnly;
+            misMatchRadio.Enabled = !_readOnly;
+        }
+
+        public DigPatternTrigPanel(DAQAdapter daq)
+            : this(daq, false)
+        {
+        }
+
+        /// <summary>
         /// Handles all sixteen bit buttons, taking the bit index from the Tag string set in
         /// InitializeComponent, so bitBtn3 with Tag "3" drives bit 3. Checked or Unchecked enables
         /// the mask bit and writes 1 or 0 to the pattern. Indeterminate clears the mask bit and
@@ -70,17 +120,17 @@ namespace DAQLog.lgr5300
                 {
                     case CheckState.Unchecked:
                         _chk.Text = "0";
-                        _daq.set_DigitalTrigMaskBit(_i, true);
+                        _daq.DigitalTrigMaskBit[_i] = true;
                         _daq[_i] = false;
                         break;
                     case CheckState.Checked:
                         _chk.Text = "1";
-                        _daq.set_DigitalTrigMaskBit(_i, true);
+                        _daq.DigitalTrigMaskBit[_i] = true;
                         _daq[_i] = true;
                         break;
                     case CheckState.Indeterminate:
                         _chk.Text = "X";
-                        _daq.set_DigitalTrigMaskBit(_i, false);
+                        _daq.DigitalTrigMaskBit[_i] = false;
                         break;
                 }
             }

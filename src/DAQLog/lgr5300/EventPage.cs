@@ -25,6 +25,90 @@ namespace DAQLog.lgr5300
 		private bool _readOnly = false;
 
 		/// <summary>
+		/// Shows the configuration's event settings. The controls are filled before Load attaches
+		/// their handlers, so nothing is written back; with ro every control is disabled. The bit
+		/// buttons show "0" or "1" for a masked bit and "X" for a bit outside the mask.
+		/// </summary>
+		public unsafe EventPage(USB1616LGRConfig* cfg, bool ro)
+		{
+			ea = new galsaren.lgr5300.EventAdapter(cfg);
+			_readOnly = ro;
+			InitializeComponent();
+
+			btnPressEventCheckBox.Checked = ea.OnButtonPress;
+			scanTriggerCheckBox.Checked = ea.OnTrigger;
+			bool digEvent = ea.OnDigitalChange || ea.OnPatternMatch;
+			digEventCheckBox.Checked = digEvent;
+			stateChangeRadio.Checked = ea.OnDigitalChange;
+			patternMatchRadio.Checked = ea.OnPatternMatch;
+
+			stateChangeRadio.Enabled = digEvent;
+			patternMatchRadio.Enabled = digEvent;
+			allChk.Enabled = digEvent;
+
+			foreach (Control c in groupBox1.Controls)
+			{
+				if (c.GetType() != typeof(System.Windows.Forms.CheckBox)) continue;
+				CheckBox cb = (CheckBox)c;
+				int bit;
+				if (cb.Tag == null || !int.TryParse(cb.Tag.ToString(), out bit)) continue;
+				if (bit < 0 || bit > 15) continue;
+				if (!ea.MaskBit[bit])
+				{
+					cb.CheckState = CheckState.Indeterminate;
+					cb.Text = "X";
+				}
+				else if (ea[bit])
+				{
+					cb.CheckState = CheckState.Checked;
+					cb.Text = "1";
+				}
+				else
+				{
+					cb.CheckState = CheckState.Unchecked;
+					cb.Text = "0";
+				}
+				cb.Enabled = digEvent;
+			}
+			if (_readOnly)
+				disableControls();
+		}
+
+		/// <summary>
+		/// Greys out every input on the page, including the All button and all sixteen bit buttons.
+		/// </summary>
+		private void disableControls()
+		{
+			scanTriggerCheckBox.Enabled = false;
+			btnPressEventCheckBox.Enabled = false;
+			digEventCheckBox.Enabled = false;
+			stateChangeRadio.Enabled = false;
+			patternMatchRadio.Enabled = false;
+
+			bitBtn0.Enabled = allChk.Enabled = false;
+			bitBtn1.Enabled = false;
+			bitBtn2.Enabled = false;
+			bitBtn3.Enabled = false;
+			bitBtn4.Enabled = false;
+			bitBtn5.Enabled = false;
+			bitBtn6.Enabled = false;
+			bitBtn7.Enabled = false;
+			bitBtn8.Enabled = false;
+			bitBtn9.Enabled = false;
+			bitBtn10.Enabled = false;
+			bitBtn11.Enabled = false;
+			bitBtn12.Enabled = false;
+			bitBtn13.Enabled = false;
+			bitBtn14.Enabled = false;
+			bitBtn15.Enabled = false;
+		}
+
+		public unsafe EventPage(USB1616LGRConfig* cfg)
+			: this(cfg, false)
+		{
+		}
+
+		/// <summary>
 		/// Each bit button's Tag holds its bit index 0 to 15, which the loops and
 		/// bitBtn_CheckStateChanged parse; allChk's Tag "ALL" fails int parsing, so those loops
 		/// skip it. Only Load is wired here, the other handlers in EventPage_Load.
@@ -595,23 +679,23 @@ namespace DAQLog.lgr5300
 			{
 				// Unchecked sets the mask with bit 0, Checked sets the mask with bit 1, and
 				// Indeterminate clears the mask as "don't care" and leaves the stored bit alone.
-				// Example: bitBtn3 turned Checked shows "1", calls set_MaskBit(3, true) and sets
+				// Example: bitBtn3 turned Checked shows "1", sets MaskBit[3] to true and sets
 				// ea[3] to true.
 				switch (cb.CheckState) 
 				{
 					case CheckState.Unchecked:
 						cb.Text = "0";
-						ea.set_MaskBit(ib, true);
+						ea.MaskBit[ib] = true;
 						ea[ib] = false;
 						break;
 					case CheckState.Checked:
 						cb.Text = "1";
-						ea.set_MaskBit(ib, true);
+						ea.MaskBit[ib] = true;
 						ea[ib] = true;
 						break;
 					case CheckState.Indeterminate:
 						cb.Text = "X";
-						ea.set_MaskBit(ib, false);
+						ea.MaskBit[ib] = false;
 						break;
 					default:
 						break;

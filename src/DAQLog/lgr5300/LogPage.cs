@@ -306,6 +306,31 @@ namespace DAQLog.lgr5300
 		}
         #endregion
 
+        /// <summary>
+        /// Fills the page from the data log and its settings: model name, the settings notes,
+        /// the time the log started (its time stamp, seconds since 1970), the source file and
+        /// folder, and the CSV file a conversion would write next to it. The output list offers
+        /// the source folder.
+        /// </summary>
+        private unsafe void LogPage_Load(object sender, EventArgs e)
+        {
+            txtDevices.Text = DeviceType.FindByCode(global::Module1.LocationItemDeviceType((LocationItem*)_config)).Name;
+            txtConfigDescription.Text = new string(global::Module1.GetCString(global::Module1.GetItemDescription((LocationItem*)_config)));
+
+            long seconds = global::Module1.GetTimestamp((DataLog*)_dataLog);
+            startDateTimeText.Text = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(seconds).ToLocalTime().ToString();
+
+            string path = new string(global::Module1.GetCString(global::Module1.GetLocationPath((LocationItem*)_dataLog)));
+            string folder = System.IO.Path.GetDirectoryName(path);
+            sourceName.Text = System.IO.Path.GetFileName(path);
+            txtLocationName.Text = folder;
+            destFileName.Text = System.IO.Path.ChangeExtension(sourceName.Text, ".csv");
+
+            fileTypeComboBox.SelectedIndex = 0;
+            destLocationComboBox.Items.Add(folder);
+            destLocationComboBox.SelectedIndex = 0;
+        }
+
         private void fileTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 

@@ -202,6 +202,60 @@ namespace DAQLog.lgr5300 {
 
     #region Control events
 
+    /// <summary>
+    /// The And/Or logic of the multi-channel trigger: the sensitivity word at +8 of the trigger
+    /// settings (holder at +384 of the configuration), 0 for And/All and 1 for Or/Any, as the
+    /// digital trigger keeps its edge and the pattern trigger its match sense there.
+    /// </summary>
+    private int* MctLogic {
+      get { return (int*)((byte*)global::Module1.GetDaqTriggerConfig((boost.SharedAhNode*)((byte*)_cfg + 384)) + 8); }
+    }
+
+    /// <summary>
+    /// Binds the grid to one adapter per analog channel: Chan, Apply (Enabled), Type (MctType
+    /// shown by name), Threshold and Hysteresis. Read-only pages lock every column and the
+    /// logic radios. The logic radio is set before its handler can store anything new.
+    /// </summary>
+    private void MCTPanel_Load(object sender, EventArgs e) {
+      mcttBS = new BindingSource();
+      mcttBS.DataSource = MCTAdapter.MCTTypes();
+      mctBS = new BindingSource();
+      mctBS.DataSource = MCTAdapter.MCTChannels(_cfg);
+
+      colChan.DataPropertyName = "Chan";
+      colOn.DataPropertyName = "Enabled";
+      colMCTType.DataPropertyName = "MctType";
+      colMCTType.DataSource = mcttBS;
+      colMCTType.DisplayMember = "Name";
+      colMCTType.ValueMember = "Code";
+      colThreshold.DataPropertyName = "Threshold";
+      colHysteresis.DataPropertyName = "Hysteresis";
+      mctGridView.DataSource = mctBS;
+
+      colOn.ReadOnly = _readOnly;
+      colMCTType.ReadOnly = _readOnly;
+      colThreshold.ReadOnly = _readOnly;
+      colHysteresis.ReadOnly = _readOnly;
+
+      if (*MctLogic == 0)
+        andRadio.Checked = true;
+      else
+        orRadio.Checked = true;
+      andRadio.Enabled = !_readOnly;
+      orRadio.Enabled = !_readOnly;
+    }
+
+    /// <summary>
+    /// orRadio has no handler of its own: choosing it unchecks andRadio, which stores Or here.
+    /// Only a real change marks the configuration dirty.
+    /// </summary>
+    private void andRadio_CheckedChanged(object sender, EventArgs e) {
+      int logic = andRadio.Checked ? 0 : 1;
+      if (*MctLogic != logic)
+        global::Module1.SetDirty((galsaren.LocationItem*)_cfg, true);
+      *MctLogic = logic;
+    }
+
     // Hack to make checkboxes in the datagrid work in singleclick mode
     private void mctGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e) {
       // A checkbox cell only pushes its value when the edit is committed, so committing on the

@@ -269,6 +269,75 @@ namespace DAQLog.lgr5300 {
 			timeStampComboBox.SelectedValue = (eTimeStampType)global::Module1.GetSampleTime((Config*)_cfg);
 			timeStampComboBox.SelectedValueChanged += timeStampComboBox_SelectedValueChanged;
 		}
+		/// <summary>
+		/// One row per entry of the scan list (12-byte entries from +12 to +16 of its header, the
+		/// channel's shared handle at +4 of each entry), in scan order. Each entry is matched by
+		/// its channel address against the analog (+392), digital (+416) and counter (+440)
+		/// channel lists of the configuration, and the adapter for that list position goes into
+		/// _chanList. Rows are built detached and then added, so filling them raises no
+		/// CellValueChanged. The Units/Format cell lists the unit names for analog channels and
+		/// the format names otherwise.
+		/// </summary>
+		unsafe private void scanGridView_Init(NativeOperatorShims.DequeHeader* chanList) {
+			_chanList = new ArrayList();
+			byte* last = (byte*)*(int*)((byte*)chanList + 16);
+			for (byte* entry = (byte*)*(int*)((byte*)chanList + 12); entry != last; entry += 12) {
+				int channel = *(int*)(entry + 4);
+				DataGridViewRow row = new DataGridViewRow();
+				row.CreateCells(scanGridView);
+				DataGridViewComboBoxCell unitCell = (DataGridViewComboBoxCell)row.Cells[colUnits.Index];
+				int index;
+
+				if ((index = ChannelIndex((byte*)_cfg + 392, channel)) >= 0) {
+					AIAdapter ai = new AIAdapter(_cfg, index);
+					_chanList.Add(ai);
+					row.Cells[colChan.Index].Value = string.Format("AI {0}", index);
+					row.Cells[colName.Index].Value = ai.Name;
+					row.Cells[colMode.Index].Value = ai.Mode.ToString();
+					foreach (AnalogRangeType range in ai.Ranges()) {
+						if (range.Code == ai.Range) row.Cells[colOption.Index].Value = range.Name;
+					}
+					unitCell.Items.AddRange(Enum.GetNames(typeof(eAIUnits)));
+					unitCell.Value = Enum.GetName(typeof(eAIUnits), ai.Unit);
+				}
+				else if ((index = ChannelIndex((byte*)_cfg + 416, channel)) >= 0) {
+					DIAdapter di = new DIAdapter(_cfg, index);
+					_chanList.Add(di);
+					row.Cells[colChan.Index].Value = string.Format("DI {0}", index);
+					row.Cells[colName.Index].Value = di.Name;
+					unitCell.Items.AddRange(Enum.GetNames(typeof(eDIFormat)));
+					unitCell.Value = Enum.GetName(typeof(eDIFormat), di.Format);
+				}
+				else if ((index = ChannelIndex((byte*)_cfg + 440, channel)) >= 0) {
+					CIAdapter ci = new CIAdapter(_cfg, index);
+					_chanList.Add(ci);
+					row.Cells[colChan.Index].Value = string.Format("CI {0}", index);
+					row.Cells[colName.Index].Value = ci.Name;
+					row.Cells[colMode.Index].Value = ci.Mode.ToString();
+					row.Cells[colOption.Index].Value = ci.Option.ToString();
+					unitCell.Items.AddRange(Enum.GetNames(typeof(eDIFormat)));
+					unitCell.Value = Enum.GetName(typeof(eDIFormat), ci.Format);
+				}
+				else {
+					continue;
+				}
+				scanGridView.Rows.Add(row);
+			}
+		}
+
+		/// <summary>
+		/// Position of the channel at address channel in the vector of 8-byte shared handles at
+		/// list (first element at +12, last at +16), or -1 when it is not there.
+		/// </summary>
+		unsafe private static int ChannelIndex(byte* list, int channel) {
+			int index = 0;
+			byte* last = (byte*)*(int*)(list + 16);
+			for (byte* element = (byte*)*(int*)(list + 12); element != last; element += 8, index++) {
+				if (*(int*)element == channel) return index;
+			}
+			return -1;
+		}
+
 		private void scanGridView_DataError(object sender, DataGridViewDataErrorEventArgs e) {
 			// Cancels every data error the grid reports, so its default error dialog never
 			// appears.
@@ -335,7 +404,7 @@ namespace DAQLog.lgr5300 {
 				pacing = true;
 				// With no pacing there is no rate to show, so both rate cells read NA. The time
 				// stamp choice is also locked, and the sample time is set to 0.
-				if (daq.PacingUnit == eDAQPacing.None) {
+				if (daq.PacingUnit == eDAQPacing.External) {
 					pacing = false;
 					timeStampComboBox.Enabled = false;
 					timeStampComboBox.SelectedValue = eTimeStampType.None;
@@ -352,7 +421,7 @@ namespace DAQLog.lgr5300 {
 				cell = new DataGridViewTextBoxCell();
 				// Pre-trigger values only apply when a trigger type is set. The post-trigger count
 				// is always shown.
-				if (daq.TriggerType == eDAQTriggerType.None) {
+				if (daq.TriggerType == eTrigType.Immediate) {
 					cell.Value = "NA";
 				}
 				else {
@@ -362,7 +431,7 @@ namespace DAQLog.lgr5300 {
 
 				// rate
 				cell = new DataGridViewTextBoxCell();
-				if (daq.TriggerType == eDAQTriggerType.None || !pacing) {
+				if (daq.TriggerType == eTrigType.Immediate || !pacing) {
 					cell.Value = "NA";
 				}
 				else {

@@ -37,6 +37,42 @@ namespace galsaren.lgr5300
 			return chans;
 		}
 
+		/// <summary>
+		/// Takes its own reference on channel i of the configuration's analog channel list: a
+		/// fresh holder gets the channel address and shares the channel's count, so the channel
+		/// stays alive while the adapter lives; Dispose drops that reference.
+		/// </summary>
+		public unsafe AIAdapter(galsaren.lgr5300.USB1616LGRConfig* cfg, int i)
+		{
+			_cfg = cfg;
+			_chan = i;
+			_ai = (boost.ac*)Module1.@new(8u);
+			Module1.AnalogChannelPtrCopy(_ai, (boost.ac*)Module1.GetVectorElement((global::ChannelListA*)Module1.GetAichanList(cfg), (uint)i));
+		}
+
+		/// <summary>
+		/// The adapters of AIChannels, with their pairing, in a BindingList a grid can bind to.
+		/// </summary>
+		public static unsafe BindingList<AIAdapter> Channels(galsaren.lgr5300.USB1616LGRConfig* config)
+		{
+			BindingList<AIAdapter> chans = new BindingList<AIAdapter>();
+			foreach (AIAdapter ai in AIChannels(config))
+			{
+				chans.Add(ai);
+			}
+			return chans;
+		}
+
+		unsafe static bool getDirty(LocationItem* item)
+		{
+			return Module1.IsItemFlagged(item);
+		}
+
+		unsafe static void setDirty(LocationItem* item, bool dirty)
+		{
+			Module1.SetDirty(item, dirty);
+		}
+
 		// Notify the world of a change to a property value. Note this method does 
 		// not raise a cancelable event. It is used to acknowledge a change.
 
@@ -208,6 +244,25 @@ namespace galsaren.lgr5300
 			}
 		}
 
+		/// <summary>
+		/// The channel's name, the string at +4 of the channel settings; a change marks the
+		/// configuration dirty.
+		/// </summary>
+		unsafe public string Name
+		{
+			get
+			{
+				if (_ai == null) return string.Empty;
+				return ChannelText.Get((byte*)(*_ai).get() + 4);
+			}
+			set
+			{
+				if (_ai == null) return;
+				if (ChannelText.Set((byte*)(*_ai).get() + 4, value)) Dirty = true;
+				OnPropertyChanged("Name");
+			}
+		}
+
 		unsafe public int Chan
 		{
 			get
@@ -256,7 +311,7 @@ namespace galsaren.lgr5300
 			{
 				if(_ai != null)
 				{
-					galsaren.lgr5300delete(_ai);
+					Module1.vcd(_ai, 1u);
 				}
 			}
 		}
@@ -275,5 +330,36 @@ namespace galsaren.lgr5300
 	{
 		get { return brother; }
 	}
+	}
+
+	/// <summary>
+	/// Reads and writes the name string kept in a channel's settings (28-byte string layout).
+	/// </summary>
+	internal static class ChannelText
+	{
+		internal static unsafe string Get(byte* text)
+		{
+			return new string(Module1.GetCString(text));
+		}
+
+		/// <summary>
+		/// Assigns value to the string at text and reports whether the stored text changed; the
+		/// same text is not written again.
+		/// </summary>
+		internal static unsafe bool Set(byte* text, string value)
+		{
+			if (value == null) value = string.Empty;
+			if (Get(text) == value) return false;
+			byte[] bytes = System.Text.Encoding.Default.GetBytes(value);
+			byte* temp = stackalloc byte[28];
+			Module1.xqf((std.al*)temp);
+			fixed (byte* chars = bytes)
+			{
+				Module1.AppendStringBytes((std.al*)temp, chars, (uint)bytes.Length);
+			}
+			Module1.xpm((std.al*)text, (std.al*)temp);
+			Module1.xph((std.al*)temp);
+			return true;
+		}
 	}
 }

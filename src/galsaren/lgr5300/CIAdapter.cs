@@ -97,7 +97,7 @@ namespace galsaren.lgr5300 {
             CIAdapter[] cc = null;
             // The channel count comes from the configuration's counter list; a count of zero gives
             // an empty array.
-            int cnt        = (int) Module1.CichanListSize(Module1.GetCichanList(cfg));
+            int cnt        = (int) Module1.GetElementCount(Module1.GetCichanList(cfg));
 
             cc = new CIAdapter[cnt];
             // One adapter per index; a count of 2 yields adapters for channels 0 and 1, both on
@@ -106,6 +106,23 @@ namespace galsaren.lgr5300 {
                 cc[ii] = new CIAdapter(cfg, ii);
 
             return cc;
+        }
+
+        /// <summary>Adapter for counter channel i of a configuration.</summary>
+        ///
+        /// <param name="cfg">device config settings</param>
+        /// <param name="i"  >channel index into the configuration's counter list</param>
+        ///
+        /// <remarks>
+        /// The handle is a fresh holder that shares the count of the list's element, so the
+        /// channel stays alive while the adapter lives; release drops that reference.
+        /// </remarks>
+        ///
+        public unsafe CIAdapter(USB1616LGRConfig* cfg, int i) {
+            _cfg  = cfg;
+            _chan = i;
+            _cij  = (boost.CounterHandle*) Module1.@new(8u);
+            Module1.CounterChannelPtrCopy((boost.ae*) _cij, (boost.ae*) Module1.GetAfAt((global::ChannelListC*) Module1.GetCichanList(cfg), (uint) i));
         }
 
         /// <summary>Get a list of Counter Channel items.</summary>
@@ -133,7 +150,7 @@ namespace galsaren.lgr5300 {
         private unsafe void release() {
             // The handle is deleted only when one is present.
             if (_cij != null)
-                Module1.DeleteAf(_cij, 1u);
+                Module1.vch((boost.ae*)_cij, 1u);
         }
 
         /// <summary>Address of a byte in the counter settings.</summary>
@@ -143,7 +160,7 @@ namespace galsaren.lgr5300 {
         private unsafe byte* ByteAt(int offset) {
             // All field access goes through this base pointer plus an offset; the arithmetic is
             // done on byte*, so offsets are in bytes even for int fields.
-            return (byte*) Module1.CounterSettings(_cij) + offset;
+            return (byte*) Module1.GetCiChannel(_cij) + offset;
         }
 
         /// <summary>Address of an int in the counter settings.</summary>
@@ -174,6 +191,18 @@ namespace galsaren.lgr5300 {
             // AllOptions take this type to decide on the encoder entries.
             return Module1.LocationItemDeviceType((LocationItem*)this._cfg);
         } }
+
+        /// <summary>Channel name, the string at +4 of the counter settings.</summary>
+        ///
+        public unsafe string Name {
+            get { return _cij != null ? ChannelText.Get(ByteAt(4)) : string.Empty; }
+            set {
+                if (_cij != null) {
+                    if (ChannelText.Set(ByteAt(4), value)) Dirty = true;
+                    this.OnPropertyChanged("Name");
+                }
+            }
+        }
 
         /// <summary>Counter channel number.</summary>
         ///
@@ -223,7 +252,7 @@ namespace galsaren.lgr5300 {
             // Counter is the fallback when Module1.CounterHandleGet gives null; otherwise the
             // stored int is cast to eCIMode as is.
             eCIMode cim = eCIMode.Counter;
-            if (Module1.CounterHandleGet(_cij) != null) cim = (eCIMode) (*IntAt(ModeOfs));
+            if (Module1.GetCiChannel(_cij) != null) cim = (eCIMode) (*IntAt(ModeOfs));
             return cim;
           }
           set {
@@ -695,7 +724,7 @@ namespace galsaren.lgr5300 {
         public unsafe void DebounceEdge(eCounterSignal idx, eDebounceEdge edge) {
             // The edge for a signal is the int at EdgeOfs + 4 * idx; idx must be an eCounterSignal
             // whose value indexes that per-signal array.
-            if (Module1.CounterHandleGet(_cij) != null) {
+            if (Module1.GetCiChannel(_cij) != null) {
                 if (IntAt(EdgeOfs)[((int) idx)] != (int) edge) Dirty = true;
                 IntAt(EdgeOfs)[((int) idx)] = (int) edge;
             }
@@ -708,7 +737,7 @@ namespace galsaren.lgr5300 {
         public unsafe eDebounceEdge DebounceEdge(eCounterSignal idx) {
             // Rising is reported when there is no handle.
             eDebounceEdge de = eDebounceEdge.Rising;
-            if (Module1.CounterHandleGet(_cij) != null)
+            if (Module1.GetCiChannel(_cij) != null)
                 de = (eDebounceEdge) IntAt(EdgeOfs)[((int) idx)];
             return de;
         }
@@ -781,11 +810,11 @@ namespace galsaren.lgr5300 {
         public unsafe eModuloMode ModuloMode { get {
             // Rollover is reported when there is no handle.
             eModuloMode m = eModuloMode.Rollover;
-            if (Module1.CounterHandleGet(_cij) != null) m = (eModuloMode) (*IntAt(ModMOfs));
+            if (Module1.GetCiChannel(_cij) != null) m = (eModuloMode) (*IntAt(ModMOfs));
             return m;
           }
           set {
-            if (Module1.CounterHandleGet(_cij) != null) {
+            if (Module1.GetCiChannel(_cij) != null) {
                 if (*IntAt(ModMOfs) != (int) value) Dirty = true;
                 *IntAt(ModMOfs) = (int) value;
                 OnPropertyChanged("ModuloMode");
@@ -839,7 +868,7 @@ namespace galsaren.lgr5300 {
         public unsafe void DebounceMode(eCounterSignal idx, eDebounceMode mode) {
             // The mode for a signal is the int at DModeOfs + 4 * idx, storing the enum value
             // directly.
-            if (Module1.CounterHandleGet(_cij) != null) {
+            if (Module1.GetCiChannel(_cij) != null) {
                 if (IntAt(DModeOfs)[((int) idx)] != (int) mode) Dirty = true;
                 IntAt(DModeOfs)[((int) idx)] = (int) mode;
             }
@@ -852,7 +881,7 @@ namespace galsaren.lgr5300 {
         public unsafe eDebounceMode DebounceMode(eCounterSignal idx) {
             // After-Stable is reported when there is no handle.
             eDebounceMode dm = eDebounceMode.AfterStable;
-            if (Module1.CounterHandleGet(_cij) != null)
+            if (Module1.GetCiChannel(_cij) != null)
                 dm = (eDebounceMode) IntAt(DModeOfs)[((int) idx)];
             return dm;
         }
@@ -902,7 +931,7 @@ namespace galsaren.lgr5300 {
         public unsafe void DebounceTime(eCounterSignal idx, eDebounceTime tm) {
             // The debounce time for a signal is the int at DTimeOfs + 4 * idx; the enum value is
             // stored directly.
-            if (Module1.CounterHandleGet(_cij) != null) {
+            if (Module1.GetCiChannel(_cij) != null) {
                 if (IntAt(DTimeOfs)[((int) idx)] != (int) tm) Dirty = true;
                 IntAt(DTimeOfs)[((int) idx)] = (int) tm;
             }
@@ -915,7 +944,7 @@ namespace galsaren.lgr5300 {
         public unsafe eDebounceTime DebounceTime(eCounterSignal idx) {
             // 0.5 µsec is reported when there is no handle.
             eDebounceTime dt = eDebounceTime._500ns;
-            if (Module1.CounterHandleGet(_cij) != null)
+            if (Module1.GetCiChannel(_cij) != null)
                 dt = (eDebounceTime) IntAt(DTimeOfs)[((int) idx)];
             return dt;
         }
@@ -951,10 +980,10 @@ namespace galsaren.lgr5300 {
         ///
         public unsafe eDIFormat Format { get {
             // Hexadecimal is reported when there is no handle.
-            return Module1.CounterHandleGet(_cij) != null ? (eDIFormat) (*IntAt(DispFmtOfs)) : eDIFormat.Hexadecimal;
+            return Module1.GetCiChannel(_cij) != null ? (eDIFormat) (*IntAt(DispFmtOfs)) : eDIFormat.Hexadecimal;
           }
           set {
-            if (Module1.CounterHandleGet(_cij) != null) {
+            if (Module1.GetCiChannel(_cij) != null) {
                 if (*IntAt(DispFmtOfs) != (int) value) Dirty = true;
                 *IntAt(DispFmtOfs) = (int) value;
                 this.OnPropertyChanged("Format");

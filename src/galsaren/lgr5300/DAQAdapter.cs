@@ -39,6 +39,8 @@ namespace galsaren.lgr5300
             [FieldOffset(13)] public byte EdgeSense;
             [FieldOffset(14)] public ushort Hysteresis;
             [FieldOffset(16)] public ushort Threshold;
+            [FieldOffset(18)] public ushort PatternMask;
+            [FieldOffset(20)] public ushort Pattern;
         }
 
         unsafe USB1616LGRConfig* _cfg;
@@ -47,11 +49,78 @@ namespace galsaren.lgr5300
 
         unsafe ScanSettings* Scan
         {
-            get { return (ScanSettings*)Module1.ota(_scan); }
+            get { return (ScanSettings*)Module1.GetDaqScanConfig((boost.SharedAgNode*)_scan); }
         }
         unsafe TriggerSettings* Trig
         {
-            get { return (TriggerSettings*)Module1.oso(_trig); }
+            get { return (TriggerSettings*)Module1.GetDaqTriggerConfig((boost.SharedAhNode*)_trig); }
+        }
+
+        /// <summary>
+        /// Takes its own references on the configuration's scan settings (holder at +376) and
+        /// trigger settings (holder at +384): each fresh holder gets the block's address and
+        /// shares its count; ReleaseNative drops them.
+        /// </summary>
+        public unsafe DAQAdapter(USB1616LGRConfig* cfg)
+        {
+            _cfg = cfg;
+            byte* source = (byte*)cfg + 376;
+            _scan = (boost.af*)Module1.@new(8u);
+            *(int*)_scan = *(int*)source;
+            Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)_scan + 4), (boost.detail.shared_count*)(source + 4));
+            source = (byte*)cfg + 384;
+            _trig = (boost.ag*)Module1.@new(8u);
+            *(int*)_trig = *(int*)source;
+            Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)_trig + 4), (boost.detail.shared_count*)(source + 4));
+            _maskBits = new MaskBitIndexer(this);
+        }
+
+        private MaskBitIndexer _maskBits;
+
+        /// <summary>
+        /// Indexed access to the 16 mask bits of the digital pattern trigger: a set bit takes part
+        /// in the compare, a clear bit is "don't care".
+        /// </summary>
+        public MaskBitIndexer DigitalTrigMaskBit
+        {
+            get { return _maskBits; }
+        }
+
+        public sealed class MaskBitIndexer
+        {
+            private readonly DAQAdapter _owner;
+
+            internal MaskBitIndexer(DAQAdapter owner)
+            {
+                _owner = owner;
+            }
+
+            public unsafe bool this[int bit]
+            {
+                get { return (_owner.Trig->PatternMask & (1 << bit)) != 0; }
+                set
+                {
+                    ushort mask = value ? (ushort)(_owner.Trig->PatternMask | (1 << bit)) : (ushort)(_owner.Trig->PatternMask & ~(1 << bit));
+                    if (mask != _owner.Trig->PatternMask)
+                        _owner.Dirty = true;
+                    _owner.Trig->PatternMask = mask;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Bit of the digital trigger pattern; only a real change marks the configuration dirty.
+        /// </summary>
+        public unsafe bool this[int bit]
+        {
+            get { return (Trig->Pattern & (1 << bit)) != 0; }
+            set
+            {
+                ushort pattern = value ? (ushort)(Trig->Pattern | (1 << bit)) : (ushort)(Trig->Pattern & ~(1 << bit));
+                if (pattern != Trig->Pattern)
+                    Dirty = true;
+                Trig->Pattern = pattern;
+            }
         }
 
         /// <summary>
@@ -192,8 +261,8 @@ namespace galsaren.lgr5300
                 double rq;
                 double rqw;
                 double wq;
-                rqw = Module1.vib(_cfg);
-                ql = Module1.vie(_cfg);
+                rqw = Module1.GetAiCount(_cfg);
+                ql = Module1.ComputeTotalCount(_cfg);
                 rdq = Module1.cyu;
                 rdw = Module1.cyv;
                 wq = pacerBase((eDAQPacing)(Scan->PacerUnits));
@@ -211,7 +280,7 @@ namespace galsaren.lgr5300
                     return rdw;
                 }
                 // The LGR-5325 takes a different base for the per-channel limit.
-                if (Module1.nwq((LocationItem*)_cfg) == eDeviceType.LGR_5325)
+                if (Module1.LocationItemDeviceType((LocationItem*)_cfg) == eDeviceType.LGR_5325)
                     rdq = Module1.cyt;
                 rdq = rdq / rqw;
                 // The lower of the two limits wins.
@@ -645,7 +714,7 @@ namespace galsaren.lgr5300
                     msg = ((double)(1));
                 th2 = AnalogThreshold;
                 double rv;
-                rv = Module1.ure((int)(AnalogTriggerRange));
+                rv = Module1.ComputeNegativeLimit((int)(AnalogTriggerRange));
                 // The room left between the threshold and the end of the selected range; a larger
                 // request is cut to just under that limit so the level stays in range.
                 rv = rv - (msg * th2);
@@ -781,13 +850,13 @@ namespace galsaren.lgr5300
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool l = Module1.otb((LocationItem*)_cfg);
+                bool l = Module1.IsItemFlagged((LocationItem*)_cfg);
                 return l;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.ueq((LocationItem*)_cfg, value);
+                Module1.SetDirty((LocationItem*)_cfg, value);
             }
         }
         /// <summary>

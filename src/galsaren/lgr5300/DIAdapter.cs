@@ -27,6 +27,30 @@ namespace galsaren.lgr5300
 			return chans;
 		}
 		/// <summary>
+		/// Takes its own reference on channel i of the configuration's digital channel list (the
+		/// vector at +416): the holder gets the channel address and shares its count.
+		/// </summary>
+		public unsafe DIAdapter(USB1616LGRConfig* config, int i)
+		{
+			_cfg = config;
+			_chan = i;
+			_di = (boost.ad*)Module1.@new(8u);
+			boost.ad* source = (boost.ad*)Module1.GetAeAt((global::VectorBase2*)((byte*)config + 416), (uint)i);
+			*(int*)_di = *(int*)source;
+			Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)_di + 4), (boost.detail.shared_count*)((byte*)source + 4));
+		}
+
+		unsafe static bool getDirty(LocationItem* item)
+		{
+			return Module1.IsItemFlagged(item);
+		}
+
+		unsafe static void setDirty(LocationItem* item, bool dirty)
+		{
+			Module1.SetDirty(item, dirty);
+		}
+
+		/// <summary>
 		/// Wraps the same adapters in a BindingList so configuration grids can bind to them
 		/// directly.
 		/// </summary>
@@ -112,6 +136,22 @@ namespace galsaren.lgr5300
 				setDirty((LocationItem*)_cfg, value);
 			}
 		}
+		/// <summary>
+		/// The line's name, the string at +4 of the channel settings.
+		/// </summary>
+		unsafe public string Name
+		{
+			get
+			{
+				if (_di == null) return string.Empty;
+				return ChannelText.Get((byte*)_di->get() + 4);
+			}
+			set
+			{
+				if (_di == null) return;
+				if (ChannelText.Set((byte*)_di->get() + 4, value)) Dirty = true;
+			}
+		}
 		unsafe public int Chan
 		{
 			get
@@ -126,7 +166,7 @@ namespace galsaren.lgr5300
 		{
 			if (disposing)
 			{
-				galsaren.lgr5300delete(_di);
+				Module1.vcf(_di, 1u);
 			}
 		}
 		public void Dispose()

@@ -15,6 +15,74 @@ namespace galsaren.lgr5300
 		private USB1616LGRConfig* _cfg;
 		private EventConfigHolder* _evt;
 
+		/// <summary>
+		/// Takes its own reference on the configuration's event settings (the holder at +368):
+		/// the holder gets the block's address and shares its count; Dispose drops that reference.
+		/// </summary>
+		public EventAdapter(USB1616LGRConfig* config)
+		{
+			_cfg = config;
+			_evt = (EventConfigHolder*)Module1.@new(8u);
+			byte* source = (byte*)config + 368;
+			*(int*)_evt = *(int*)source;
+			Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)_evt + 4), (boost.detail.shared_count*)(source + 4));
+			_maskBits = new MaskBitIndexer(this);
+		}
+
+		private MaskBitIndexer _maskBits;
+
+		/// <summary>
+		/// Indexed access to the 16 mask bits of the digital pattern event (the ushort at +4):
+		/// a set bit takes part in the pattern compare, a clear bit is "don't care".
+		/// </summary>
+		public MaskBitIndexer MaskBit
+		{
+			get { return _maskBits; }
+		}
+
+		public sealed class MaskBitIndexer
+		{
+			private readonly EventAdapter _owner;
+
+			internal MaskBitIndexer(EventAdapter owner)
+			{
+				_owner = owner;
+			}
+
+			public bool this[int bit]
+			{
+				get { return _owner.GetWordBit(4, bit); }
+				set { _owner.SetWordBit(4, bit, value); }
+			}
+		}
+
+		/// <summary>
+		/// Bit of the digital pattern event's pattern word (the ushort at +6).
+		/// </summary>
+		public bool this[int bit]
+		{
+			get { return GetWordBit(6, bit); }
+			set { SetWordBit(6, bit, value); }
+		}
+
+		private bool GetWordBit(int offset, int bit)
+		{
+			ushort word = *(ushort*)((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + offset);
+			return (word & (1 << bit)) != 0;
+		}
+
+		/// <summary>
+		/// Sets or clears one bit of the ushort at offset; only a real change marks dirty.
+		/// </summary>
+		private void SetWordBit(int offset, int bit, bool value)
+		{
+			ushort* word = (ushort*)((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + offset);
+			ushort updated = value ? (ushort)(*word | (1 << bit)) : (ushort)(*word & ~(1 << bit));
+			if (updated != *word)
+				Dirty = true;
+			*word = updated;
+		}
+
 		//methods 
 			#region IDisposable Members
 
@@ -24,7 +92,7 @@ namespace galsaren.lgr5300
 				Module1.ReleaseEventConfig(_evt);
 				EventConfigHolder* evt = _evt;
 				if (evt != null)
-					Module1.DeleteAl(evt, 1u);
+					Module1.vcm((boost.ai*)evt, 1u);
 			}
 
 			protected virtual void Dispose(bool disposing)
@@ -53,7 +121,7 @@ namespace galsaren.lgr5300
 			{
 				get
 				{
-					bool retVal = *((byte*)Module1.GetEventConfigPointer(_evt) + 2) != 0;
+					bool retVal = *((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 2) != 0;
 					return retVal;
 				}
 				// The stored byte is compared with 1 or 0, so only a real change raises Dirty;
@@ -61,9 +129,9 @@ namespace galsaren.lgr5300
 				set
 				{
 					//only set dirty if there's a change
-					if (*((byte*)Module1.GetEventConfigPointer(_evt) + 2) != (value ? 1 : 0))
+					if (*((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 2) != (value ? 1 : 0))
 						Dirty = true;
-					*(bool*)((byte*)Module1.GetEventConfigPointer(_evt) + 2) = value;
+					*(bool*)((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 2) = value;
 				}
 			}
 			/// <summary>Event trigger's on button press</summary>
@@ -71,15 +139,15 @@ namespace galsaren.lgr5300
 			{
 				get
 				{
-					bool retVal = *((byte*)Module1.GetEventConfigPointer(_evt) + 3) != 0;
+					bool retVal = *((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 3) != 0;
 					return retVal;
 				}
 				set
 				{
 					//only set dirty if there's a change
-					if (*((byte*)Module1.GetEventConfigPointer(_evt) + 3) != (value ? 1 : 0))
+					if (*((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 3) != (value ? 1 : 0))
 						Dirty = true;
-					*(bool*)((byte*)Module1.GetEventConfigPointer(_evt) + 3) = value;
+					*(bool*)((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 3) = value;
 				}
 			}
 			/// <summary>Event trigger's on a digital change</summary>
@@ -87,15 +155,15 @@ namespace galsaren.lgr5300
 			{
 				get
 				{
-					bool retVal = *((byte*)Module1.GetEventConfigPointer(_evt) + 1) != 0;
+					bool retVal = *((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 1) != 0;
 					return retVal;
 				}
 				set
 				{
 					//only set dirty if there's a change
-					if (*((byte*)Module1.GetEventConfigPointer(_evt) + 1) != (value ? 1 : 0))
+					if (*((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 1) != (value ? 1 : 0))
 						Dirty = true;
-					*(bool*)((byte*)Module1.GetEventConfigPointer(_evt) + 1) = value;
+					*(bool*)((byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) + 1) = value;
 				}
 			}
 			/// <summary>Event trigger's on pattern match</summary>
@@ -103,15 +171,15 @@ namespace galsaren.lgr5300
 			{
 				get
 				{
-					bool retVal = *(byte*)Module1.GetEventConfigPointer(_evt) != 0;
+					bool retVal = *(byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) != 0;
 					return retVal;
 				}
 				set
 				{
 					//only set dirty if there's a change
-					if (*(byte*)Module1.GetEventConfigPointer(_evt) != (value ? 1 : 0))
+					if (*(byte*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) != (value ? 1 : 0))
 						Dirty = true;
-					*(bool*)Module1.GetEventConfigPointer(_evt) = value;
+					*(bool*)Module1.GetEventConfig((boost.EventConfigHolder*)_evt) = value;
 				}
 			}
 			#endregion

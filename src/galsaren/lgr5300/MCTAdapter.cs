@@ -34,12 +34,27 @@ namespace galsaren.lgr5300
 
 				// The array length is the range count of the analog input queue, so a count of
 				// zero yields an empty array.
-				int chans = (int)Module1.GetRangeCount(Module1.GetAiChannelQueue(config));
+				int chans = (int)Module1.GetRangeCount((ListSource*)Module1.GetAiChannelQueue(config));
 				retVal = new MCTAdapter[chans];
 				for (int i = 0; i < chans; i++)
 					retVal[i] = new MCTAdapter(config, i);
 
 				return retVal;
+			}
+
+			/// <summary>
+			/// Takes its own reference on entry i of the configuration's analog trigger queue (the
+			/// queue is built on first use): the holder gets the entry's address and shares its
+			/// count; Dispose drops that reference.
+			/// </summary>
+			public MCTAdapter(USB1616LGRConfig* config, int i)
+			{
+				_cfg = config;
+				_chan = i;
+				_mct = (MctHandle*)Module1.@new(8u);
+				MctHandle* source = Module1.GetAkAt(Module1.GetAiChannelQueue(config), (uint)i);
+				*(int*)_mct = *(int*)source;
+				Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)_mct + 4), (boost.detail.shared_count*)((byte*)source + 4));
 			}
 
 			double minV, maxV, slope, offset;
@@ -92,7 +107,7 @@ namespace galsaren.lgr5300
 						if (*((byte*)Module1.GetMctData(_mct) + 4) != (value ? 1 : 0))
 							Dirty = true;
 						*(bool*)((byte*)Module1.GetMctData(_mct) + 4) = value;
-						*(sbyte*)((byte*)Module1.GetChannelSettings(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 33) = (sbyte)((value) ? 1 : 0);
+						*(sbyte*)((byte*)Module1.GetAiChannel(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 33) = (sbyte)((value) ? 1 : 0);
 					}
 				}
 			}
@@ -150,7 +165,7 @@ namespace galsaren.lgr5300
 					if (value < hxDn) value = hxDn;
 					else if (value > hxUp) value = hxUp;
 					//check for dirty
-					double trshdErr = Module1.ComputeRangeSpan(*(int*)((byte*)Module1.GetChannelSettings(Module1.GetChannelAt(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
+					double trshdErr = Module1.ComputeRangeSpan(*(int*)((byte*)Module1.GetAiChannel(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
 					// Changes within twice the channel's range span are ignored, with nothing
 					// written and dirty left alone; with a span of 0.01, moving 1.000 to 1.015
 					// keeps 1.000, while 1.03 is written.
@@ -203,7 +218,7 @@ namespace galsaren.lgr5300
 					// back as 0.2.
 					if (updteVal < hxDn) updteVal = hxDn;
 					else if (updteVal > hxUp) updteVal = hxUp;
-					double trshdErr = Module1.ComputeRangeSpan(*(int*)((byte*)Module1.GetChannelSettings(Module1.GetChannelAt(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
+					double trshdErr = Module1.ComputeRangeSpan(*(int*)((byte*)Module1.GetAiChannel(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
 					if (Module1.AbsoluteValue(*(double*)((byte*)Module1.GetMctData(_mct) + 16) - updteVal) > (2.0*trshdErr))
 					{
 						Dirty = true;
@@ -221,7 +236,7 @@ namespace galsaren.lgr5300
 				{
 					// Both voltage limits come from the range code at offset 40 of the channel's
 					// settings.
-					double retVal = Module1.ComputeNegativeLimit(*(int*)((byte*)Module1.GetChannelSettings(Module1.GetChannelAt(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
+					double retVal = Module1.ComputeNegativeLimit(*(int*)((byte*)Module1.GetAiChannel(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
 					return retVal;
 				}
 			}
@@ -232,7 +247,7 @@ namespace galsaren.lgr5300
 			{
 				get
 				{
-					double retVal = Module1.ComputeRangeLimit(*(int*)((byte*)Module1.GetChannelSettings(Module1.GetChannelAt(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
+					double retVal = Module1.ComputeRangeLimit(*(int*)((byte*)Module1.GetAiChannel(Module1.GetVectorElement(Module1.GetAichanList(_cfg), (uint)_chan)) + 40));
 					return retVal;
 				}
 			}
