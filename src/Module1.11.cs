@@ -207,7 +207,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void tsb(boost.filesystem.fb* fromPath, boost.filesystem.fb* toPath)
     {
-        tsa(fromPath, toPath, boost.filesystem.copy_option.enum_t.fail_if_exists);
+        CopyFileImpl((boost.filesystem3.FilePath*)fromPath, (boost.filesystem3.FilePath*)toPath, boost.filesystem3.copy_option.enum_type.fail_if_exists, null);
     }
 
     internal unsafe static void xzp(galsaren.DataLog* self, std.al* ext)

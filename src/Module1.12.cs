@@ -787,7 +787,7 @@ using System.Runtime.InteropServices;
 
        internal static void vcv(boost.filesystem.axk* a)
        {
-          xuc((std.axj*)a);
+          NativeWideStringRelease((std.axj*)a);
        }
        /// <summary>
        /// Assignment works by clearing the target completely with vdj(false) and then rebuilding it

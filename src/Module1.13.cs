@@ -85,7 +85,7 @@ internal partial class Module1
 
     internal static unsafe USB1616LGRConfig._AICHAN_* InitializeAnalogInputChannel(USB1616LGRConfig._AICHAN_* channel)
     {
-        xpl((std.al*)((nint)channel + 4));
+        xqf((std.al*)((nint)channel + 4));
         return channel;
     }
 
@@ -105,7 +105,7 @@ internal partial class Module1
 
     internal static unsafe USB1616LGRConfig._DICHAN_* InitializeDigitalInputChannel(USB1616LGRConfig._DICHAN_* channel)
     {
-        xpl((std.al*)((nint)channel + 4));
+        xqf((std.al*)((nint)channel + 4));
         return channel;
     }
 
@@ -124,7 +124,7 @@ internal partial class Module1
 
     internal static unsafe USB1616LGRConfig._CICHAN_* InitializeCounterInputChannel(USB1616LGRConfig._CICHAN_* channel)
     {
-        xpl((std.al*)((nint)channel + 4));
+        xqf((std.al*)((nint)channel + 4));
         return channel;
     }
 

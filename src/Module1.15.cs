@@ -265,7 +265,7 @@ internal partial class Module1
 
 	internal static unsafe std.auj* GetAllocator(std.bhn* tree, std.auj* result)
 	{
-		AssignAllocator((std.NodeAllocator*)result, (std.NodeAllocator*)((byte*)tree + 20));
+		AssignAllocator((std.aaa*)result, (std.aaa*)((byte*)tree + 20));
 		std.auj* allocator = result;
 		return allocator;
 	}

@@ -712,7 +712,7 @@ internal unsafe partial class Module1
         {
             xpm(whatText, (std.al*)((byte*)a + 12));
         }
-        return xpg(whatText);
+        return GetCString(whatText);
     }
 
     // ---- repository and device storage archive entries ---------------------------------------

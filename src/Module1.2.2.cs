@@ -760,7 +760,7 @@ internal partial class Module1
     }
     internal static unsafe boost.filesystem.file_status* oha(boost.filesystem.file_status* a, boost.filesystem.fb* ph)
     {
-        ogz(a, ph);
+        ReadFileStatus((boost.filesystem3.file_status*)a, (boost.filesystem3.FilePath*)ph);
         boost.filesystem.file_status* result = a;
         return result;
     }

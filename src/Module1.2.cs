@@ -776,7 +776,7 @@ internal partial class Module1
     /// Casts the generic archive to XML input and the untyped object to LocationsManager, passing
     /// the file version through unchanged to the load path.
     /// </summary>
-    internal static unsafe void LoadObjectVersioned(LocationsISerializer* _this, basic_iarchive* ar, void* x, uint file_version) => LoadLocationsObject(AsXmlInput(ar), (LocationsManager*)x, file_version);
+    internal static unsafe void LoadObjectVersioned(LocationsISerializer* _this, basic_iarchive* ar, void* x, uint file_version) => LoadLocationsVersioned(AsXmlInput(ar), (LocationsManager*)x, file_version);
 
     internal static unsafe xml_oarchive* AsXmlOutput(basic_oarchive* u) => AsXmlOutputChecked(u);
 

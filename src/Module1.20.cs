@@ -485,7 +485,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void pzv(std.qa* t)
     {
-        xpl((std.al*)t);
+        xqf((std.al*)t);
         pvp((boost.w*)((byte*)t + 28));
     }
 

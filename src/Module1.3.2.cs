@@ -743,13 +743,13 @@ internal partial class Module1
 
 	internal unsafe static bool omh(boost.filesystem.fb* dir_ph)
 	{
-		bool result = global::Module1.omg(dir_ph);
+		bool result = global::Module1.PathIsRoot((boost.filesystem3.FilePath*)dir_ph);
 		return result;
 	}
 
 	internal unsafe static bool omj(boost.filesystem.fb* ph)
 	{
-		bool result = global::Module1.omi(ph);
+		bool result = global::Module1.PathIsRelative((boost.filesystem3.FilePath*)ph);
 		return result;
 	}
 
@@ -812,7 +812,7 @@ internal partial class Module1
 
 	internal unsafe static boost.filesystem.fb.iterator* oms(boost.filesystem.fb.iterator* a)
 	{
-		global::Module1.xpl((std.al*)a);
+		global::Module1.xqf((std.al*)a);
 		return a;
 	}
 

@@ -325,8 +325,8 @@ internal partial class Module1
 		std.ErrorMessageBuffer* path
 	)
 	{
-		AssignString((std.ErrorMessageBuffer*)((nint)a + 36), path);
-		ClearString((std.ErrorMessageBuffer*)((nint)a + 64));
+		AssignString((ErrorMessageBuffer*)((nint)a + 36), (ErrorMessageBuffer*)path);
+		ClearString((ErrorMessageBuffer*)((nint)a + 64));
 	}
 	/// <summary>
 	/// True only when the first int of the object is 0.
@@ -520,7 +520,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* evtName
 	)
 	{
-		AssignString((std.ErrorMessageBuffer*)a, evtName);
+		AssignString((ErrorMessageBuffer*)a, (ErrorMessageBuffer*)evtName);
 	}
 	internal static unsafe std.ErrorMessageBuffer* GetEventName
 	(
@@ -539,7 +539,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* dataName
 	)
 	{
-		AssignString((std.ErrorMessageBuffer*)((nint)a + 28), dataName);
+		AssignString((ErrorMessageBuffer*)((nint)a + 28), (ErrorMessageBuffer*)dataName);
 	}
 	internal static unsafe std.ErrorMessageBuffer* GetDataName
 	(
@@ -576,7 +576,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* fileext
 	)
 	{
-		AssignString((std.ErrorMessageBuffer*)((nint)a + 148), fileext);
+		AssignString((ErrorMessageBuffer*)((nint)a + 148), (ErrorMessageBuffer*)fileext);
 	}
 	internal static unsafe void SetDescription
 	(
@@ -584,7 +584,7 @@ internal partial class Module1
 		std.ErrorMessageBuffer* desc
 	)
 	{
-		AssignString((std.ErrorMessageBuffer*)((nint)a + 220), desc);
+		AssignString((ErrorMessageBuffer*)((nint)a + 220), (ErrorMessageBuffer*)desc);
 	}
 	internal static unsafe std.ja* DecrementIterator
 	(

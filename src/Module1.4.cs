@@ -480,12 +480,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Passes the manager as an untyped pointer to lgg, together with the serializer that
+    /// Passes the manager as an untyped pointer to xtb (save_object), together with the serializer that
     /// CreateOutputArchiveHelper returns.
     /// </summary>
     internal static void WriteXmlObject(boost.archive.xml_oarchive* ar, LocationsManager* t)
     {
-        lgg((boost.archive.detail.basic_oarchive*)ar, (void*)t, (boost.archive.detail.basic_oserializer*)CreateOutputArchiveHelper());
+        xtb((boost.archive.detail.basic_oarchive*)ar, (void*)t, (boost.archive.detail.basic_oserializer*)CreateOutputArchiveHelper());
     }
 
     internal static void RegisterXmlSerializers()
@@ -493,13 +493,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Passes the manager as an untyped pointer to lfw, together with the serializer that
+    /// Passes the manager as an untyped pointer to xst (load_object), together with the serializer that
     /// CreateIserializerRegistry returns; the object is filled in place.
     /// </summary>
     internal static void ReadXmlObject(boost.archive.xml_iarchive* ar, LocationsManager* t)
     {
         void* t_ptr = (void*)t;
-        lfw((boost.archive.detail.basic_iarchive*)ar, t_ptr, (boost.archive.detail.basic_iserializer*)CreateIserializerRegistry());
+        xst((boost.archive.detail.basic_iarchive*)ar, t_ptr, (boost.archive.detail.basic_iserializer*)CreateIserializerRegistry());
     }
 
     /// <summary>
@@ -508,17 +508,17 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void InitializeCto()
     {
-        cto = fki();
+        OSerializerSingleton = GetOSerializerInstance();
     }
 
     internal static void InitializeCtm()
     {
-        ctm = fkr();
+        TypeInfoSingleton = GetTypeInfoInstance();
     }
 
     internal static void InitializeCtf()
     {
-        ctf = flw();
+        ISerializerSingleton = GetISerializerInstance();
     }
 
     internal static void InitializeCpt()

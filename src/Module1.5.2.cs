@@ -237,7 +237,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void pay(boost.archive.detail.nh* a, void* address)
 	{
-		pdb((galsaren.DeviceStorage*)address);
+		txb((galsaren.DeviceStorage*)address);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -490,7 +490,7 @@ internal partial class Module1
 	{
 		if ((*(galsaren.DeviceStorage**)(a)) != default)
 		{
-			pdb(*(galsaren.DeviceStorage**)(a));
+			txb(*(galsaren.DeviceStorage**)(a));
 		}
 	}
 

@@ -2,10 +2,129 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
+  /// <summary>
+  /// Reads the data file named by fileString into a newly constructed data log (a
+  /// USB1616LGRDataLog); false when the file cannot be read, is cut short or fails its checksum.
+  /// The file is little-endian and packed, in this order:
+  ///   +0  uint32 record count                                  -> +324 (SetRecordCount)
+  ///   +4  uint32 pid, the logger's product id (eDeviceType)    -> +448 (SetProcessId)
+  ///   +8  int64  time stamp, seconds since 1970-01-01 UTC      -> +512 (SetTimestamp)
+  ///   +16 int64  end ticks, the ticks of the last record       -> +520 (SetEndTicks)
+  ///   +24 int64  start ticks, the ticks of the first record    -> +528 (SetStartTicks)
+  ///   +32 uint16 time stamp style (eTimeStampType)             -> the settings' sample time
+  ///   +34 uint16 column delimiter (eDelimiter)                 -> +328
+  ///   +36 uint16 scan item count N
+  ///   +38 N scan items, each: uint16 channel type (eChanType), uint16 channel number, uint16
+  ///       range (eVRange; counters: width code, 1 = 16-bit, 2 = 32-bit), int32 units
+  ///       (eAIUnits) or display format (eDIFormat), float64 gain, offset, minimum and maximum
+  ///       (raw counts are calibrated as raw * gain + offset), then name, unit and description,
+  ///       each a uint16 byte count and that many ANSI bytes          -> scan items at +568
+  ///   then count records, each an int64 tick count (microseconds) and N int32 raw values in
+  ///       scan item order (analog: signed counts, digital: the port bits, counters: the count)
+  ///   last, uint16: the low 16 bits of the CRC-32 (InitCrc 0xFFFFFFFF, UpdateCrc, GetCrcResult)
+  ///       of every byte before it                                -> +552 (SetCrc)
+  /// The first record's file offset goes to value slot 0 (+536) and the checksum's offset, the
+  /// end of the records, to slot 1 (+544), where the conversion reads the records back. The
+  /// name, directory and extension of the file are kept at +336/+364/+392, and the settings the
+  /// log was recorded with, built from the scan items (BuildDataLogConfig), are held as a shared
+  /// handle at +560.
+  /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool DataLogReadFile(galsaren.DataLog* dataLog, std.al* fileString)
   {
-    return false;
+    string path = NativeNarrowStringValue(fileString);
+    byte[] file;
+    try
+    {
+      file = System.IO.File.ReadAllBytes(path);
+    }
+    catch (System.IO.IOException)
+    {
+      return false;
+    }
+    catch (System.UnauthorizedAccessException)
+    {
+      return false;
+    }
+    if (file.Length < 40)
+    {
+      return false;
+    }
+
+    fixed (byte* data = file)
+    {
+      uint crcAt = (uint)file.Length - 2u;
+      boost.CrcComputer crc;
+      InitCrc(&crc, 0xFFFFFFFFu);
+      UpdateCrc(&crc, data, crcAt);
+      ushort storedCrc = *(ushort*)(data + crcAt);
+      if ((ushort)GetCrcResult(&crc) != storedCrc)
+      {
+        return false;
+      }
+
+      uint recordCount = *(uint*)data;
+      uint itemCount = *(ushort*)(data + 36);
+      byte* end = data + crcAt;
+      byte* p = data + 38;
+      for (uint i = 0u; i < itemCount; i++)
+      {
+        p = ReadDataLogScanItem(null, p, end);
+        if (p == null)
+        {
+          return false;
+        }
+      }
+      uint recordsAt = (uint)(p - data);
+      if ((ulong)(crcAt - recordsAt) != (ulong)recordCount * (8u + 4u * itemCount))
+      {
+        return false;
+      }
+
+      SetRecordCount(dataLog, recordCount);
+      SetProcessId(dataLog, *(uint*)(data + 4));
+      SetTimestamp(dataLog, *(long*)(data + 8));
+      SetEndTicks(dataLog, *(long*)(data + 16));
+      SetStartTicks(dataLog, *(long*)(data + 24));
+      *(int*)((byte*)dataLog + 328) = *(ushort*)(data + 34);
+      SetChannelValue(dataLog, 0, recordsAt);
+      SetChannelValue(dataLog, 1, crcAt);
+      SetCrc(dataLog, storedCrc);
+
+      byte* text = stackalloc byte[28];
+      galsaren.LocationAdapter.ToNative((std.al*)text, System.IO.Path.GetFileNameWithoutExtension(path));
+      SetDataLogName(dataLog, (ErrorMessageBuffer*)text);
+      xph((std.al*)text);
+      galsaren.LocationAdapter.ToNative((std.al*)text, System.IO.Path.GetDirectoryName(path));
+      SetDataLogDirectory(dataLog, (ErrorMessageBuffer*)text);
+      xph((std.al*)text);
+      galsaren.LocationAdapter.ToNative((std.al*)text, System.IO.Path.GetExtension(path));
+      SetDataLogExtension(dataLog, (ErrorMessageBuffer*)text);
+      xph((std.al*)text);
+
+      // The scan-item vector is built in place: its owned auxiliary block first, as the vector
+      // constructor makes it, then room for every item, each read into the next raw slot.
+      std.VectorBase* items = GetScanItems((galsaren.lgr5300.USB1616LGRDataLog*)dataLog);
+      std._Aux_cont* aux = AllocateAuxCount((std.Container2*)((byte*)items + 4), 1u);
+      if (aux != null)
+      {
+        InitAuxContainer(aux, (std._Container_base_aux*)items);
+      }
+      *(int*)items = (int)aux;
+      if (AllocateVector(items, itemCount))
+      {
+        p = data + 38;
+        for (uint i = 0u; i < itemCount; i++)
+        {
+          byte* slot = (byte*)*(int*)((byte*)items + 16);
+          p = ReadDataLogScanItem((galsaren.lgr5300._SCAN_ITEM_*)slot, p, end);
+          *(int*)((byte*)items + 16) = (int)(slot + 136);
+        }
+      }
+
+      BuildDataLogConfig((galsaren.lgr5300.USB1616LGRDataLog*)dataLog, *(uint*)(data + 4), *(ushort*)(data + 32));
+    }
+    return true;
   }
 
   /// <summary>

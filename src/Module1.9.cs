@@ -107,6 +107,13 @@ internal partial class Module1
 
 	internal static unsafe void sdl(xml_oarchive* archive, ac* value, uint version)
 	{
+		// save(shared_ptr): the raw pointer as the element "px", written through the analog channel
+		// pointer serializer (a channel met before is written as a reference to it).
+		USB1616LGRConfig._AICHAN_* px = *(USB1616LGRConfig._AICHAN_**)value;
+		byte* nvp = stackalloc byte[8];
+		*(sbyte**)nvp = ArchiveName("px");
+		*(USB1616LGRConfig._AICHAN_***)(nvp + 4) = &px;
+		SaveAnalogChannelPtrNvp((gn*)archive, (akt*)nvp, 0);
 	}
 
 	internal static unsafe void sdm(gn* self, agn* t, int unused)
@@ -120,6 +127,12 @@ internal partial class Module1
 
 	internal static unsafe void sdn(xml_oarchive* archive, ae* value, uint version)
 	{
+		// The counter channel handle: its pointer as "px", as sdl does for analog channels.
+		USB1616LGRConfig._CICHAN_* px = *(USB1616LGRConfig._CICHAN_**)value;
+		byte* nvp = stackalloc byte[8];
+		*(sbyte**)nvp = ArchiveName("px");
+		*(USB1616LGRConfig._CICHAN_***)(nvp + 4) = &px;
+		SaveCounterChannelPtrNvp((gn*)archive, (aku*)nvp, 0);
 	}
 
 	internal static unsafe void sdo(gn* self, ago* t, int unused)
@@ -133,6 +146,12 @@ internal partial class Module1
 
 	internal static unsafe void sdp(xml_oarchive* archive, ad* value, uint version)
 	{
+		// The digital channel handle: its pointer as "px", as sdl does for analog channels.
+		USB1616LGRConfig._DICHAN_* px = *(USB1616LGRConfig._DICHAN_**)value;
+		byte* nvp = stackalloc byte[8];
+		*(sbyte**)nvp = ArchiveName("px");
+		*(USB1616LGRConfig._DICHAN_***)(nvp + 4) = &px;
+		SaveDigitalChannelPtrNvp((gn*)archive, (akv*)nvp, 0);
 	}
 
 	internal static unsafe void sdq(gn* self, agp* t, int unused)
@@ -344,7 +363,7 @@ internal partial class Module1
 
 	internal static unsafe void seu(xml_iarchive* ar, Config* t, uint file_version)
 	{
-		sjw(t, ar, file_version);
+		LoadConfigBase(ar, (galsaren.Config*)t, file_version);
 	}
 
 	internal static unsafe LocationItem* sew(Config* u)

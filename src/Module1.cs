@@ -775,8 +775,8 @@ internal unsafe partial class Module1
 
     internal static void WriteIntToBuffer(boost.archive.OArchivePrimitive* primitive, int* value)
     {
-        // The output stream sits 20 bytes into the primitive archive.
-        WriteIntToStream((boost.archive.OArchiveStream*)((byte*)primitive + 20), value);
+        // The output stream sits 16 bytes into the primitive archive.
+        WriteIntToStream((boost.archive.OArchiveStream*)((byte*)primitive + 16), value);
     }
 
     internal static void ReadStringToBuffer(boost.archive.xml_iarchive* archive, std.ErrorMessageBuffer* value)
@@ -791,8 +791,8 @@ internal unsafe partial class Module1
 
     internal static void ReadIntFromArchive(boost.archive.IArchiveBase* archive, int* value)
     {
-        // The input stream sits 16 bytes into the archive.
-        ReadIntFromStream((boost.archive.IArchiveStream*)((byte*)archive + 16), value);
+        // The input stream sits 12 bytes into the archive, as XmlLoad has it.
+        ReadIntFromStream((boost.archive.IArchiveStream*)((byte*)archive + 12), value);
     }
 
     internal static uint GetConfigHandle(galsaren.Config* config)

@@ -3,6 +3,10 @@
 // raised to the allocation size or array stride where the code allocates or steps over it, and
 // shared by declarations that name the same type. Named fields sit at the offsets the pointer
 // code uses for the same data.
+global using sp_counted_base = boost.detail.sp_counted_base;
+global using EventConfigHolder = boost.EventConfigHolder;
+global using MctHandle = boost.MctHandle;
+global using CounterHandle = boost.CounterHandle;
 global using USB1616LGRConfig = galsaren.lgr5300.USB1616LGRConfig;
 global using LocationsManager = galsaren.LocationsManager;
 global using MapTree = std.MapTree;
@@ -10,6 +14,8 @@ global using MapTreeNodeBase = std.IntTreeNodeBase;
 global using ListSource = NativeOperatorShims.ListSource;
 global using ConfigHolder = boost.ConfigHolder;
 global using NativeItemHandle = boost.NativeItemHandle;
+global using basic_iarchive = boost.archive.detail.basic_iarchive;
+global using basic_oarchive = boost.archive.detail.basic_oarchive;
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
@@ -37,7 +43,7 @@ public unsafe struct CfStringHandle
     [FieldOffset(0)] public void* _Myproxy;
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct StringListIterator { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct StringListIteratorBase { }
 }
 [StructLayout(LayoutKind.Explicit, Size = 24)]
@@ -68,8 +74,6 @@ public struct ConstIteratorBase { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct ContainerIteratorBase { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct CounterHandle { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct Deleter { }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct DequeHeader { }
@@ -94,12 +98,10 @@ public unsafe struct DirectoryIteratorImpl
     [FieldOffset(0)] public int p;
     [FieldOffset(4)] public boost.detail.shared_count pn;
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 12)]
 public struct ElementRef { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 public struct ErrorMessageBuffer { }
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct EventConfigHolder { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct IntTreeNodeBase
 {
@@ -140,12 +142,12 @@ public struct ListNodeAllocator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct ListNodeBase
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct _Node { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct ListRoot { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct ListValueBase { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct LocationsISerializer { }
@@ -155,7 +157,7 @@ public struct LocationsOSerializer { }
 public struct LocationsTypeInfo { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct MapAllocator { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct MapBase { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct MapContainer
@@ -170,12 +172,6 @@ public struct MapTreeNodes
 {
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct _Node { }
-}
-[StructLayout(LayoutKind.Explicit, Size = 8)]
-public unsafe struct MctHandle
-{
-    [FieldOffset(0)] public galsaren.lgr5300.USB1616LGRConfig.MctConfig* px;
-    [FieldOffset(4)] public boost.detail.shared_count pn;
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct NativeAssignOpA { }
@@ -227,13 +223,13 @@ public unsafe struct SerializationContext
     [FieldOffset(0)] public sbyte* name_;
     [FieldOffset(4)] public galsaren.LocationsManager* t_;
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 public struct SerializedNameEntry { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 public struct SerializedStringEntry { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct SetBase { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct SetBaseWrapper { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct SetHead { }
@@ -301,7 +297,7 @@ public struct TreeBaseC
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct TreeHandle { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct TreeHeader { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct TreeIteratorBase { }
@@ -311,16 +307,17 @@ public unsafe struct TreeMap
     [FieldOffset(8)] public Comparer _Compval;
     [FieldOffset(24)] public nb._Node* _Myhead;
     [FieldOffset(28)] public uint _Mysize;
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct const_iterator { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct iterator { }
 }
 [StructLayout(LayoutKind.Explicit, Size = 32)]
 public unsafe struct TreeSet
 {
     [FieldOffset(8)] public AwIterator _Compval;
-    [FieldOffset(12)] public SetNodeAllocator _Alnod;
+    [FieldOffset(12)] public SetHead _Alnod;
+    [FieldOffset(16)] public SetNodeAllocator _Alptr;
     [FieldOffset(20)] public NativeAssignOpA _Alval;
     [FieldOffset(24)] public SetTreeBase._Node* _Myhead;
     [FieldOffset(28)] public uint _Mysize;
@@ -357,7 +354,7 @@ public struct VectorContainer { }
 public struct VectorIterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct VectorView { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct VectorViewBase { }
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public unsafe struct WeakPointerBase
@@ -392,7 +389,7 @@ public struct _bi
     public struct asr { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct ass { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 36)]
     public struct ast { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct asu { }
@@ -527,10 +524,6 @@ public struct bac
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     public struct _Node { }
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
-public struct basic_iarchive { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
-public struct basic_oarchive { }
 [StructLayout(LayoutKind.Sequential, Size = 84)]
 public struct bav
 {
@@ -576,7 +569,7 @@ public struct cy
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct cz
 {
-    [StructLayout(LayoutKind.Sequential, Size = 68)]
+    [StructLayout(LayoutKind.Sequential, Size = 100)]
     public struct _Node { }
 }
 [StructLayout(LayoutKind.Explicit, Size = 4)] // size not pinned by the code
@@ -678,17 +671,25 @@ public struct lightweight_mutex
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct scoped_lock { }
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 public struct locale
 {
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct facet { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct nb
 {
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
-    public struct _Node { }
+    [StructLayout(LayoutKind.Explicit, Size = 44)]
+    public unsafe struct _Node
+    {
+        [FieldOffset(0)] public nb._Node* _Left;
+        [FieldOffset(4)] public nb._Node* _Parent;
+        [FieldOffset(8)] public nb._Node* _Right;
+        [FieldOffset(12)] public ErrorMessageBuffer _Myval;
+        [FieldOffset(40)] public sbyte _Color;
+        [FieldOffset(41)] public sbyte _Isnil;
+    }
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct pp
@@ -698,8 +699,6 @@ public struct pp
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct singleton_module { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
-public struct sp_counted_base { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
 public struct stl
 {
@@ -715,11 +714,11 @@ public struct z
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct aa { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct ab { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct ash { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct asi { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 32)]
@@ -859,7 +858,7 @@ namespace boost
     public struct DeviceInfoSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct DiChannelHolder { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct ElementRef { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct EventConfigHolder { }
@@ -919,7 +918,7 @@ namespace boost
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct UShortSharedPointer { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 116)]
     public struct UsbDevice { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct WeakPtrWp { }
@@ -936,7 +935,7 @@ namespace boost
         public struct asr { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
         public struct ass { }
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        [StructLayout(LayoutKind.Sequential, Size = 36)]
         public struct ast { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
         public struct asu { }
@@ -1018,13 +1017,13 @@ namespace boost
     public struct asq { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct asv { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct atp { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct atq { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct aux { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct awc { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct aym { }
@@ -1062,7 +1061,7 @@ namespace boost
     public struct bhp { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct bhq { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct configuration_p { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct esp_pt { }
@@ -1121,7 +1120,7 @@ namespace boost
 }
 namespace boost.archive
 {
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct IArchiveBase { }
     [StructLayout(LayoutKind.Sequential, Size = 9)]
     public struct IArchiveImpl { }
@@ -1129,7 +1128,7 @@ namespace boost.archive
     public struct IArchiveStream { }
     [StructLayout(LayoutKind.Sequential, Size = 9)]
     public struct OArchiveBase { }
-    [StructLayout(LayoutKind.Sequential, Size = 20)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct OArchivePrimitive { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct OArchiveStream { }
@@ -1143,11 +1142,11 @@ namespace boost.archive
     public struct class_id_reference_type { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct class_id_type { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct class_name_type { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gn { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct go { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct gt { }
@@ -1167,7 +1166,7 @@ namespace boost.archive
     public struct tracking_type { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct version_type { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct xml_iarchive { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct xml_oarchive { }
@@ -1302,7 +1301,7 @@ namespace boost.detail
     [StructLayout(LayoutKind.Explicit, Size = 16)]
     public unsafe struct SharedControl
     {
-        [FieldOffset(12)] public int id_;
+        [FieldOffset(12)] public void* id_;
     }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct SharedOwner { }
@@ -1363,7 +1362,7 @@ namespace boost.detail
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct sp_any_pointer { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     public struct sp_counted_base { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct sp_empty { }
@@ -1528,15 +1527,15 @@ namespace boost.serialization
     public struct abt { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct abu { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct abv { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct abw { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct aby { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct abz { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct aca { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct aka { }
@@ -1693,7 +1692,7 @@ namespace boost.system
     {
         public enum errc_t { success = 0 }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct error_category { }
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     public unsafe struct error_code
@@ -1755,7 +1754,7 @@ namespace galsaren
     }
     [StructLayout(LayoutKind.Sequential, Size = 348)]
     public struct LocationItemNode { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 28)]
     public struct LocationsManager { }
     [StructLayout(LayoutKind.Explicit, Size = 88)]
     public unsafe struct PathBuilder
@@ -1766,7 +1765,7 @@ namespace galsaren
     public struct Repository { }
     [StructLayout(LayoutKind.Sequential, Size = 68)]
     public struct UL { }
-    [StructLayout(LayoutKind.Explicit, Size = 60)]
+    [StructLayout(LayoutKind.Explicit, Size = 92)]
     public unsafe struct _DRIVE_INFO_
     {
         [FieldOffset(0)] public NativeOperatorShims.ErrorMessageBuffer DriveNameBuffer;
@@ -1796,9 +1795,9 @@ namespace galsaren.lgr5300
         public bool SetRelayWhenLogging { get { fixed (USB1616LGRConfig* self = &this) return global::Module1.IsOption468Set(self); } set { fixed (USB1616LGRConfig* self = &this) global::Module1.SetOption468(self, value); } }
         public bool ExtClockRisingEdge() { fixed (USB1616LGRConfig* self = &this) return global::Module1.GetExtClockRisingEdge(self); }
         public void ExtClockRisingEdge(bool rising) { fixed (USB1616LGRConfig* self = &this) global::Module1.SetExtClockRisingEdge(self, rising); }
-        public uint getNumAIs() { fixed (USB1616LGRConfig* self = &this) return (uint)global::Module1.GetAiCount(self); }
-        public uint getNumDIOs() { fixed (USB1616LGRConfig* self = &this) return (uint)global::Module1.GetDiCount(self); }
-        [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+        public uint getNumAIs() { fixed (USB1616LGRConfig* self = &this) return global::Module1.GetElementCount((global::NativeOperatorShims.ChannelListA*)((byte*)self + 392)); }
+        public uint getNumDIOs() { fixed (USB1616LGRConfig* self = &this) return global::Module1.GetVectorSize((global::NativeOperatorShims.VectorBase2*)((byte*)self + 416)); }
+        [StructLayout(LayoutKind.Sequential, Size = 24)]
         public struct MctConfig { }
         [StructLayout(LayoutKind.Sequential, Size = 56)]
         public struct _DAQSCAN_ { }
@@ -1877,7 +1876,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 28)]
     public struct CfStringHandle
     {
-        [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct StringListIteratorBase { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
@@ -2063,9 +2062,9 @@ namespace std
     public struct asm { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct asw { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct atm { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct atn { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct auj { }
@@ -2093,7 +2092,7 @@ namespace std
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct axj { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct axl { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct ay { }
@@ -2244,12 +2243,12 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct cz
     {
-        [StructLayout(LayoutKind.Sequential, Size = 68)]
+        [StructLayout(LayoutKind.Sequential, Size = 100)]
         public struct _Node { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct da { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct db { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct dc { }
@@ -2315,7 +2314,7 @@ namespace std
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct forward_iterator_tag { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct fs { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct fu { }
@@ -2335,7 +2334,7 @@ namespace std
     public struct gm { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct ho { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct hu { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct hv { }
@@ -2357,7 +2356,7 @@ namespace std
     public struct ja { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct jd { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct je { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct jf { }
@@ -2381,7 +2380,7 @@ namespace std
     public struct jn { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct jo { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct jp { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
     public struct jq
@@ -2405,10 +2404,10 @@ namespace std
         [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
         public struct iterator { }
     }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct locale
     {
-        [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct facet { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -2419,7 +2418,7 @@ namespace std
     public struct ns { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct nt { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct o { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct ov { }
@@ -2460,11 +2459,11 @@ namespace std
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct aa { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct ab { }
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct ash { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)] // size not pinned by the code
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
         public struct asi { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 32)]

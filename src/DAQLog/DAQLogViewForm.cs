@@ -286,8 +286,9 @@ namespace DAQLog
         /// <summary>
         /// Shows a data file: its native data log is read from the file, then the log page (source,
         /// start time, conversion target) and the settings it was recorded with sit in two tabs. The
-        /// settings are the item's configuration. A file that cannot be read shows the location
-        /// details instead. The data log is freed with the view.
+        /// settings are those the data log holds (built from the file by DataLogReadFile). A file
+        /// that cannot be read shows the location details instead. The data log is freed with the
+        /// view.
         /// </summary>
         private unsafe void ShowDataDetails()
         {
@@ -313,7 +314,7 @@ namespace DAQLog
             }
             details = null;
 
-            galsaren.lgr5300.USB1616LGRConfig* cfg = lia.Config;
+            galsaren.lgr5300.USB1616LGRConfig* cfg = global::Module1.GetConfig((boost.aac*)((byte*)dl + 560));
             TabControl tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
             TabPage logTab = new TabPage("Log");
@@ -329,7 +330,7 @@ namespace DAQLog
 
             IntPtr dataLog = (IntPtr)dl;
             details = new UserControl();
-            details.Disposed += delegate { global::Module1.delete((void*)dataLog); };
+            details.Disposed += delegate { global::Module1.ReleaseDataLog((galsaren.lgr5300.USB1616LGRDataLog*)dataLog); };
             details.Controls.Add(tabs);
             DirectoryDetailSplit.Panel2.Controls.Add(details);
             details.Dock = DockStyle.Fill;

@@ -306,6 +306,9 @@ namespace DAQLog
                 foreach (NewConfigPage page in _panels)
                     page.Dispose();
                 _panels.Clear();
+                // The channel lists and the analog trigger queue follow the chosen model.
+                global::Module1.ResetChannelLists(cfg);
+                global::Module1.InitAiChannelQueue(cfg);
                 _panels.Add(new NewConfigPage(new lgr5300.DAQPage(cfg), "Acquisition", null));
                 _panels.Add(new NewConfigPage(new lgr5300.AIPage(cfg), "Analog Inputs", null));
                 _panels.Add(new NewConfigPage(new lgr5300.CIPage(cfg), "Counter Inputs", null));

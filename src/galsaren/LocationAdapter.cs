@@ -139,10 +139,20 @@ namespace galsaren
 
     /// <summary>
     /// The native settings behind a settings item (type 1): the item is the configuration's base.
+    /// The first use reads them from the .set file.
     /// </summary>
     unsafe internal galsaren.lgr5300.USB1616LGRConfig* Config
     {
-      get { return (galsaren.lgr5300.USB1616LGRConfig*)Native; }
+      get
+      {
+        if (!_configLoaded)
+        {
+          _configLoaded = true;
+          if (File.Exists(Path))
+            LocationAdapter.ReadSettingsArchive((galsaren.lgr5300.USB1616LGRConfig*)Native, Path);
+        }
+        return (galsaren.lgr5300.USB1616LGRConfig*)Native;
+      }
     }
 
     /// <summary>
@@ -282,6 +292,8 @@ namespace galsaren
     private string _destinationPath;
     // The rows below a folder node, shown when it is expanded.
     internal List<LocationItemAdapter> _children;
+    // A settings item's configuration has been read from its file (or is new).
+    internal bool _configLoaded;
     #endregion //Protected Data
     #region IDisposable Members
 
@@ -728,7 +740,8 @@ namespace galsaren
       {
         SerializationContext context;
         Module1.SetContextName(&context, (sbyte*)name, Module1.ddh);
-        Module1.CreateXmlOutputArchive((boost.archive.detail.OArchiveDetail*)ar, &context);
+        // The archive's interface part, which the save and load chains start from, is 9 bytes in.
+        Module1.CreateXmlOutputArchive((boost.archive.detail.OArchiveDetail*)((byte*)ar + 9), &context);
       }
       finally
       {
@@ -748,7 +761,8 @@ namespace galsaren
       {
         SerializationContext context;
         Module1.SetContextName(&context, (sbyte*)name, Module1.ddh);
-        Module1.CreateXmlInputArchive((boost.archive.detail.IArchiveDetail*)ar, &context);
+        // The archive's interface part, which the save and load chains start from, is 9 bytes in.
+        Module1.CreateXmlInputArchive((boost.archive.detail.IArchiveDetail*)((byte*)ar + 9), &context);
       }
       finally
       {
@@ -768,13 +782,48 @@ namespace galsaren
       {
         boost.serialization.aaz nvp;
         Module1.MakeNvp(&nvp, (sbyte*)name, cfg);
-        Module1.WriteNvp((boost.archive.detail.ga*)ar, &nvp);
+        // The config chain reaches the interface part 8 bytes in.
+        Module1.WriteNvp((boost.archive.detail.ga*)((byte*)ar + 8), &nvp);
       }
       finally
       {
         Module1.CloseXmlOArchive(ar);
         Marshal.FreeHGlobal(name);
       }
+    }
+
+    /// <summary>
+    /// Reads the element "Settings" of the settings archive in file into a constructed
+    /// configuration.
+    /// </summary>
+    unsafe internal static void ReadSettingsArchive(galsaren.lgr5300.USB1616LGRConfig* cfg, string file)
+    {
+      IntPtr name = Marshal.StringToHGlobalAnsi("Settings");
+      boost.archive.xml_iarchive* ar = Module1.OpenXmlIArchive(file);
+      try
+      {
+        Module1.LoadConfigObject(ar, (sbyte*)name, cfg);
+      }
+      finally
+      {
+        Module1.CloseXmlIArchive(ar);
+        Marshal.FreeHGlobal(name);
+      }
+    }
+
+    /// <summary>
+    /// A default configuration in the 496 bytes at cfg: an empty settings item with the default
+    /// scan, event and trigger settings.
+    /// </summary>
+    unsafe private static void ConstructConfig(galsaren.lgr5300.USB1616LGRConfig* cfg)
+    {
+      Module1.ConstructLocationItem((galsaren.LocationItem*)cfg, 496u);
+      Module1.tss((galsaren.LocationItem*)cfg, (int)eLocationItemType.Configs);
+      Module1.InitScanConfig(cfg);
+      Module1.InitEventConfig(cfg);
+      Module1.InitTriggerConfig(cfg);
+      Module1.InitChannelLists(cfg);
+      Module1.InitAiChannelQueue(cfg);
     }
     #endregion //Locations List
 
@@ -1096,18 +1145,14 @@ namespace galsaren
       if (itemType != (int)eLocationItemType.Configs)
         return null;
       galsaren.lgr5300.USB1616LGRConfig* cfg = (galsaren.lgr5300.USB1616LGRConfig*)Module1.@new(496u);
-      Module1.ConstructLocationItem((galsaren.LocationItem*)cfg, 496u);
-      Module1.tss((galsaren.LocationItem*)cfg, (int)eLocationItemType.Configs);
-      Module1.InitScanConfig(cfg);
-      Module1.InitEventConfig(cfg);
-      Module1.InitTriggerConfig(cfg);
-      Module1.InitAiChannelQueue(cfg);
+      ConstructConfig(cfg);
       boost.configuration_p* config = (boost.configuration_p*)Module1.@new(8u);
       Module1.InitSharedHandle(config, cfg);
       NativeItemHandle* handle = (NativeItemHandle*)Module1.@new(8u);
       *(int*)handle = *(int*)config;
       Module1.SharedCountCopy((boost.detail.shared_count*)((byte*)handle + 4), (boost.detail.shared_count*)((byte*)config + 4));
       LocationItemAdapter lia = new LocationItemAdapter(handle, this);
+      lia._configLoaded = true;
 
       DialogResult result;
       using (DAQLog.NewConfigDialog dlg = new DAQLog.NewConfigDialog(this, config, null))
@@ -1300,8 +1345,8 @@ namespace galsaren
 
     /// <summary>
     /// A native item for a file or folder: a node (type 256 and up) is a LocationItemNode flagged
-    /// as a folder; a settings item has room for its configuration. The label is the file name
-    /// without extension.
+    /// as a folder; a settings item is a default configuration, read from its file when first
+    /// used (LocationItemAdapter.Config). The label is the file name without extension.
     /// </summary>
     unsafe private LocationItemAdapter MakeItem(string path, int type, int level)
     {
@@ -1311,7 +1356,10 @@ namespace galsaren
       else if (type == (int)eLocationItemType.Configs)
         size = 496u;
       galsaren.LocationItem* item = (galsaren.LocationItem*)Module1.@new(size);
-      Module1.ConstructLocationItem(item, size);
+      if (type == (int)eLocationItemType.Configs)
+        ConstructConfig((galsaren.lgr5300.USB1616LGRConfig*)item);
+      else
+        Module1.ConstructLocationItem(item, size);
       Module1.qvw(item, level);
       Module1.tss(item, type);
       SetItemPath(item, path);
