@@ -351,6 +351,14 @@ internal unsafe partial class Module1
         SaveStringMember(ar, "Path", (std.al*)(location + 40));
         SaveStringMember(ar, "Description", (std.al*)(location + 68));
         SaveIntMember(ar, "Type", (int*)(location + 96));
+        // A data folder's naming options (the PathBuilder held at +104) follow, when it has one.
+        galsaren.PathBuilder* builder = GetPathBuilder(GetLocationPathBuilder(t));
+        int hasBuilder = builder != null ? 1 : 0;
+        SaveIntMember(ar, "HasPathBuilder", &hasBuilder);
+        if (builder != null)
+        {
+            qrg(builder, ar, file_version);
+        }
     }
 
     /// <summary>Location::serialize on load, the same members in the same order as qdg.</summary>
@@ -361,6 +369,15 @@ internal unsafe partial class Module1
         LoadStringMember(ar, "Path", (std.al*)(location + 40));
         LoadStringMember(ar, "Description", (std.al*)(location + 68));
         LoadIntMember(ar, "Type", (int*)(location + 96));
+        int hasBuilder;
+        LoadIntMember(ar, "HasPathBuilder", &hasBuilder);
+        if (hasBuilder != 0)
+        {
+            galsaren.PathBuilder* builder = qsx();
+            ConstructPathBuilder(builder);
+            InitSharedHandle(GetLocationPathBuilder(t), builder);
+            qto(builder, ar, file_version);
+        }
     }
 
     /// <summary>

@@ -259,7 +259,17 @@ namespace DAQLog
             details = null;
 
             galsaren.LocationItemAdapter lia = curItem();
-            galsaren.lgr5300.USB1616LGRConfig* cfg = lia.Config;
+            galsaren.lgr5300.USB1616LGRConfig* cfg;
+            try
+            {
+                // The first access reads the settings from the .set file.
+                cfg = lia.Config;
+            }
+            catch (System.Xml.XmlException)
+            {
+                ShowLocationDetails(curLoc());
+                return;
+            }
             TabControl tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
             void AddPage(string title, UserControl page)

@@ -887,7 +887,8 @@ namespace galsaren
         string path = Path;
         if (path.EndsWith(":"))
           path += System.IO.Path.DirectorySeparatorChar;
-        return path;
+        // A drive letter is reached through the drive calls' own mapping (stubs/Windows.cs).
+        return Module1.ToHostPath(path);
       }
     }
     #endregion //Location Construction
@@ -1192,12 +1193,31 @@ namespace galsaren
     }
 
     /// <summary>
-    /// Copies the item's file into this folder (a data file with its event file). A logger takes
-    /// settings only over USB, which this location cannot do: false.
+    /// Copies the item's file into this folder or onto the SD card (a data file with its event
+    /// file); a logger takes the settings over USB.
     /// </summary>
-    public bool Add(LocationItemAdapter lia)
+    unsafe public bool Add(LocationItemAdapter lia)
     {
+      if (Type == (int)eLocationType.LoggerDevice)
+        return DeployToLogger(lia);
       return Add(lia.Path);
+    }
+
+    /// <summary>
+    /// Writes the settings image of a settings item into the attached logger's memory over USB;
+    /// false when the logger is not attached or the write fails.
+    /// </summary>
+    unsafe private bool DeployToLogger(LocationItemAdapter lia)
+    {
+      if (lia.Type != (int)eLocationItemType.Configs)
+        return false;
+      boost.UsbDevice* device = DAQLog.UsbDeviceFunctions.openDevice(Path);
+      if (device == null)
+        return false;
+      bool written = Module1.WriteSettingsToDevice(DAQLog.UsbDeviceFunctions.getDeviceHandle(device), lia.Config);
+      DAQLog.UsbDeviceFunctions.releaseDevice(device);
+      DAQLog.UsbDeviceFunctions.freeDevice(device);
+      return written;
     }
 
     /// <summary>
