@@ -1,7 +1,7 @@
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// A new drive record (label string at +0, root string at +28, volume serial number at +56)
+    /// A new drive record (label string at +0, drive string at +28, volume serial number at +56)
     /// for the volume at root, e.g. "E:\", read through the Windows drive calls; null unless it is
     /// a ready removable drive with a FAT file system. DriveInfoDeletingDestructor frees it.
     /// </summary>
@@ -19,7 +19,8 @@ internal unsafe partial class Module1
         galsaren._DRIVE_INFO_* drive = (galsaren._DRIVE_INFO_*)AllocateBytes((uint)sizeof(galsaren._DRIVE_INFO_));
         memset(drive, 0, (uint)sizeof(galsaren._DRIVE_INFO_));
         AppendStringBytes(xqf((std.al*)drive), (byte*)label, strlen(label));
-        AppendStringBytes(xqf((std.al*)((byte*)drive + 28)), (byte*)root, strlen(root));
+        // The record names the drive by its letter and colon ("E:"), as the locations do.
+        AppendStringBytes(xqf((std.al*)((byte*)drive + 28)), (byte*)root, 2u);
         *(uint*)((byte*)drive + 56) = serial;
         return drive;
     }

@@ -30,6 +30,7 @@ internal unsafe partial class Module1
     private static Timer notifyTimer;
     private static bool notifiedDriveReady;
     private static ushort notifiedLoggerPid;
+    private static string notifiedLoggerPath;
 
     internal static void* RegisterDeviceNotification(void* recipient, void* filter, uint flags)
     {
@@ -79,11 +80,12 @@ internal unsafe partial class Module1
         {
             if (notifiedLoggerPid != 0)
             {
-                SendInterfaceNotice(LoggerDevicePath(notifiedLoggerPid), DBT_DEVICEREMOVECOMPLETE);
+                SendInterfaceNotice(notifiedLoggerPath, DBT_DEVICEREMOVECOMPLETE);
             }
             if (pid != 0)
             {
-                SendInterfaceNotice(LoggerDevicePath(pid), DBT_DEVICEARRIVAL);
+                notifiedLoggerPath = LoggerDevicePath(pid);
+                SendInterfaceNotice(notifiedLoggerPath, DBT_DEVICEARRIVAL);
             }
             notifiedLoggerPid = pid;
         }

@@ -483,12 +483,12 @@ namespace DAQLog
                             if (m.WParam.ToInt32() == 32768)
                             {
                                 //REM New Device Arrival
-                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, true) + ":\\", true);
+                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, true) + ":", true);
                             }
                             else if (m.WParam.ToInt32() == 32772)
                             {
                                 //REM Device Removed
-                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, false) + ":\\", false);
+                                explorer.OnRefreshLocation((char)global::Module1.OnDeviceBroadcast(head, false) + ":", false);
                             }
 
                         }

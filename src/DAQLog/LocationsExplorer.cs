@@ -157,7 +157,7 @@ namespace DAQLog
             }
 
             // clear data
-            itemsView.Items.Clear();
+            itemsView.VirtualListSize = 0;
             locationsView.Clear();
             currentItemList.Clear();
 

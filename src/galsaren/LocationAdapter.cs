@@ -339,7 +339,7 @@ namespace galsaren
 
     /// <summary>
     /// Only the full location list has its entries disposed; the data location list is just
-    /// emptied.
+    /// emptied. The native manager goes too, so the next Locations() reads the locations file.
     /// </summary>
     public static void Destroy()
     {
@@ -355,6 +355,9 @@ namespace galsaren
         }
         _locations.Clear();
       }
+      _locations = null;
+      _dataLocations = null;
+      Module1.ReleaseLocationsManager();
     }
     #endregion
 
