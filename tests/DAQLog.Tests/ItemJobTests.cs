@@ -1,0 +1,213 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using galsaren;
+using galsaren.lgr5300;
+using Xunit;
+using M = global::Module1;
+
+namespace DAQLog.Tests
+{
+    // Deploying settings, and what the items list and the Help menu do with files.
+    public unsafe class ItemJobTests
+    {
+        delegate void ConfigStep(USB1616LGRConfig* cfg);
+
+        // A default configuration, built the way a new settings item gets it.
+        static USB1616LGRConfig* NewConfig()
+        {
+            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
+            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
+                typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
+            return cfg;
+        }
+
+        // A settings folder holding Field.set: a LGR-5329 with options 464, 465 and 466 on, 467 and 468 off.
+        static LocationAdapter SettingsFolder(TestHome home)
+        {
+            string folder = home.Dir("settings");
+            USB1616LGRConfig* cfg = NewConfig();
+            M.SetDeviceType((LocationItem*)cfg, eDeviceType.LGR_5329);
+            M.SetOption464(cfg, true);
+            M.SetOption465(cfg, true);
+            M.SetOption466(cfg, true);
+            M.SetOption467(cfg, false);
+            M.SetOption468(cfg, false);
+            LocationAdapter.WriteSettingsArchive(cfg, Path.Combine(folder, "Field.set"));
+            return LocationAdapter.Create("Settings", folder, (int)eLocationType.ConfigStore);
+        }
+
+        static string[] Names(LocationAdapter la) => la.Items.Select(i => Path.GetFileName(i.Path)).ToArray();
+
+        [Fact]
+        public void DeployToAnSdCardPutsTheSettingsFileOnTheCard()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string card = home.Dir("card");
+                home.Set("DAQLOG_SD_DRIVE", card);
+                home.Set("DAQLOG_SD_LETTER", "E");
+                LocationAdapter settings = SettingsFolder(home);
+                LocationAdapter sd = LocationAdapter.Create("CARD", "E:\\", (int)eLocationType.CardReader);
+                Assert.True(sd.IsReady);
+
+                Assert.True(sd.Add(settings.Items[0]));
+                Assert.Equal(File.ReadAllBytes(settings.Items[0].Path), File.ReadAllBytes(Path.Combine(card, "Field.set")));
+                Assert.Equal(new[] { "Field.set" }, Names(sd));
+            }
+        }
+
+        [Fact]
+        public void DeployToTheLoggerWritesTheModelAndOptionsIntoItsMemory()
+        {
+            using (TestHome home = new TestHome())
+            {
+                home.Set("DAQLOG_USB_PID", "252");
+                home.Set("DAQLOG_USB_SERIAL", "123456789012");
+                home.Set("DAQLOG_USB_MEMORY", Path.Combine(home.Folder, "memory.bin"));
+                LocationAdapter settings = SettingsFolder(home);
+                LocationAdapter logger = LocationAdapter.Create("X", M.LoggerDevicePath(252), (int)eLocationType.LoggerDevice);
+
+                Assert.True(logger.Add(settings.Items[0]));
+                boost.UsbDevice* device = UsbDeviceFunctions.openDevice(logger.Path);
+                USB1616LGRConfig* read = NewConfig();
+                Assert.True(M.ReadSettingsFromDevice(UsbDeviceFunctions.getDeviceHandle(device), read));
+                UsbDeviceFunctions.releaseDevice(device);
+                UsbDeviceFunctions.freeDevice(device);
+                Assert.Equal(eDeviceType.LGR_5329, M.LocationItemDeviceType((LocationItem*)read));
+                Assert.Equal(new[] { true, true, true, false, false },
+                    new[] { M.IsOption464Set(read), M.IsOption465Set(read), M.IsOption466Set(read), M.IsOption467Set(read), M.IsOption468Set(read) });
+            }
+        }
+
+        [Fact]
+        public void DeletingADataFileTakesItsEventFileAndItsRowAlong()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string folder = home.Dir("data");
+                foreach (string name in new[] { "log1.dat", "log1.evt", "log2.dat" })
+                    File.WriteAllText(Path.Combine(folder, name), name);
+                LocationAdapter data = LocationAdapter.Create("Data", folder, (int)eLocationType.DataStore);
+
+                data.Remove(data.Items.First(i => i.Path.EndsWith("log1.dat")));
+                Assert.Equal(new[] { "log2.dat" }, Directory.GetFiles(folder).Select(Path.GetFileName).ToArray());
+                Assert.Equal(new[] { "log2.dat" }, Names(data));
+            }
+        }
+
+        [Fact]
+        public void DroppingADataFileCopiesItWithItsEventFileAndListsIt()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string source = home.Dir("elsewhere");
+                File.WriteAllText(Path.Combine(source, "log3.dat"), "data");
+                File.WriteAllText(Path.Combine(source, "log3.evt"), "events");
+                string folder = home.Dir("data");
+                LocationAdapter data = LocationAdapter.Create("Data", folder, (int)eLocationType.DataStore);
+
+                Assert.True(data.Add(Path.Combine(source, "log3.dat")));
+                Assert.Equal("events", File.ReadAllText(Path.Combine(folder, "log3.evt")));
+                Assert.Equal(new[] { "log3.dat" }, Names(data));
+            }
+        }
+
+        [Fact]
+        public void LocateOnDiskAsksExplorerToSelectTheCurrentItem()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string log = Path.Combine(home.Folder, "explorer.log");
+                home.Set("DAQLOG_EXPLORER_LOG", log);
+                LocationAdapter settings = SettingsFolder(home);
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                try
+                {
+                    LocationItemAdapter item = TestHome.Field<LocationsExplorer>(form, "explorer").CurrentItem;
+                    Assert.Equal(settings.Items[0].Path, item.Path);
+                    TestHome.Call(form, "locateToolStripButton_Click", form, EventArgs.Empty);
+                    TestHome.Pump(() => File.Exists(log) && File.ReadAllText(log).Contains("\n"));
+                    Assert.Equal(new[] { item.Path }, File.ReadAllLines(log));
+                }
+                finally
+                {
+                    TestHome.Close(form);
+                }
+            }
+        }
+
+        // Under Mono, Help.ShowHelp starts $MONO_HELP_VIEWER on the file (a message box when it cannot); here a viewer that records it.
+        [Fact]
+        public void HelpTopicsAsksTheHelpViewerForTheHelpFileNextToTheProgram()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string viewer = Path.Combine(home.Folder, "viewer");
+                File.WriteAllText(viewer, "#!/bin/sh\nprintf '%s\\n' \"$@\" >> \"$0.log\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+                home.Set("MONO_HELP_VIEWER", viewer);
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                try
+                {
+                    string chm = Path.Combine(Application.StartupPath, "DAQLogHelp.chm");
+                    Assert.False(File.Exists(chm));
+                    TestHome.Call(form, "helpTopicsToolStripMenuItem_Click", form, EventArgs.Empty);
+                    TestHome.Pump(() => File.Exists(viewer + ".log") && File.ReadAllText(viewer + ".log").EndsWith("\n"));
+                    Assert.Equal(new[] { chm }, File.ReadAllLines(viewer + ".log"));
+                    Assert.True(form.Visible && form.Enabled);
+                }
+                finally
+                {
+                    TestHome.Close(form);
+                }
+            }
+        }
+
+        // CompanyInfo holds no company data in this build: the designer's name and link stay, the company line is hidden.
+        [Fact]
+        public void AboutShowsTheVersionAndKeepsTheDesignerNameAndLink()
+        {
+            using (OmegaAboutForm about = new OmegaAboutForm())
+            {
+                about.Show();
+                Application.DoEvents();
+                Assert.Equal("About DAQLog", about.Text);
+                Assert.Equal("Version " + Application.ProductVersion, TestHome.Field<Label>(about, "lblApplicationVersion").Text);
+                Assert.Equal("DAQLog for Windows", TestHome.Field<Label>(about, "lblApplicationName").Text);
+                LinkLabel link = TestHome.Field<LinkLabel>(about, "linkWebSite");
+                Assert.Equal("www.instruments.example", link.Text);
+                Assert.Null(link.Links[0].LinkData);
+                Assert.False(TestHome.Field<Label>(about, "lblCompanyName").Visible);
+                about.Close();
+            }
+        }
+
+        // Refusals: the same file dropped twice, a logger that is not attached, and what a logger cannot take.
+        [Fact]
+        public void AddRefusesAFileAlreadyThereAndALoggerThatIsGoneOrGivenAFile()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string folder = home.Dir("data");
+                string dropped = Path.Combine(home.Dir("elsewhere"), "log4.dat");
+                File.WriteAllText(dropped, "first");
+                LocationAdapter data = LocationAdapter.Create("Data", folder, (int)eLocationType.DataStore);
+                Assert.True(data.Add(dropped));
+                File.WriteAllText(dropped, "second");
+                Assert.False(data.Add(dropped));
+                Assert.Equal("first", File.ReadAllText(Path.Combine(folder, "log4.dat")));
+
+                home.Set("DAQLOG_USB_PID", "252");
+                LocationAdapter logger = LocationAdapter.Create("X", M.LoggerDevicePath(252), (int)eLocationType.LoggerDevice);
+                LocationItemAdapter settings = SettingsFolder(home).Items[0];
+                Assert.False(logger.Add(data.Items[0]));
+                Assert.False(logger.Add(settings.Path));
+                home.Set("DAQLOG_USB_PID", null);
+                Assert.False(logger.Add(settings));
+            }
+        }
+    }
+}
