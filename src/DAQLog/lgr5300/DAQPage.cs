@@ -27,8 +27,8 @@ namespace DAQLog.lgr5300
         private DataGridViewTextBoxCell preTrigRateCell;
         private DataGridViewTextBoxCell postTrigRateCell;
         private DataGridViewComboBoxCell pacingUnitsCell;
-        private string RateFormat;
-        private string ScanCountFormat;
+        private string RateFormat = "N6";
+        private string ScanCountFormat = "N0";
         private bool _readOnly;
 
         /// <summary>

@@ -1,0 +1,325 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using galsaren;
+using galsaren.lgr5300;
+using DAQLog.lgr5300;
+using Xunit;
+using M = global::Module1;
+
+namespace DAQLog.Tests
+{
+    // Starting the program, the locations list, new settings files from the wizard and editing them.
+    public unsafe class LocationJobTests
+    {
+        static T Field<T>(object target, string name) => TestHome.Field<T>(target, name);
+
+        static string[] Names(LocationAdapter la) => la.Items.Select(i => Path.GetFileName(i.Path)).ToArray();
+
+        static void Touch(string folder, string file)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, file)));
+            File.WriteAllText(Path.Combine(folder, file), file);
+        }
+
+        // Answers the wizard from inside its own message loop once it is up: the model and name on the
+        // first page, Next to the last page and Finish, or Cancel. Whatever goes wrong ends the dialog.
+        static Func<Exception> Wizard(eDeviceType model, string name, bool finish)
+        {
+            Exception fault = null;
+            int ticks = 0;
+            Timer timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                NewConfigDialog dlg = Application.OpenForms.OfType<NewConfigDialog>().FirstOrDefault();
+                NewConfigPage page = dlg == null ? null : Field<NewConfigPage>(dlg, "_typeSelectPanel");
+                bool ready = page != null && Field<ComboBox>(page.MainPanel, "deviceSelectCombo").Items.Count > 0;
+                if (!ready && ++ticks < 250)
+                    return;
+                timer.Dispose();
+                try
+                {
+                    if (!ready)
+                        throw new TimeoutException("the wizard did not come up");
+                    DeviceTypeSelectPanel first = (DeviceTypeSelectPanel)page.MainPanel;
+                    first.DeviceType = model;
+                    Field<TextBox>(first, "txtConfigName").Text = name;
+                    Field<TextBox>(first, "txtConfigDescription").Text = "made by the wizard";
+                    Field<CheckBox>(first, "hourlyFolderCheckBox").Checked = true;
+                    Button next = Field<Button>(dlg, "NextBtn");
+                    while (finish && next.Enabled)
+                        TestHome.Call(dlg, "NextBtn_Click", next, EventArgs.Empty);
+                    Field<Button>(dlg, finish ? "OK" : "CancelBtn").PerformClick();
+                }
+                catch (Exception e)
+                {
+                    fault = e;
+                }
+                if (dlg != null && dlg.Visible && dlg.DialogResult == DialogResult.None)
+                    dlg.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            return () => fault;
+        }
+
+        static LocationItemAdapter NewSettings(LocationAdapter la, eDeviceType model, string name, bool finish = true)
+        {
+            Func<Exception> fault = Wizard(model, name, finish);
+            LocationItemAdapter lia = la.Add((int)eLocationItemType.Configs);
+            Assert.Null(fault());
+            return lia;
+        }
+
+        delegate void ConfigStep(USB1616LGRConfig* cfg);
+
+        // A settings file read into a default configuration, as an item's Config reads it.
+        static USB1616LGRConfig* Read(string file)
+        {
+            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
+            MethodInfo construct = typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static);
+            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep), construct))(cfg);
+            LocationAdapter.ReadSettingsArchive(cfg, file);
+            return cfg;
+        }
+
+        static T Page<T>(TabControl tabs) where T : Control
+        {
+            return tabs.TabPages.Cast<TabPage>().Select(t => t.Controls[0]).OfType<T>().Single();
+        }
+
+        // The main window puts the explorer in its left pane and lists last run's locations in their groups.
+        [Fact]
+        public void StartShowsTheExplorerWithLastRunsLocationsInTheirGroups()
+        {
+            using (TestHome home = new TestHome())
+            {
+                LocationAdapter.Create("settings", home.Dir("settings"), (int)eLocationType.ConfigStore);
+                LocationAdapter.Create("data", home.Dir("data"), (int)eLocationType.DataStore);
+                LocationAdapter.Destroy();
+
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                try
+                {
+                    LocationsExplorer explorer = Field<LocationsExplorer>(form, "explorer");
+                    Assert.Same(explorer, Field<SplitContainer>(form, "DirectoryDetailSplit").Panel1.Controls.Cast<Control>().Single());
+                    ListView locations = Field<ListView>(explorer, "locationsView");
+                    Assert.Equal(new[] { "Logger Devices", "SD Drives", "Logger Settings Folders", "Data File Folders" },
+                        locations.Groups.Cast<ListViewGroup>().Select(g => g.Header));
+                    Assert.Equal(new[] { "settings ConfigStores", "data DataStores" },
+                        locations.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.Group.Name));
+                    Assert.Equal("settings", explorer.CurrentLocation.Name);
+                }
+                finally
+                {
+                    TestHome.Close(form);
+                }
+            }
+        }
+
+        // Folders are added and removed for good; a data folder shows its date folders as nodes that open and close.
+        [Fact]
+        public void FoldersAreKeptAndRemovedAndADataFolderBrowsesByDate()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string settingsPath = home.Dir("settings"), dataPath = home.Dir("data");
+                Touch(settingsPath, "Field.set");
+                Touch(dataPath, "log1.dat");
+                Touch(dataPath, Path.Combine("20100507", "log2.dat"));
+                LocationAdapter.Create("settings", settingsPath, (int)eLocationType.ConfigStore);
+                LocationAdapter.Create("data", dataPath, (int)eLocationType.DataStore);
+                LocationAdapter.Destroy();
+
+                LocationAdapter settings = LocationAdapter.Locations()[0], data = LocationAdapter.Locations()[1];
+                Assert.Equal(new[] { (int)eLocationItemType.Configs }, settings.Items.Select(i => i.Type));
+                LocationItemAdapter node = data.Items[0];
+                Assert.Equal(new[] { "20100507", "log1.dat" }, Names(data));
+                Assert.True(node.IsNode && node.Type >= 256 && !node.IsExpanded && data.Items[1].Type == (int)eLocationItemType.DataFile);
+
+                node.IsExpanded = true;
+                data.PrepareNodes(0, true);
+                Assert.Equal(new[] { "20100507 0", "log2.dat 1", "log1.dat 0" }, data.Items.Select(i => Path.GetFileName(i.Path) + " " + i.Level));
+                node.IsExpanded = false;
+                data.PrepareNodes(0, false);
+                Assert.Equal(new[] { "20100507", "log1.dat" }, Names(data));
+
+                LocationAdapter.Remove(settings);
+                LocationAdapter.Destroy();
+                Assert.Equal(new[] { "data" }, LocationAdapter.Locations().Select(l => l.Name));
+                Assert.True(Directory.Exists(settingsPath));
+            }
+        }
+
+        // A data folder's naming options are saved with the locations; a settings folder lists no subfolders, a
+        // data folder none without files; Refresh lists what came since.
+        [Fact]
+        public void NamingOptionsPersistAndRefreshListsNewFiles()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string dataPath = home.Dir("data"), settingsPath = home.Dir("settings");
+                Directory.CreateDirectory(Path.Combine(dataPath, "empty"));
+                Touch(settingsPath, Path.Combine("sub", "Inner.set"));
+                LocationAdapter data = LocationAdapter.Create("data", dataPath, (int)eLocationType.DataStore);
+                LocationAdapter settings = LocationAdapter.Create("settings", settingsPath, (int)eLocationType.ConfigStore);
+                Assert.False(data.IncludeDeviceName || data.IncludeSerialNo || data.SplitDateDirectory || data.HyphenateDateDirectory);
+                Assert.Equal("log evt", data.DataLogBaseName + " " + data.EventLogBaseName);
+                data.IncludeDeviceName = true;
+                data.SplitDateDirectory = true;
+                data.DataLogBaseName = "run";
+                data.EventLogBaseName = "ev";
+                Assert.Empty(data.Items);
+                Assert.Empty(settings.Items);
+
+                Touch(dataPath, "log9.dat");
+                data.Refresh();
+                Assert.Equal(new[] { "log9.dat" }, Names(data));
+
+                LocationAdapter.Destroy();
+                data = LocationAdapter.Locations()[0];
+                Assert.True(data.IncludeDeviceName && data.SplitDateDirectory && !data.IncludeSerialNo && !data.HyphenateDateDirectory);
+                Assert.Equal("run ev", data.DataLogBaseName + " " + data.EventLogBaseName);
+            }
+        }
+
+        // The wizard's Finish writes <name>.set into the folder, lists and selects it; the file holds the model, name and options.
+        [Fact]
+        public void NewSettingsFileIsWrittenListedAndSelected()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string folder = home.Dir("settings");
+                LocationAdapter.Create("settings", folder, (int)eLocationType.ConfigStore);
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                try
+                {
+                    LocationsExplorer explorer = Field<LocationsExplorer>(form, "explorer");
+                    Func<Exception> fault = Wizard(eDeviceType.LGR_5327, "Field", true);
+                    Assert.True(explorer.AddNewConfig());
+                    Assert.Null(fault());
+                    string file = Path.Combine(folder, "Field.set");
+                    Assert.Equal(file, explorer.CurrentItem.Path);
+                    Assert.Equal(new[] { "Field.set" }, Names(explorer.CurrentLocation));
+                    Assert.False(explorer.CurrentItem.Dirty);
+
+                    USB1616LGRConfig* cfg = Read(file);
+                    Assert.Equal(eDeviceType.LGR_5327, M.LocationItemDeviceType((LocationItem*)cfg));
+                    Assert.Equal("Field", M.NativeNarrowStringValue(M.GetLocationLabel((LocationItem*)cfg)));
+                    Assert.Equal("made by the wizard", M.NativeNarrowStringValue(M.GetItemDescription((LocationItem*)cfg)));
+                    Assert.Equal(new[] { false, true, false, false, false },
+                        new[] { M.IsOption464Set(cfg), M.IsOption465Set(cfg), M.IsOption466Set(cfg), M.IsOption467Set(cfg), M.IsOption468Set(cfg) });
+                }
+                finally
+                {
+                    TestHome.Close(form);
+                }
+            }
+        }
+
+        // Cancel writes nothing; a name already taken gets a number; an empty name becomes "Settings".
+        [Fact]
+        public void WizardCancelWritesNothingAndTakenOrEmptyNamesAreMadeUnique()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string folder = home.Dir("settings");
+                LocationAdapter la = LocationAdapter.Create("settings", folder, (int)eLocationType.ConfigStore);
+                Assert.Null(NewSettings(la, eDeviceType.LGR_5329, "Field", false));
+                Assert.Empty(Directory.GetFiles(folder));
+
+                NewSettings(la, eDeviceType.LGR_5329, "Field");
+                LocationItemAdapter second = NewSettings(la, eDeviceType.LGR_5329, "Field");
+                Assert.Equal(Path.Combine(folder, "Field (2).set"), second.Path);
+                LocationItemAdapter unnamed = NewSettings(la, eDeviceType.LGR_5329, "");
+                Assert.Equal("Settings", unnamed.Name);
+                Assert.Equal(new[] { "Settings.set", "Field.set", "Field (2).set" }, Names(la));
+            }
+        }
+
+        // Each page of an opened settings file edits it in place and marks it unsaved; Save keeps the edits.
+        [Fact]
+        public void EditsOnEveryPageAreSavedIntoTheSettingsFile()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string file = NewSettings(LocationAdapter.Create("settings", home.Dir("settings"), (int)eLocationType.ConfigStore), eDeviceType.LGR_5329, "Field").Path;
+                LocationAdapter.Destroy();
+
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                LocationItemAdapter lia = Field<LocationsExplorer>(form, "explorer").CurrentItem;
+                bool digital, button;
+                try
+                {
+                    Assert.Equal(file, lia.Path);
+                    TabControl tabs = (TabControl)Field<Control>(form, "details").Controls[0];
+                    foreach (TabPage tab in tabs.TabPages)
+                    {
+                        tabs.SelectedTab = tab;
+                        Application.DoEvents();
+                    }
+                    Action<Action> edit = change =>
+                    {
+                        lia.Dirty = false;
+                        change();
+                        Assert.True(lia.Dirty);
+                    };
+                    DescPage desc = Page<DescPage>(tabs);
+                    edit(() => Field<TextBox>(desc, "txtConfigName").Text = "Renamed");
+                    edit(() => Field<TextBox>(desc, "txtConfigDescription").Text = "edited");
+                    edit(() => Field<CheckBox>(desc, "overWriteCheckBox").Checked = true);
+                    edit(() => Field<DataGridViewCell>(Page<DAQPage>(tabs), "postTrigRateCell").Value = 500d);
+                    edit(() => ((AIAdapter)Field<BindingSource>(Page<AIPage>(tabs), "aiBS")[0]).Range = eVRange.Bip1Volts);
+                    edit(() => ((CIAdapter)Field<BindingSource>(Page<CIPage>(tabs), "ciBS")[0]).Mode = eCIMode.Encoder);
+                    edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
+                    edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
+                    digital = DIAdapter.Channels(lia.Config)[0].Enabled;
+                    button = new EventAdapter(lia.Config).OnButtonPress;
+                    lia.Save();
+                    Assert.False(lia.Dirty);
+                }
+                finally
+                {
+                    if (lia != null)
+                        lia.Dirty = false;
+                    TestHome.Close(form);
+                }
+
+                LocationItemAdapter saved = LocationAdapter.Locations()[0].Items[0];
+                USB1616LGRConfig* cfg = saved.Config;
+                Assert.Equal("Renamed edited", saved.Name + " " + saved.Description);
+                Assert.True(M.IsOption464Set(cfg));
+                Assert.Equal(500d, new DAQAdapter(cfg).PostTrigRate, 6);
+                Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
+                Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);
+                Assert.Equal(digital, DIAdapter.Channels(cfg)[0].Enabled);
+                Assert.Equal(button, new EventAdapter(cfg).OnButtonPress);
+            }
+        }
+
+        // Save copy refuses a target that exists; saving a data file has nothing to write.
+        [Fact]
+        public void SaveCopyAsRefusesAnExistingTargetAndADataFileHasNothingToSave()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string folder = home.Dir("settings");
+                LocationItemAdapter lia = NewSettings(LocationAdapter.Create("settings", folder, (int)eLocationType.ConfigStore), eDeviceType.LGR_5325, "Field");
+                string copy = Path.Combine(home.Dir("copies"), "Copy.set");
+                lia.SaveCopyAs(copy);
+                Assert.Equal(File.ReadAllBytes(lia.Path), File.ReadAllBytes(copy));
+                File.WriteAllText(copy, "older");
+                Assert.Throws<IOException>(() => lia.SaveCopyAs(copy));
+                Assert.Equal("older", File.ReadAllText(copy));
+
+                Touch(home.Dir("data"), "log1.dat");
+                LocationItemAdapter log = LocationAdapter.Create("data", Path.Combine(home.Folder, "data"), (int)eLocationType.DataStore).Items[0];
+                log.Dirty = true;
+                log.Save();
+                Assert.True(log.Dirty);
+                Assert.Equal("log1.dat", File.ReadAllText(log.Path));
+            }
+        }
+    }
+}
