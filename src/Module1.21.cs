@@ -355,44 +355,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copies the text of source into str. Assigning a string to itself changes nothing. When the
-    /// capacity is too small, the buffer grows to the length rounded up to 16n - 1, or by half the
-    /// old capacity when that is larger; the old heap buffer is freed.
+    /// Copies the text of source into str: std::string assignment, which xpm does for the same
+    /// 28-byte layout. Assigning a string to itself changes nothing.
     /// </summary>
     internal static void AssignString(ErrorMessageBuffer* str, ErrorMessageBuffer* source)
     {
-        if (str == source)
-        {
-            return;
-        }
-        uint count = GetStringLength(source);
-        uint capacity = *(uint*)((byte*)str + 24);
-        if (capacity < count)
-        {
-            uint maxSize = uint.MaxValue - 1u;
-            uint newCapacity = count | 15u;
-            if (maxSize < newCapacity)
-            {
-                newCapacity = count;
-            }
-            else if (newCapacity / 3u < capacity / 2u && capacity <= maxSize - capacity / 2u)
-            {
-                newCapacity = capacity + capacity / 2u;
-            }
-            sbyte* buffer = (sbyte*)@new(newCapacity + 1u);
-            if (16u <= capacity)
-            {
-                delete(*(void**)((byte*)str + 4));
-            }
-            *(sbyte**)((byte*)str + 4) = buffer;
-            *(uint*)((byte*)str + 24) = newCapacity;
-        }
-        if (count != 0u)
-        {
-            memcpy(GetStringData(str), GetStringData(source), count);
-        }
-        *(uint*)((byte*)str + 20) = count;
-        GetStringData(str)[count] = 0;
+        xpm((std.al*)str, (std.al*)source);
     }
 
     /// <summary>
