@@ -21,8 +21,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std._Container_base_aux* nvl(std._Iterator_base_aux* iterator)
     {
-        int aux = *(int*)iterator;
-        return aux != 0 ? AuxContainerGet((std._Aux_cont*)aux) : null;
+        return GetContainer(iterator);
     }
 
     // ---- std::string ---------------------------------------------------------------------------
