@@ -254,13 +254,7 @@ internal unsafe partial class Module1
     {
         byte* list = (byte*)t;
         uint count = *(uint*)(list + 24);
-        uint itemVersion = 0u;
-        xqc((boost.archive.gn*)ar, ArchiveName("count"));
-        pvr((boost.archive.detail.gs*)ar, (boost.serialization.collection_size_type*)&count, 0);
-        xqb((boost.archive.gn*)ar, ArchiveName("count"));
-        xqc((boost.archive.gn*)ar, ArchiveName("item_version"));
-        pvs((boost.archive.detail.gs*)ar, &itemVersion, 0);
-        xqb((boost.archive.gn*)ar, ArchiveName("item_version"));
+        SaveCollectionHeader(ar, count, 0u);
         std.cy._Node* head = *(std.cy._Node**)(list + 20);
         std.cy._Node* node = *LocationNodeNext(head);
         byte* nvp = stackalloc byte[8];
@@ -278,13 +272,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SerializeLocations(LocationsManager* t, boost.archive.xml_iarchive* ar, uint file_version)
     {
-        uint count = 0u;
-        uint itemVersion = 0u;
+        uint count = LoadCollectionHeader(ar);
         byte* nvp = stackalloc byte[8];
-        pvv((boost.serialization.sd*)nvp, ArchiveName("count"), (boost.serialization.collection_size_type*)&count);
-        pvw((boost.archive.detail.gb*)((byte*)ar + 8), (boost.serialization.sd*)nvp);
-        pvx((boost.serialization.se*)nvp, ArchiveName("item_version"), &itemVersion);
-        pvy((boost.archive.detail.gb*)((byte*)ar + 8), (boost.serialization.se*)nvp);
         byte* handle = stackalloc byte[8];
         while (count-- > 0u)
         {
@@ -1483,7 +1472,7 @@ internal unsafe partial class Module1
     // ---- collections --------------------------------------------------------------------------------
 
     /// <summary>The collection preamble: the element count and the item version.</summary>
-    private static void SaveCollectionHeader(boost.archive.xml_oarchive* ar, uint count, uint itemVersion)
+    internal static void SaveCollectionHeader(boost.archive.xml_oarchive* ar, uint count, uint itemVersion)
     {
         xqc((boost.archive.gn*)ar, ArchiveName("count"));
         pvr((boost.archive.detail.gs*)ar, (boost.serialization.collection_size_type*)&count, 0);
@@ -1494,7 +1483,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Reads the collection preamble and returns the element count.</summary>
-    private static uint LoadCollectionHeader(boost.archive.xml_iarchive* ar)
+    internal static uint LoadCollectionHeader(boost.archive.xml_iarchive* ar)
     {
         uint count = 0u;
         uint itemVersion = 0u;

@@ -702,13 +702,7 @@ internal unsafe partial class Module1
     {
         std.ax* map = (std.ax*)t;
         uint count = vec(map);
-        uint itemVersion = 0u;
-        xqc((boost.archive.gn*)ar, ArchiveName("count"));
-        pvr((boost.archive.detail.gs*)ar, (boost.serialization.collection_size_type*)&count, 0);
-        xqb((boost.archive.gn*)ar, ArchiveName("count"));
-        xqc((boost.archive.gn*)ar, ArchiveName("item_version"));
-        pvs((boost.archive.detail.gs*)ar, &itemVersion, 0);
-        xqb((boost.archive.gn*)ar, ArchiveName("item_version"));
+        SaveCollectionHeader(ar, count, 0u);
         std.bac._Node* node = *vee(map);
         byte* nvp = stackalloc byte[8];
         while (count-- > 0u)
@@ -727,13 +721,8 @@ internal unsafe partial class Module1
     {
         std.ax* map = (std.ax*)t;
         veq(map);
-        uint count = 0u;
-        uint itemVersion = 0u;
+        uint count = LoadCollectionHeader(ar);
         byte* nvp = stackalloc byte[8];
-        pvv((boost.serialization.sd*)nvp, ArchiveName("count"), (boost.serialization.collection_size_type*)&count);
-        pvw((boost.archive.detail.gb*)((byte*)ar + 8), (boost.serialization.sd*)nvp);
-        pvx((boost.serialization.se*)nvp, ArchiveName("item_version"), &itemVersion);
-        pvy((boost.archive.detail.gb*)((byte*)ar + 8), (boost.serialization.se*)nvp);
         byte* pair = stackalloc byte[24];
         while (count-- > 0u)
         {
