@@ -415,35 +415,7 @@ namespace DAQLog.lgr5300
             pacingUnitsCell = new DataGridViewComboBoxCell();
             pacingUnitsCell.FlatStyle = FlatStyle.Flat;
             pacingUnitsCell.Items.AddRange(Enum.GetNames(typeof(eDAQPacing)));
-            RateFormat = "N6";
-            if (extPacing)
-            {
-                RateFormat = "N0";
-            }
-            else
-            {
-                switch (_daq.PacingUnit)
-                {
-                    case eDAQPacing.mHz:
-                        RateFormat = "N2";
-                        break;
-                    case eDAQPacing.kHz:
-                        RateFormat = "N8";
-                        break;
-                    case eDAQPacing.msec:
-                        RateFormat = "N3";
-                        break;
-                    case eDAQPacing.min:
-                        RateFormat = "N7";
-                        break;
-                    case eDAQPacing.hr:
-                        RateFormat = "N9";
-                        break;
-                    default:
-                        RateFormat = "N6";
-                        break;
-                }
-            }
+            SetRateFormat(extPacing);
             pacingUnitsCell.Value = _daq.PacingUnit.ToString();
             row.Cells.Add(pacingUnitsCell);
             scanGrid.Rows.Add(row);
@@ -640,12 +612,10 @@ namespace DAQLog.lgr5300
         }
 
         /// <summary>
-        /// Applies the pacing unit to the page as Load does: the rate format, the rate column
-        /// header, and which of output pacer, time stamp and external clock edge controls apply.
+        /// The rate column's number format for the pacing unit, as Load sets it.
         /// </summary>
-        private unsafe void ShowPacing()
+        private void SetRateFormat(bool extPacing)
         {
-            bool extPacing = eDAQPacing.External == _daq.PacingUnit;
             RateFormat = "N6";
             if (extPacing)
             {
@@ -675,6 +645,16 @@ namespace DAQLog.lgr5300
                         break;
                 }
             }
+        }
+
+        /// <summary>
+        /// Applies the pacing unit to the page as Load does: the rate format, the rate column
+        /// header, and which of output pacer, time stamp and external clock edge controls apply.
+        /// </summary>
+        private unsafe void ShowPacing()
+        {
+            bool extPacing = eDAQPacing.External == _daq.PacingUnit;
+            SetRateFormat(extPacing);
 
             outPacerCheckBox.Enabled = !extPacing;
             if (extPacing)
