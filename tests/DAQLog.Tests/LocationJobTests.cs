@@ -84,6 +84,30 @@ namespace DAQLog.Tests
             return cfg;
         }
 
+        // The channel grids show each channel's settings (a column bound before it is named
+        // stays empty).
+        [Fact]
+        public void ChannelGridsShowTheChannelSettings()
+        {
+            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
+            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
+                typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
+            using (Form form = new Form())
+            {
+                AIPage ai = new AIPage(cfg);
+                DIPage di = new DIPage(cfg);
+                form.Controls.Add(ai);
+                form.Controls.Add(di);
+                form.Show();
+                Application.DoEvents();
+                DataGridView aiGrid = (DataGridView)typeof(AIPage).GetField("aiGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ai);
+                DataGridView diGrid = (DataGridView)typeof(DIPage).GetField("diGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(di);
+                Assert.Equal(new object[] { 1, true, eVRange.Bip10Volts },
+                    new[] { "colChan", "colOn", "colRange" }.Select(c => aiGrid.Rows[1].Cells[c].Value).ToArray());
+                Assert.Equal(true, diGrid.Rows[0].Cells["colEnabled"].Value);
+            }
+        }
+
         static T Page<T>(TabControl tabs) where T : Control
         {
             return tabs.TabPages.Cast<TabPage>().Select(t => t.Controls[0]).OfType<T>().Single();

@@ -319,7 +319,6 @@ namespace DAQLog.lgr5300
 		/// constructor's estimate.
 		/// </summary>
 		private void AIPage_Load(object sender, System.EventArgs e) {
-			this.aiGrid.DataSource = this.aiBS;
 
 			// add height of the analog inputs data to the page (row height, plus a pixel)
 			int gridSz = this.aiGrid.Height - this.aiGrid.DisplayRectangle.Height;
@@ -352,6 +351,9 @@ namespace DAQLog.lgr5300
 			// EditingControlShowing narrows the list per row while editing.
 			this.colMode.DataSource = galsaren.lgr5300.AIAdapter.AllModes();
 			this.colMode.ReadOnly = _readOnly;
+			// Bound once every column has its DataPropertyName (a column named after binding stays
+			// empty under Mono).
+			this.aiGrid.DataSource = this.aiBS;
 
 			// The header controls write straight into the cells, so they are installed only when
 			// editing is allowed.

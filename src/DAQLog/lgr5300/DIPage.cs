@@ -227,7 +227,6 @@ namespace DAQLog.lgr5300
             // Turning off auto-generation keeps only the four designer columns, each linked to the
             // adapter by its DataPropertyName.
             diGrid.AutoGenerateColumns = false;
-            diGrid.DataSource = bs;
             colChan.DataPropertyName = "Chan";
             colName.DataPropertyName = "Name";
             colEnabled.DataPropertyName = "Enabled";
@@ -239,6 +238,9 @@ namespace DAQLog.lgr5300
             _formatBS = new BindingSource();
             _formatBS.DataSource = DIAdapter.Formats();
             colFormat.DataSource = _formatBS;
+            // Bound once every column has its DataPropertyName (a column named after binding stays
+            // empty under Mono).
+            diGrid.DataSource = bs;
             height += diGrid.Location.Y;
             height += diGrid.Height;
             this.Height = height;
