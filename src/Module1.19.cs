@@ -473,17 +473,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int GetAiCount(galsaren.lgr5300.USB1616LGRConfig* config)
     {
-        byte* list = (byte*)config + 392;
-        int count = 0;
-        for (byte* element = (byte*)*(int*)(list + 12); element != (byte*)*(int*)(list + 16); element += 8)
-        {
-            byte* channel = (byte*)*(int*)element;
-            if (*(channel + 32) != 0)
-            {
-                count++;
-            }
-        }
-        return count;
+        return CountEnabledChannels((byte*)config + 392);
     }
 
     /// <summary>
@@ -491,17 +481,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int GetDiCount(galsaren.lgr5300.USB1616LGRConfig* config)
     {
-        byte* list = (byte*)config + 416;
-        int count = 0;
-        for (byte* element = (byte*)*(int*)(list + 12); element != (byte*)*(int*)(list + 16); element += 8)
-        {
-            byte* channel = (byte*)*(int*)element;
-            if (*(channel + 32) != 0)
-            {
-                count++;
-            }
-        }
-        return count;
+        return CountEnabledChannels((byte*)config + 416);
     }
 
     /// <summary>
@@ -509,7 +489,15 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int GetCiCount(galsaren.lgr5300.USB1616LGRConfig* config)
     {
-        byte* list = (byte*)config + 440;
+        return CountEnabledChannels((byte*)config + 440);
+    }
+
+    /// <summary>
+    /// Channels in a vector of channel handles (first at +12, last at +16, 8 bytes each) whose
+    /// enabled byte at +32 is set.
+    /// </summary>
+    private static unsafe int CountEnabledChannels(byte* list)
+    {
         int count = 0;
         for (byte* element = (byte*)*(int*)(list + 12); element != (byte*)*(int*)(list + 16); element += 8)
         {
