@@ -13,22 +13,13 @@ namespace DAQLog.Tests
     // Deploying settings, and what the items list and the Help menu do with files.
     public unsafe class ItemJobTests
     {
-        delegate void ConfigStep(USB1616LGRConfig* cfg);
 
-        // A default configuration, built the way a new settings item gets it.
-        static USB1616LGRConfig* NewConfig()
-        {
-            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
-            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
-                typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
-            return cfg;
-        }
 
         // A settings folder holding Field.set: a LGR-5329 with options 464, 465 and 466 on, 467 and 468 off.
         static LocationAdapter SettingsFolder(TestHome home)
         {
             string folder = home.Dir("settings");
-            USB1616LGRConfig* cfg = NewConfig();
+            USB1616LGRConfig* cfg = TestHome.NewConfig();
             M.SetDeviceType((LocationItem*)cfg, eDeviceType.LGR_5329);
             M.SetOption464(cfg, true);
             M.SetOption465(cfg, true);
@@ -72,7 +63,7 @@ namespace DAQLog.Tests
 
                 Assert.True(logger.Add(settings.Items[0]));
                 boost.UsbDevice* device = UsbDeviceFunctions.openDevice(logger.Path);
-                USB1616LGRConfig* read = NewConfig();
+                USB1616LGRConfig* read = TestHome.NewConfig();
                 Assert.True(M.ReadSettingsFromDevice(UsbDeviceFunctions.getDeviceHandle(device), read));
                 UsbDeviceFunctions.releaseDevice(device);
                 UsbDeviceFunctions.freeDevice(device);

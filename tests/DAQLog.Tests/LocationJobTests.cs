@@ -72,14 +72,11 @@ namespace DAQLog.Tests
             return lia;
         }
 
-        delegate void ConfigStep(USB1616LGRConfig* cfg);
 
         // A settings file read into a default configuration, as an item's Config reads it.
         static USB1616LGRConfig* Read(string file)
         {
-            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
-            MethodInfo construct = typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static);
-            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep), construct))(cfg);
+            USB1616LGRConfig* cfg = TestHome.NewConfig();
             LocationAdapter.ReadSettingsArchive(cfg, file);
             return cfg;
         }
@@ -89,9 +86,7 @@ namespace DAQLog.Tests
         [Fact]
         public void ChannelGridsShowTheChannelSettings()
         {
-            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
-            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
-                typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
+            USB1616LGRConfig* cfg = TestHome.NewConfig();
             using (Form form = new Form())
             {
                 AIPage ai = new AIPage(cfg);

@@ -22,16 +22,7 @@ namespace DAQLog.Tests
             fixed (byte* b = bytes) M.AppendStringBytes((std.al*)s, b, (uint)bytes.Length);
         }
 
-        delegate void ConfigStep(USB1616LGRConfig* cfg);
 
-        // A default configuration, built the way a new settings item gets it.
-        static USB1616LGRConfig* NewConfig()
-        {
-            USB1616LGRConfig* cfg = (USB1616LGRConfig*)M.@new(496u);
-            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
-                typeof(LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
-            return cfg;
-        }
 
         // Names, paths and channel texts live in these strings: 15 characters stay in place, the 16th moves them to the heap.
         [Fact]
@@ -175,8 +166,8 @@ namespace DAQLog.Tests
                 ((c, v) => M.SetOption465((USB1616LGRConfig*)c, v), c => M.IsOption465Set((USB1616LGRConfig*)c), 16),
             };
             ushort* image = stackalloc ushort[8];
-            USB1616LGRConfig* source = NewConfig();
-            USB1616LGRConfig* target = NewConfig();
+            USB1616LGRConfig* source = TestHome.NewConfig();
+            USB1616LGRConfig* target = TestHome.NewConfig();
             M.SetDeviceType((LocationItem*)source, eDeviceType.LGR_5329);
             foreach (var option in options)
             {
@@ -198,7 +189,7 @@ namespace DAQLog.Tests
         {
             byte* encoder = stackalloc byte[128];
             M.memset(encoder, 0, 128u);
-            *(USB1616LGRConfig**)(encoder + 32) = NewConfig();
+            *(USB1616LGRConfig**)(encoder + 32) = TestHome.NewConfig();
             byte* text = stackalloc byte[28];
             M.xqf((std.al*)text);
             Append(text, "A");
@@ -215,7 +206,7 @@ namespace DAQLog.Tests
         public void SettingsFileRoundTripsEditedValuesAndRejectsANonArchive()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".set");
-            USB1616LGRConfig* saved = NewConfig();
+            USB1616LGRConfig* saved = TestHome.NewConfig();
             AIAdapter[] ai = AIAdapter.AIChannels(saved);
             ai[2].Range = eVRange.Bip1Volts;
             ai[2].Name = "Pressure in";
@@ -229,7 +220,7 @@ namespace DAQLog.Tests
             try
             {
                 LocationAdapter.WriteSettingsArchive(saved, file);
-                USB1616LGRConfig* loaded = NewConfig();
+                USB1616LGRConfig* loaded = TestHome.NewConfig();
                 LocationAdapter.ReadSettingsArchive(loaded, file);
                 AIAdapter[] ai2 = AIAdapter.AIChannels(loaded);
                 Assert.Equal(eVRange.Bip1Volts, ai2[2].Range);

@@ -8,9 +8,20 @@ using System.Windows.Forms;
 namespace DAQLog.Tests
 {
     // A fresh DAQLOG_HOME for one test; Dispose drops the locations and the environment it set.
-    internal sealed class TestHome : IDisposable
+    internal sealed unsafe class TestHome : IDisposable
     {
         private readonly List<string> _names = new List<string>();
+
+        private delegate void ConfigStep(galsaren.lgr5300.USB1616LGRConfig* cfg);
+
+        // A default configuration, built the way a new settings item gets it.
+        public static galsaren.lgr5300.USB1616LGRConfig* NewConfig()
+        {
+            galsaren.lgr5300.USB1616LGRConfig* cfg = (galsaren.lgr5300.USB1616LGRConfig*)global::Module1.@new(496u);
+            ((ConfigStep)Delegate.CreateDelegate(typeof(ConfigStep),
+                typeof(galsaren.LocationAdapter).GetMethod("ConstructConfig", BindingFlags.NonPublic | BindingFlags.Static)))(cfg);
+            return cfg;
+        }
 
         public TestHome()
         {
