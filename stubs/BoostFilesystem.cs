@@ -192,6 +192,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Ends a filesystem call: a nonzero errorValue is reported through SetFilesystemError, else
+    /// ec (when given) is cleared. True when the call succeeded.
+    /// </summary>
+    private static bool ReportFilesystemResult(error_code* ec, int errorValue, string operation, string path)
+    {
+        if (errorValue != 0)
+        {
+            SetFilesystemError(ec, errorValue, operation, path);
+            return false;
+        }
+        if (ec != null)
+        {
+            ClearErrorCode(ec);
+        }
+        return true;
+    }
+
+    /// <summary>
     /// The file_type of a host path: directory, regular file, or not found. errorValue is 0 when
     /// the path exists, else the Win32 code that GetFileAttributes would give.
     /// </summary>
@@ -330,16 +348,7 @@ internal unsafe partial class Module1
                 errorValue = Win32ErrorOf(failure);
             }
         }
-        if (errorValue != 0)
-        {
-            SetFilesystemError(ec, errorValue, "create_directory", NativeWideStringValue(p));
-            return false;
-        }
-        if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
-        return true;
+        return ReportFilesystemResult(ec, errorValue, "create_directory", NativeWideStringValue(p));
     }
 
     /// <summary>
@@ -387,16 +396,7 @@ internal unsafe partial class Module1
         {
             errorValue = Win32ErrorOf(failure);
         }
-        if (errorValue != 0)
-        {
-            SetFilesystemError(ec, errorValue, "remove", NativeWideStringValue(p));
-            return false;
-        }
-        if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
-        return true;
+        return ReportFilesystemResult(ec, errorValue, "remove", NativeWideStringValue(p));
     }
 
     /// <summary>
@@ -434,16 +434,7 @@ internal unsafe partial class Module1
                 errorValue = Win32ErrorOf(failure);
             }
         }
-        if (errorValue != 0)
-        {
-            SetFilesystemError(ec, errorValue, "create_directories", NativeWideStringValue(p));
-            return false;
-        }
-        if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
-        return true;
+        return ReportFilesystemResult(ec, errorValue, "create_directories", NativeWideStringValue(p));
     }
 
     /// <summary>
@@ -480,15 +471,7 @@ internal unsafe partial class Module1
                     : Win32ErrorOf(failure);
             }
         }
-        if (errorValue != 0)
-        {
-            SetFilesystemError(ec, errorValue, "copy_file", NativeWideStringValue(from) + "\", \"" + NativeWideStringValue(to));
-            return;
-        }
-        if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
+        ReportFilesystemResult(ec, errorValue, "copy_file", NativeWideStringValue(from) + "\", \"" + NativeWideStringValue(to));
     }
 
     // ---------------------------------------------------------------- directory iteration
@@ -640,14 +623,7 @@ internal unsafe partial class Module1
         // it.m_imp.reset(): drop this iterator's hold on the implementation.
         ReleaseDirItr((DirectoryIteratorImpl*)it);
         InitDirItr((DirectoryIteratorImpl*)it);
-        if (errorValue != 0)
-        {
-            SetFilesystemError(ec, errorValue, "directory_iterator::operator++", entryPath);
-        }
-        else if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
+        ReportFilesystemResult(ec, errorValue, "directory_iterator::operator++", entryPath);
     }
 
     /// <summary>
