@@ -303,35 +303,15 @@ internal unsafe partial class Module1
     // The last step of a list's destructor: its aux block (pointer at offset 0, allocator at 4)
     // is released.
 
-    internal static void ntp(std.da* list)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)list + 4), *(std._Aux_cont**)list, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)list);
-    }
+    internal static void ntp(std.da* list) => DestroyAllocatorHolder((std.AllocatorHolder*)list);
 
-    internal static void ntu(std.db* list)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)list + 4), *(std._Aux_cont**)list, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)list);
-    }
+    internal static void ntu(std.db* list) => DestroyAllocatorHolder((std.AllocatorHolder*)list);
 
-    internal static void nyv(std.fs* list)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)list + 4), *(std._Aux_cont**)list, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)list);
-    }
+    internal static void nyv(std.fs* list) => DestroyAllocatorHolder((std.AllocatorHolder*)list);
 
-    internal static void oft(std.hu* list)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)list + 4), *(std._Aux_cont**)list, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)list);
-    }
+    internal static void oft(std.hu* list) => DestroyAllocatorHolder((std.AllocatorHolder*)list);
 
-    internal static void ohs(std.je* tree)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)tree + 4), *(std._Aux_cont**)tree, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)tree);
-    }
+    internal static void ohs(std.je* tree) => DestroyAllocatorHolder((std.AllocatorHolder*)tree);
 
     // ---- element construction and destruction --------------------------------------------------
 
@@ -372,15 +352,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void oas(boost.y* ptr, boost.y* value)
-    {
-        byte* target = (byte*)@new(8u, ptr);
-        if (target != null)
-        {
-            *(int*)target = *(int*)value;
-            SharedCountCopy((boost.detail.shared_count*)(target + 4), (boost.detail.shared_count*)((byte*)value + 4));
-        }
-    }
+    internal static void oas(boost.y* ptr, boost.y* value) => tsg((boost.q*)ptr, (boost.q*)value);
 
     /// <summary>
     /// Destroys the manager's list of location handles (at offset 0): every node, the head, and
@@ -498,29 +470,11 @@ internal unsafe partial class Module1
         SaveIntNvp((boost.archive.detail.ga*)((byte*)ar + 8), nvp);
     }
 
-    internal static void syq(boost.archive.xml_oarchive* ar, galsaren.eDAQDuration* t)
-    {
-        int value = *(int*)t;
-        long nvpStorage;
-        boost.serialization.ge* nvp = MakeIntNvp((boost.serialization.ge*)&nvpStorage, null, &value);
-        SaveIntNvp((boost.archive.detail.ga*)((byte*)ar + 8), nvp);
-    }
+    internal static void syq(boost.archive.xml_oarchive* ar, galsaren.eDAQDuration* t) => syp(ar, (galsaren.eDeviceType*)t);
 
-    internal static void syt(boost.archive.xml_oarchive* ar, galsaren.eDAQEdge* t)
-    {
-        int value = *(int*)t;
-        long nvpStorage;
-        boost.serialization.ge* nvp = MakeIntNvp((boost.serialization.ge*)&nvpStorage, null, &value);
-        SaveIntNvp((boost.archive.detail.ga*)((byte*)ar + 8), nvp);
-    }
+    internal static void syt(boost.archive.xml_oarchive* ar, galsaren.eDAQEdge* t) => syp(ar, (galsaren.eDeviceType*)t);
 
-    internal static void syu(boost.archive.xml_oarchive* ar, galsaren.eDAQPacing* t)
-    {
-        int value = *(int*)t;
-        long nvpStorage;
-        boost.serialization.ge* nvp = MakeIntNvp((boost.serialization.ge*)&nvpStorage, null, &value);
-        SaveIntNvp((boost.archive.detail.ga*)((byte*)ar + 8), nvp);
-    }
+    internal static void syu(boost.archive.xml_oarchive* ar, galsaren.eDAQPacing* t) => syp(ar, (galsaren.eDeviceType*)t);
 
     // ---- serializer singletons -----------------------------------------------------------------
     // Each instance is made on first use and kept for the life of the program.
@@ -542,104 +496,40 @@ internal unsafe partial class Module1
     private static boost.serialization.ann* tgjInstance;
     private static boost.archive.detail.basic_oserializer* tovInstance;
 
-    internal static boost.archive.detail.alz* tab()
-    {
-        if (tabInstance == null) tabInstance = (boost.archive.detail.alz*)NewSingletonStorage((uint)sizeof(boost.archive.detail.alz));
-        return tabInstance;
-    }
+    internal static boost.archive.detail.alz* tab() => SingletonInstance(ref tabInstance);
 
-    internal static boost.archive.detail.amb* tac()
-    {
-        if (tacInstance == null) tacInstance = (boost.archive.detail.amb*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amb));
-        return tacInstance;
-    }
+    internal static boost.archive.detail.amb* tac() => SingletonInstance(ref tacInstance);
 
-    internal static boost.archive.detail.amd* tad()
-    {
-        if (tadInstance == null) tadInstance = (boost.archive.detail.amd*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amd));
-        return tadInstance;
-    }
+    internal static boost.archive.detail.amd* tad() => SingletonInstance(ref tadInstance);
 
-    internal static boost.serialization.amh* tbc()
-    {
-        if (tbcInstance == null) tbcInstance = (boost.serialization.amh*)NewSingletonStorage((uint)sizeof(boost.serialization.amh));
-        return tbcInstance;
-    }
+    internal static boost.serialization.amh* tbc() => SingletonInstance(ref tbcInstance);
 
-    internal static boost.serialization.amj* tbd()
-    {
-        if (tbdInstance == null) tbdInstance = (boost.serialization.amj*)NewSingletonStorage((uint)sizeof(boost.serialization.amj));
-        return tbdInstance;
-    }
+    internal static boost.serialization.amj* tbd() => SingletonInstance(ref tbdInstance);
 
-    internal static boost.serialization.aml* tbe()
-    {
-        if (tbeInstance == null) tbeInstance = (boost.serialization.aml*)NewSingletonStorage((uint)sizeof(boost.serialization.aml));
-        return tbeInstance;
-    }
+    internal static boost.serialization.aml* tbe() => SingletonInstance(ref tbeInstance);
 
-    internal static boost.archive.detail.amr* tdw()
-    {
-        if (tdwInstance == null) tdwInstance = (boost.archive.detail.amr*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amr));
-        return tdwInstance;
-    }
+    internal static boost.archive.detail.amr* tdw() => SingletonInstance(ref tdwInstance);
 
-    internal static boost.archive.detail.amt* tdx()
-    {
-        if (tdxInstance == null) tdxInstance = (boost.archive.detail.amt*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amt));
-        return tdxInstance;
-    }
+    internal static boost.archive.detail.amt* tdx() => SingletonInstance(ref tdxInstance);
 
-    internal static boost.archive.detail.amv* tdy()
-    {
-        if (tdyInstance == null) tdyInstance = (boost.archive.detail.amv*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amv));
-        return tdyInstance;
-    }
+    internal static boost.archive.detail.amv* tdy() => SingletonInstance(ref tdyInstance);
 
-    internal static boost.archive.detail.amx* tfd()
-    {
-        if (tfdInstance == null) tfdInstance = (boost.archive.detail.amx*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amx));
-        return tfdInstance;
-    }
+    internal static boost.archive.detail.amx* tfd() => SingletonInstance(ref tfdInstance);
 
-    internal static boost.archive.detail.amz* tfe()
-    {
-        if (tfeInstance == null) tfeInstance = (boost.archive.detail.amz*)NewSingletonStorage((uint)sizeof(boost.archive.detail.amz));
-        return tfeInstance;
-    }
+    internal static boost.archive.detail.amz* tfe() => SingletonInstance(ref tfeInstance);
 
-    internal static boost.archive.detail.anb* tff()
-    {
-        if (tffInstance == null) tffInstance = (boost.archive.detail.anb*)NewSingletonStorage((uint)sizeof(boost.archive.detail.anb));
-        return tffInstance;
-    }
+    internal static boost.archive.detail.anb* tff() => SingletonInstance(ref tffInstance);
 
-    internal static boost.serialization.anj* tgh()
-    {
-        if (tghInstance == null) tghInstance = (boost.serialization.anj*)NewSingletonStorage((uint)sizeof(boost.serialization.anj));
-        return tghInstance;
-    }
+    internal static boost.serialization.anj* tgh() => SingletonInstance(ref tghInstance);
 
-    internal static boost.serialization.anl* tgi()
-    {
-        if (tgiInstance == null) tgiInstance = (boost.serialization.anl*)NewSingletonStorage((uint)sizeof(boost.serialization.anl));
-        return tgiInstance;
-    }
+    internal static boost.serialization.anl* tgi() => SingletonInstance(ref tgiInstance);
 
-    internal static boost.serialization.ann* tgj()
-    {
-        if (tgjInstance == null) tgjInstance = (boost.serialization.ann*)NewSingletonStorage((uint)sizeof(boost.serialization.ann));
-        return tgjInstance;
-    }
+    internal static boost.serialization.ann* tgj() => SingletonInstance(ref tgjInstance);
 
     /// <summary>
     /// The output serializer of the MCT settings.
     /// </summary>
-    internal static boost.archive.detail.basic_oserializer* tov()
-    {
-        if (tovInstance == null) tovInstance = (boost.archive.detail.basic_oserializer*)NewSingletonStorage((uint)sizeof(boost.archive.detail.basic_oserializer));
-        return tovInstance;
-    }
+    internal static boost.archive.detail.basic_oserializer* tov() => SingletonInstance(ref tovInstance);
 
     /// <summary>
     /// Registers the analog channel pointer type with the archive and gives its pointer

@@ -551,26 +551,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Constructs the iterator base: no container yet.
     /// </summary>
-    internal static std.IteratorBaseWrapper* ResetIterator(std.IteratorBaseWrapper* _This)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)_This);
-        return _This;
-    }
+    internal static std.IteratorBaseWrapper* ResetIterator(std.IteratorBaseWrapper* _This) => (std.IteratorBaseWrapper*)tsn((std.arm*)_This);
 
     /// <summary>
     /// List iterator on _Pnode: the node is stored before the null-list check, and the iterator is
     /// attached to the list after it.
     /// </summary>
-    internal static std.CfStringHandle.StringListIteratorBase* esi(std.CfStringHandle.StringListIteratorBase* _This, int _Pnode, std.CfStringHandle* _Plist)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)_This);
-        *(int*)((byte*)_This + 4) = _Pnode;
-        if (_Plist == null)
-            _invalid_parameter_noinfo();
-
-        IteratorAdopt((std._Iterator_base_aux*)_This, (std._Container_base_aux*)_Plist);
-        return _This;
-    }
+    internal static std.CfStringHandle.StringListIteratorBase* esi(std.CfStringHandle.StringListIteratorBase* _This, int _Pnode, std.CfStringHandle* _Plist) => (std.CfStringHandle.StringListIteratorBase*)tsp((std.z.aa*)_This, (std.hw._Node*)_Pnode, (std.z*)_Plist);
 
     /// <summary>
     /// Exchanges the two iterator-bookkeeping records that the containers own; the same address

@@ -200,29 +200,11 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void DestroyVectorRange(boost.DiChannelHolder* _First, boost.DiChannelHolder* _Last, NativeOperatorShims.NativeAssignOpE* allocator)
-    {
-        for (byte* element = (byte*)_First; element != (byte*)_Last; element += 8)
-        {
-            SharedCountDestructor((boost.detail.shared_count*)(element + 4));
-        }
-    }
+    internal static unsafe void DestroyVectorRange(boost.DiChannelHolder* _First, boost.DiChannelHolder* _Last, NativeOperatorShims.NativeAssignOpE* allocator) => DestroyDequeRange((boost.DequeElement*)_First, (boost.DequeElement*)_Last, null);
 
-    internal static unsafe void DestroyListRange(boost.CounterHandle* _First, boost.CounterHandle* _Last, NativeOperatorShims.NativeAssignOpF* allocator)
-    {
-        for (byte* element = (byte*)_First; element != (byte*)_Last; element += 8)
-        {
-            SharedCountDestructor((boost.detail.shared_count*)(element + 4));
-        }
-    }
+    internal static unsafe void DestroyListRange(boost.CounterHandle* _First, boost.CounterHandle* _Last, NativeOperatorShims.NativeAssignOpF* allocator) => DestroyDequeRange((boost.DequeElement*)_First, (boost.DequeElement*)_Last, null);
 
-    internal static unsafe void DestroyMapRange(boost.MctHandle* _First, boost.MctHandle* _Last, NativeOperatorShims.NativeAssignOpG* allocator)
-    {
-        for (byte* element = (byte*)_First; element != (byte*)_Last; element += 8)
-        {
-            SharedCountDestructor((boost.detail.shared_count*)(element + 4));
-        }
-    }
+    internal static unsafe void DestroyMapRange(boost.MctHandle* _First, boost.MctHandle* _Last, NativeOperatorShims.NativeAssignOpG* allocator) => DestroyDequeRange((boost.DequeElement*)_First, (boost.DequeElement*)_Last, null);
 
     /// <summary>
     /// Destroys the channel variants in [_First, _Last). Every alternative is a shared handle, so
@@ -249,32 +231,11 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void UninitFillRange(boost.DiChannelHolder* _Ptr, uint _Count, boost.DiChannelHolder* _Val, NativeOperatorShims.NativeAssignOpE* allocator)
-    {
-        for (byte* element = (byte*)_Ptr; _Count != 0u; _Count--, element += 8)
-        {
-            *(int*)element = *(int*)_Val;
-            SharedCountCopy((boost.detail.shared_count*)(element + 4), (boost.detail.shared_count*)((byte*)_Val + 4));
-        }
-    }
+    internal static unsafe void UninitFillRange(boost.DiChannelHolder* _Ptr, uint _Count, boost.DiChannelHolder* _Val, NativeOperatorShims.NativeAssignOpE* allocator) => UninitFillRange((boost.DequeElement*)_Ptr, _Count, (boost.DequeElement*)_Val, (NativeOperatorShims.NativeAssignOpD*)null);
 
-    internal static unsafe void UninitFillRange(boost.CounterHandle* _Ptr, uint _Count, boost.CounterHandle* _Val, NativeOperatorShims.NativeAssignOpF* allocator)
-    {
-        for (byte* element = (byte*)_Ptr; _Count != 0u; _Count--, element += 8)
-        {
-            *(int*)element = *(int*)_Val;
-            SharedCountCopy((boost.detail.shared_count*)(element + 4), (boost.detail.shared_count*)((byte*)_Val + 4));
-        }
-    }
+    internal static unsafe void UninitFillRange(boost.CounterHandle* _Ptr, uint _Count, boost.CounterHandle* _Val, NativeOperatorShims.NativeAssignOpF* allocator) => UninitFillRange((boost.DequeElement*)_Ptr, _Count, (boost.DequeElement*)_Val, (NativeOperatorShims.NativeAssignOpD*)null);
 
-    internal static unsafe void UninitFillRange(boost.MctHandle* _Ptr, uint _Count, boost.MctHandle* _Val, NativeOperatorShims.NativeAssignOpG* allocator)
-    {
-        for (byte* element = (byte*)_Ptr; _Count != 0u; _Count--, element += 8)
-        {
-            *(int*)element = *(int*)_Val;
-            SharedCountCopy((boost.detail.shared_count*)(element + 4), (boost.detail.shared_count*)((byte*)_Val + 4));
-        }
-    }
+    internal static unsafe void UninitFillRange(boost.MctHandle* _Ptr, uint _Count, boost.MctHandle* _Val, NativeOperatorShims.NativeAssignOpG* allocator) => UninitFillRange((boost.DequeElement*)_Ptr, _Count, (boost.DequeElement*)_Val, (NativeOperatorShims.NativeAssignOpD*)null);
 
     /// <summary>
     /// Assigns the channel variants of [_First, _Last) over live variants starting at _Dest and
@@ -347,35 +308,15 @@ internal unsafe partial class Module1
     /// Base destructor shared by the channel vectors: frees the owned auxiliary block at +0
     /// through the allocator at +4. The storage has already been released by the vector itself.
     /// </summary>
-    internal static unsafe void DestroyValue(NativeOperatorShims.ChannelListAValue* storage)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)storage + 4), *(std._Aux_cont**)storage, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)storage);
-    }
+    internal static unsafe void DestroyValue(NativeOperatorShims.ChannelListAValue* storage) => DestroyAllocatorHolder((std.AllocatorHolder*)storage);
 
-    internal static unsafe void DestroyValue(NativeOperatorShims.VectorBase2Value* storage)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)storage + 4), *(std._Aux_cont**)storage, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)storage);
-    }
+    internal static unsafe void DestroyValue(NativeOperatorShims.VectorBase2Value* storage) => DestroyAllocatorHolder((std.AllocatorHolder*)storage);
 
-    internal static unsafe void DestroyValue(NativeOperatorShims.ChannelListCValue* storage)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)storage + 4), *(std._Aux_cont**)storage, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)storage);
-    }
+    internal static unsafe void DestroyValue(NativeOperatorShims.ChannelListCValue* storage) => DestroyAllocatorHolder((std.AllocatorHolder*)storage);
 
-    internal static unsafe void DestroyValue(NativeOperatorShims.ListSourceValue* storage)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)storage + 4), *(std._Aux_cont**)storage, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)storage);
-    }
+    internal static unsafe void DestroyValue(NativeOperatorShims.ListSourceValue* storage) => DestroyAllocatorHolder((std.AllocatorHolder*)storage);
 
-    internal static unsafe void DestroyValue(NativeOperatorShims.DequeHeaderValue* storage)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)storage + 4), *(std._Aux_cont**)storage, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)storage);
-    }
+    internal static unsafe void DestroyValue(NativeOperatorShims.DequeHeaderValue* storage) => DestroyAllocatorHolder((std.AllocatorHolder*)storage);
 
     // ---- shared holders of the configuration --------------------------------------------------
 
@@ -639,11 +580,7 @@ internal unsafe partial class Module1
     /// Base destructor of the set: frees the owned auxiliary block at +0 through the allocator at
     /// +4.
     /// </summary>
-    internal static unsafe void vds(std.baj* a)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)a + 4), *(std._Aux_cont**)a, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)a);
-    }
+    internal static unsafe void vds(std.baj* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
     // ---- array of 4-byte values (buffer at +0, size at +4, capacity at +8) --------------------
 

@@ -251,43 +251,19 @@ internal unsafe partial class Module1
         return AuxContainerGet(aux);
     }
 
-    internal static unsafe std.IteratorBaseDerived* InitIteratorBase(std.IteratorBaseDerived* a)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
-        return a;
-    }
+    internal static unsafe std.IteratorBaseDerived* InitIteratorBase(std.IteratorBaseDerived* a) => (std.IteratorBaseDerived*)tsn((std.arm*)a);
 
     /// <summary>
     /// Stores the node at offset 4 and binds the iterator to the map. A null map is reported, but
     /// only after the node has been written.
     /// </summary>
-    internal static unsafe std.OrderedMap.const_iterator* InitConstIterator(std.OrderedMap.const_iterator* a, std.TreeBaseC._Node* _Pnode, std.OrderedMap* _Plist)
-    {
-        InitIteratorBase((std.IteratorBaseDerived*)a);
-        *(int*)((byte*)a + 4) = (int)_Pnode;
-        if (_Plist == null)
-        {
-            _invalid_parameter_noinfo();
-        }
-        IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
-        return a;
-    }
+    internal static unsafe std.OrderedMap.const_iterator* InitConstIterator(std.OrderedMap.const_iterator* a, std.TreeBaseC._Node* _Pnode, std.OrderedMap* _Plist) => (std.OrderedMap.const_iterator*)tsp((std.z.aa*)a, (std.hw._Node*)_Pnode, (std.z*)_Plist);
 
     /// <summary>
     /// Iterator over the string-keyed map: the node is stored at offset 4 and the iterator is bound
     /// to the map; a null map is reported after the node is written.
     /// </summary>
-    internal static unsafe TreeMap.iterator* InitIterator(TreeMap.iterator* a, nb._Node* _Pnode, TreeMap* _Plist)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
-        *(int*)((byte*)a + 4) = (int)_Pnode;
-        if (_Plist == null)
-        {
-            _invalid_parameter_noinfo();
-        }
-        IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
-        return a;
-    }
+    internal static unsafe TreeMap.iterator* InitIterator(TreeMap.iterator* a, nb._Node* _Pnode, TreeMap* _Plist) => (TreeMap.iterator*)tsp((std.z.aa*)a, (std.hw._Node*)_Pnode, (std.z*)_Plist);
 
     internal static unsafe std.OrderedMap.iterator* MakeOrderedMapIterator(std.OrderedMap.iterator* a, std.TreeBaseC._Node* _Pnode, std.OrderedMap* _Plist)
     {
@@ -299,36 +275,12 @@ internal unsafe partial class Module1
     /// Checked vector iterator over the 12-byte variant elements: the position must lie between the
     /// first pointer (+12) and the last pointer (+16) of the vector, both included.
     /// </summary>
-    internal static unsafe std.DequeIterator* InitDequeIterator(std.DequeIterator* a, int _Ptr, std._Container_base_aux* _Pvector)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
-        if (_Pvector == null
-            || (uint)_Ptr < (uint)(*(int*)((byte*)_Pvector + 12))
-            || (uint)_Ptr > (uint)(*(int*)((byte*)_Pvector + 16)))
-        {
-            _invalid_parameter_noinfo();
-        }
-        IteratorAdopt((std._Iterator_base_aux*)a, _Pvector);
-        *(int*)((byte*)a + 4) = _Ptr;
-        return a;
-    }
+    internal static unsafe std.DequeIterator* InitDequeIterator(std.DequeIterator* a, int _Ptr, std._Container_base_aux* _Pvector) => (std.DequeIterator*)ConstructCheckedScanIterator((std.bam*)a, (USB1616LGRDataLog._SCAN_ITEM_*)_Ptr, _Pvector);
 
     /// <summary>
     /// Same checked construction for the analog channel list, whose elements are 8 bytes.
     /// </summary>
-    internal static unsafe NativeOperatorShims.DequeIterator* InitDequeIterator(NativeOperatorShims.DequeIterator* a, boost.DequeElement* _Ptr, NativeOperatorShims._Container_base_aux* _Pvector)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
-        if (_Pvector == null
-            || (uint)_Ptr < (uint)(*(int*)((byte*)_Pvector + 12))
-            || (uint)_Ptr > (uint)(*(int*)((byte*)_Pvector + 16)))
-        {
-            _invalid_parameter_noinfo();
-        }
-        IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Pvector);
-        *(int*)((byte*)a + 4) = (int)_Ptr;
-        return a;
-    }
+    internal static unsafe NativeOperatorShims.DequeIterator* InitDequeIterator(NativeOperatorShims.DequeIterator* a, boost.DequeElement* _Ptr, NativeOperatorShims._Container_base_aux* _Pvector) => (NativeOperatorShims.DequeIterator*)ConstructCheckedScanIterator((std.bam*)a, (USB1616LGRDataLog._SCAN_ITEM_*)_Ptr, (std._Container_base_aux*)_Pvector);
 
     /// <summary>
     /// Checked dereference of a calibration map iterator: it must be bound and must not sit on the
@@ -795,207 +747,80 @@ internal unsafe partial class Module1
         return storage;
     }
 
-    internal static unsafe boost.archive.detail.rm* pux()
+    /// <summary>
+    /// The singleton kept in instance, created zeroed on first use.
+    /// </summary>
+    private static unsafe T* SingletonInstance<T>(ref T* instance) where T : unmanaged
     {
-        if (puxInstance == null) puxInstance = (boost.archive.detail.rm*)NewSingletonStorage((uint)sizeof(boost.archive.detail.rm));
-        return puxInstance;
+        if (instance == null) instance = (T*)NewSingletonStorage((uint)sizeof(T));
+        return instance;
     }
 
-    internal static unsafe boost.archive.detail.su* pye()
-    {
-        if (pyeInstance == null) pyeInstance = (boost.archive.detail.su*)NewSingletonStorage((uint)sizeof(boost.archive.detail.su));
-        return pyeInstance;
-    }
+    internal static unsafe boost.archive.detail.rm* pux() => SingletonInstance(ref puxInstance);
 
-    internal static unsafe boost.archive.detail.sw* pyf()
-    {
-        if (pyfInstance == null) pyfInstance = (boost.archive.detail.sw*)NewSingletonStorage((uint)sizeof(boost.archive.detail.sw));
-        return pyfInstance;
-    }
+    internal static unsafe boost.archive.detail.su* pye() => SingletonInstance(ref pyeInstance);
 
-    internal static unsafe boost.serialization.ta* pyw()
-    {
-        if (pywInstance == null) pywInstance = (boost.serialization.ta*)NewSingletonStorage((uint)sizeof(boost.serialization.ta));
-        return pywInstance;
-    }
+    internal static unsafe boost.archive.detail.sw* pyf() => SingletonInstance(ref pyfInstance);
 
-    internal static unsafe boost.serialization.tc* pyx()
-    {
-        if (pyxInstance == null) pyxInstance = (boost.serialization.tc*)NewSingletonStorage((uint)sizeof(boost.serialization.tc));
-        return pyxInstance;
-    }
+    internal static unsafe boost.serialization.ta* pyw() => SingletonInstance(ref pywInstance);
 
-    internal static unsafe boost.archive.detail.tq* qco()
-    {
-        if (qcoInstance == null) qcoInstance = (boost.archive.detail.tq*)NewSingletonStorage((uint)sizeof(boost.archive.detail.tq));
-        return qcoInstance;
-    }
+    internal static unsafe boost.serialization.tc* pyx() => SingletonInstance(ref pyxInstance);
 
-    internal static unsafe boost.archive.detail.tu* qcp()
-    {
-        if (qcpInstance == null) qcpInstance = (boost.archive.detail.tu*)NewSingletonStorage((uint)sizeof(boost.archive.detail.tu));
-        return qcpInstance;
-    }
+    internal static unsafe boost.archive.detail.tq* qco() => SingletonInstance(ref qcoInstance);
 
-    internal static unsafe boost.archive.detail.basic_iserializer* sbo()
-    {
-        if (sboInstance == null) sboInstance = (boost.archive.detail.basic_iserializer*)NewSingletonStorage((uint)sizeof(boost.archive.detail.basic_iserializer));
-        return sboInstance;
-    }
+    internal static unsafe boost.archive.detail.tu* qcp() => SingletonInstance(ref qcpInstance);
 
-    internal static unsafe agq* sdb()
-    {
-        if (sdbInstance == null) sdbInstance = (agq*)NewSingletonStorage((uint)sizeof(agq));
-        return sdbInstance;
-    }
+    internal static unsafe boost.archive.detail.basic_iserializer* sbo() => SingletonInstance(ref sboInstance);
 
-    internal static unsafe ahm* sfs()
-    {
-        if (sfsInstance == null) sfsInstance = (ahm*)NewSingletonStorage((uint)sizeof(ahm));
-        return sfsInstance;
-    }
+    internal static unsafe agq* sdb() => SingletonInstance(ref sdbInstance);
 
-    internal static unsafe aho* sft()
-    {
-        if (sftInstance == null) sftInstance = (aho*)NewSingletonStorage((uint)sizeof(aho));
-        return sftInstance;
-    }
+    internal static unsafe ahm* sfs() => SingletonInstance(ref sfsInstance);
 
-    internal static unsafe ahq* sfu()
-    {
-        if (sfuInstance == null) sfuInstance = (ahq*)NewSingletonStorage((uint)sizeof(ahq));
-        return sfuInstance;
-    }
+    internal static unsafe aho* sft() => SingletonInstance(ref sftInstance);
 
-    internal static unsafe ahs* shg()
-    {
-        if (shgInstance == null) shgInstance = (ahs*)NewSingletonStorage((uint)sizeof(ahs));
-        return shgInstance;
-    }
+    internal static unsafe ahq* sfu() => SingletonInstance(ref sfuInstance);
 
-    internal static unsafe ahu* shh()
-    {
-        if (shhInstance == null) shhInstance = (ahu*)NewSingletonStorage((uint)sizeof(ahu));
-        return shhInstance;
-    }
+    internal static unsafe ahs* shg() => SingletonInstance(ref shgInstance);
 
-    internal static unsafe ahw* shi()
-    {
-        if (shiInstance == null) shiInstance = (ahw*)NewSingletonStorage((uint)sizeof(ahw));
-        return shiInstance;
-    }
+    internal static unsafe ahu* shh() => SingletonInstance(ref shhInstance);
 
-    internal static unsafe ahy* shj()
-    {
-        if (shjInstance == null) shjInstance = (ahy*)NewSingletonStorage((uint)sizeof(ahy));
-        return shjInstance;
-    }
+    internal static unsafe ahw* shi() => SingletonInstance(ref shiInstance);
 
-    internal static unsafe aig* sir()
-    {
-        if (sirInstance == null) sirInstance = (aig*)NewSingletonStorage((uint)sizeof(aig));
-        return sirInstance;
-    }
+    internal static unsafe ahy* shj() => SingletonInstance(ref shjInstance);
 
-    internal static unsafe aii* sis()
-    {
-        if (sisInstance == null) sisInstance = (aii*)NewSingletonStorage((uint)sizeof(aii));
-        return sisInstance;
-    }
+    internal static unsafe aig* sir() => SingletonInstance(ref sirInstance);
 
-    internal static unsafe aik* sit()
-    {
-        if (sitInstance == null) sitInstance = (aik*)NewSingletonStorage((uint)sizeof(aik));
-        return sitInstance;
-    }
+    internal static unsafe aii* sis() => SingletonInstance(ref sisInstance);
 
-    internal static unsafe ait* smq()
-    {
-        if (smqInstance == null) smqInstance = (ait*)NewSingletonStorage((uint)sizeof(ait));
-        return smqInstance;
-    }
+    internal static unsafe aik* sit() => SingletonInstance(ref sitInstance);
 
-    internal static unsafe aiv* smr()
-    {
-        if (smrInstance == null) smrInstance = (aiv*)NewSingletonStorage((uint)sizeof(aiv));
-        return smrInstance;
-    }
+    internal static unsafe ait* smq() => SingletonInstance(ref smqInstance);
 
-    internal static unsafe aix* sms()
-    {
-        if (smsInstance == null) smsInstance = (aix*)NewSingletonStorage((uint)sizeof(aix));
-        return smsInstance;
-    }
+    internal static unsafe aiv* smr() => SingletonInstance(ref smrInstance);
 
-    internal static unsafe ajb* snr()
-    {
-        if (snrInstance == null) snrInstance = (ajb*)NewSingletonStorage((uint)sizeof(ajb));
-        return snrInstance;
-    }
+    internal static unsafe aix* sms() => SingletonInstance(ref smsInstance);
 
-    internal static unsafe ajd* sns()
-    {
-        if (snsInstance == null) snsInstance = (ajd*)NewSingletonStorage((uint)sizeof(ajd));
-        return snsInstance;
-    }
+    internal static unsafe ajb* snr() => SingletonInstance(ref snrInstance);
 
-    internal static unsafe ajf* snt()
-    {
-        if (sntInstance == null) sntInstance = (ajf*)NewSingletonStorage((uint)sizeof(ajf));
-        return sntInstance;
-    }
+    internal static unsafe ajd* sns() => SingletonInstance(ref snsInstance);
 
-    internal static unsafe boost.serialization.bfm* wnv()
-    {
-        if (wnvInstance == null) wnvInstance = (boost.serialization.bfm*)NewSingletonStorage((uint)sizeof(boost.serialization.bfm));
-        return wnvInstance;
-    }
+    internal static unsafe ajf* snt() => SingletonInstance(ref sntInstance);
 
-    internal static unsafe boost.archive.detail.bfk* wnm()
-    {
-        if (wnmInstance == null) wnmInstance = (boost.archive.detail.bfk*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bfk));
-        return wnmInstance;
-    }
+    internal static unsafe boost.serialization.bfm* wnv() => SingletonInstance(ref wnvInstance);
 
-    internal static unsafe boost.archive.detail.bfs* wpb()
-    {
-        if (wpbInstance == null) wpbInstance = (boost.archive.detail.bfs*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bfs));
-        return wpbInstance;
-    }
+    internal static unsafe boost.archive.detail.bfk* wnm() => SingletonInstance(ref wnmInstance);
 
-    internal static unsafe boost.archive.detail.bgj* wrt()
-    {
-        if (wrtInstance == null) wrtInstance = (boost.archive.detail.bgj*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bgj));
-        return wrtInstance;
-    }
+    internal static unsafe boost.archive.detail.bfs* wpb() => SingletonInstance(ref wpbInstance);
 
-    internal static unsafe boost.serialization.bgl* wsc()
-    {
-        if (wscInstance == null) wscInstance = (boost.serialization.bgl*)NewSingletonStorage((uint)sizeof(boost.serialization.bgl));
-        return wscInstance;
-    }
+    internal static unsafe boost.archive.detail.bgj* wrt() => SingletonInstance(ref wrtInstance);
 
-    internal static unsafe boost.archive.detail.bgr* wtg()
-    {
-        if (wtgInstance == null) wtgInstance = (boost.archive.detail.bgr*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bgr));
-        return wtgInstance;
-    }
+    internal static unsafe boost.serialization.bgl* wsc() => SingletonInstance(ref wscInstance);
 
-    internal static unsafe boost.archive.detail.bgx* wus()
-    {
-        if (wusInstance == null) wusInstance = (boost.archive.detail.bgx*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bgx));
-        return wusInstance;
-    }
+    internal static unsafe boost.archive.detail.bgr* wtg() => SingletonInstance(ref wtgInstance);
 
-    internal static unsafe boost.serialization.bgz* wvb()
-    {
-        if (wvbInstance == null) wvbInstance = (boost.serialization.bgz*)NewSingletonStorage((uint)sizeof(boost.serialization.bgz));
-        return wvbInstance;
-    }
+    internal static unsafe boost.archive.detail.bgx* wus() => SingletonInstance(ref wusInstance);
 
-    internal static unsafe boost.archive.detail.bhg* wwo()
-    {
-        if (wwoInstance == null) wwoInstance = (boost.archive.detail.bhg*)NewSingletonStorage((uint)sizeof(boost.archive.detail.bhg));
-        return wwoInstance;
-    }
+    internal static unsafe boost.serialization.bgz* wvb() => SingletonInstance(ref wvbInstance);
+
+    internal static unsafe boost.archive.detail.bhg* wwo() => SingletonInstance(ref wwoInstance);
 }

@@ -45,31 +45,14 @@ internal unsafe partial class Module1
     /// Binds a list iterator: the base is cleared, the node stored at offset 4, and the iterator
     /// then attached to _Plist. A null list is reported after the node is written.
     /// </summary>
-    internal static ListIteratorBase* InitListIteratorBase(ListIteratorBase* a, ListNodeBase._Node* _Pnode, ListContainer2* _Plist)
-    {
-        IteratorBaseAuxConstruct((std._Iterator_base_aux*)a);
-        *(ListNodeBase._Node**)((byte*)a + 4) = _Pnode;
-        if (_Plist == null)
-        {
-            _invalid_parameter_noinfo();
-        }
-        IteratorAdopt((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
-        return a;
-    }
+    internal static ListIteratorBase* InitListIteratorBase(ListIteratorBase* a, ListNodeBase._Node* _Pnode, ListContainer2* _Plist) => (ListIteratorBase*)tsp((std.z.aa*)a, (std.hw._Node*)_Pnode, (std.z*)_Plist);
 
     /// <summary>
     /// Two list iterators are equal when they hold the same node. An unbound iterator, or two from
     /// different lists, are reported first.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsEqual(ListIteratorBase* a, ListIteratorBase* _Right)
-    {
-        if (!IteratorHasContainer((std._Iterator_base_aux*)a) || !IteratorSameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
-        {
-            _invalid_parameter_noinfo();
-        }
-        return *(ListNodeBase._Node**)((byte*)a + 4) == *(ListNodeBase._Node**)((byte*)_Right + 4);
-    }
+    internal static bool IsEqual(ListIteratorBase* a, ListIteratorBase* _Right) => IsEqualTo((MapTree.const_iterator*)a, (MapTree.const_iterator*)_Right);
 
     /// <summary>
     /// A list node holds the next link at 0, the previous link at 4 and the entry pointer at 8.
@@ -98,21 +81,13 @@ internal unsafe partial class Module1
     /// Base part of the list destructor: the aux block (pointer at offset 0, allocator at 4) is
     /// released.
     /// </summary>
-    internal static void DestroyListValueBase(ListValueBase* a)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)a + 4), *(std._Aux_cont**)a, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)a);
-    }
+    internal static void DestroyListValueBase(ListValueBase* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
     /// <summary>
     /// Base part of the map destructor: the aux block (pointer at offset 0, allocator at 4) is
     /// released.
     /// </summary>
-    internal static void DestroyMapBase(MapBase* a)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)a + 4), *(std._Aux_cont**)a, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)a);
-    }
+    internal static void DestroyMapBase(MapBase* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
     /// <summary>
     /// Copy-constructs _Count channel variants equal to *_Val into raw 12-byte slots: the which
@@ -457,21 +432,13 @@ internal unsafe partial class Module1
     /// Base part of the vector destructor: the aux block (pointer at offset 0, allocator at 4) is
     /// released.
     /// </summary>
-    internal static void ClearViewBase(VectorViewBase* a)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)a + 4), *(std._Aux_cont**)a, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)a);
-    }
+    internal static void ClearViewBase(VectorViewBase* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
     /// <summary>
     /// Base part of the tree destructor: the aux block (pointer at offset 0, allocator at 4) is
     /// released.
     /// </summary>
-    internal static void ClearTreeHeader(TreeHeader* a)
-    {
-        AuxContainerDeallocate((std.dr*)((byte*)a + 4), *(std._Aux_cont**)a, 1u);
-        ContainerBaseAuxDestructor((std._Container_base_aux*)a);
-    }
+    internal static void ClearTreeHeader(TreeHeader* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
     // ---- list of item handles (Module1.Designer) ----------------------------------------------
 
@@ -602,24 +569,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empties the event settings handle the same way as CloseMctHandle.
     /// </summary>
-    internal static void ReleaseEventConfig(EventConfigHolder* holder)
-    {
-        int counted = *(int*)((byte*)holder + 4);
-        *(int*)holder = 0;
-        *(int*)((byte*)holder + 4) = 0;
-        SharedCountDestructor((boost.detail.shared_count*)&counted);
-    }
+    internal static void ReleaseEventConfig(EventConfigHolder* holder) => CloseMctHandle((MctHandle*)holder);
 
     /// <summary>
     /// Empties the configuration handle the same way as CloseMctHandle.
     /// </summary>
-    internal static void ReleaseConfiguration(boost.configuration_p* handle)
-    {
-        int counted = *(int*)((byte*)handle + 4);
-        *(int*)handle = 0;
-        *(int*)((byte*)handle + 4) = 0;
-        SharedCountDestructor((boost.detail.shared_count*)&counted);
-    }
+    internal static void ReleaseConfiguration(boost.configuration_p* handle) => CloseMctHandle((MctHandle*)handle);
 
     /// <summary>
     /// Deleting destructor of a configuration handle: the count at offset 4 is released, and the
@@ -638,24 +593,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empties the item handle the same way as CloseMctHandle.
     /// </summary>
-    internal static void ResetItemHandle(NativeItemHandle* handle)
-    {
-        int counted = *(int*)((byte*)handle + 4);
-        *(int*)handle = 0;
-        *(int*)((byte*)handle + 4) = 0;
-        SharedCountDestructor((boost.detail.shared_count*)&counted);
-    }
+    internal static void ResetItemHandle(NativeItemHandle* handle) => CloseMctHandle((MctHandle*)handle);
 
     /// <summary>
     /// Empties the location handle the same way as CloseMctHandle.
     /// </summary>
-    internal static void DestroyLocation(NativeLocationHandle* handle)
-    {
-        int counted = *(int*)((byte*)handle + 4);
-        *(int*)handle = 0;
-        *(int*)((byte*)handle + 4) = 0;
-        SharedCountDestructor((boost.detail.shared_count*)&counted);
-    }
+    internal static void DestroyLocation(NativeLocationHandle* handle) => CloseMctHandle((MctHandle*)handle);
 
     /// <summary>
     /// Deleting destructor of a location handle, the one ptn gives for the same handle type.
@@ -682,67 +625,27 @@ internal unsafe partial class Module1
     /// <summary>
     /// Type information of PathBuilder, created zeroed on first use and kept for the process.
     /// </summary>
-    internal static boost.serialization.wi* qnx()
-    {
-        if (qnxInstance == null)
-        {
-            qnxInstance = (boost.serialization.wi*)AllocateBytes((uint)sizeof(boost.serialization.wi));
-            memset(qnxInstance, 0, (uint)sizeof(boost.serialization.wi));
-        }
-        return qnxInstance;
-    }
+    internal static boost.serialization.wi* qnx() => SingletonInstance(ref qnxInstance);
 
     /// <summary>
     /// Pointer saver of PathBuilder, created zeroed on first use.
     /// </summary>
-    internal static boost.archive.detail.wo* qoy()
-    {
-        if (qoyInstance == null)
-        {
-            qoyInstance = (boost.archive.detail.wo*)AllocateBytes((uint)sizeof(boost.archive.detail.wo));
-            memset(qoyInstance, 0, (uint)sizeof(boost.archive.detail.wo));
-        }
-        return qoyInstance;
-    }
+    internal static boost.archive.detail.wo* qoy() => SingletonInstance(ref qoyInstance);
 
     /// <summary>
     /// Object saver of PathBuilder, created zeroed on first use.
     /// </summary>
-    internal static boost.archive.detail.wq* qpj()
-    {
-        if (qpjInstance == null)
-        {
-            qpjInstance = (boost.archive.detail.wq*)AllocateBytes((uint)sizeof(boost.archive.detail.wq));
-            memset(qpjInstance, 0, (uint)sizeof(boost.archive.detail.wq));
-        }
-        return qpjInstance;
-    }
+    internal static boost.archive.detail.wq* qpj() => SingletonInstance(ref qpjInstance);
 
     /// <summary>
     /// Pointer loader of PathBuilder, created zeroed on first use.
     /// </summary>
-    internal static boost.archive.detail.xa* qrl()
-    {
-        if (qrlInstance == null)
-        {
-            qrlInstance = (boost.archive.detail.xa*)AllocateBytes((uint)sizeof(boost.archive.detail.xa));
-            memset(qrlInstance, 0, (uint)sizeof(boost.archive.detail.xa));
-        }
-        return qrlInstance;
-    }
+    internal static boost.archive.detail.xa* qrl() => SingletonInstance(ref qrlInstance);
 
     /// <summary>
     /// Object loader of PathBuilder, created zeroed on first use.
     /// </summary>
-    internal static boost.archive.detail.xc* qry()
-    {
-        if (qryInstance == null)
-        {
-            qryInstance = (boost.archive.detail.xc*)AllocateBytes((uint)sizeof(boost.archive.detail.xc));
-            memset(qryInstance, 0, (uint)sizeof(boost.archive.detail.xc));
-        }
-        return qryInstance;
-    }
+    internal static boost.archive.detail.xc* qry() => SingletonInstance(ref qryInstance);
 
     /// <summary>
     /// Registers PathBuilder pointers with the saving archive and gives their pointer saver.

@@ -376,17 +376,9 @@ internal unsafe partial class Module1
         return oxeInstance;
     }
 
-    internal static boost.archive.detail.ml* oxs()
-    {
-        if (oxsInstance == null) oxsInstance = (boost.archive.detail.ml*)NewSingletonStorage((uint)sizeof(boost.archive.detail.ml));
-        return oxsInstance;
-    }
+    internal static boost.archive.detail.ml* oxs() => SingletonInstance(ref oxsInstance);
 
-    internal static boost.archive.detail.mn* oxt()
-    {
-        if (oxtInstance == null) oxtInstance = (boost.archive.detail.mn*)NewSingletonStorage((uint)sizeof(boost.archive.detail.mn));
-        return oxtInstance;
-    }
+    internal static boost.archive.detail.mn* oxt() => SingletonInstance(ref oxtInstance);
 
     /// <summary>
     /// pointer_iserializer&lt;xml_iarchive, Repository&gt;: linked to the iserializer pal names; a
@@ -458,41 +450,17 @@ internal unsafe partial class Module1
         return pbnInstance;
     }
 
-    internal static boost.archive.detail.nx* pgb()
-    {
-        if (pgbInstance == null) pgbInstance = (boost.archive.detail.nx*)NewSingletonStorage((uint)sizeof(boost.archive.detail.nx));
-        return pgbInstance;
-    }
+    internal static boost.archive.detail.nx* pgb() => SingletonInstance(ref pgbInstance);
 
-    internal static boost.archive.detail.nz* pgc()
-    {
-        if (pgcInstance == null) pgcInstance = (boost.archive.detail.nz*)NewSingletonStorage((uint)sizeof(boost.archive.detail.nz));
-        return pgcInstance;
-    }
+    internal static boost.archive.detail.nz* pgc() => SingletonInstance(ref pgcInstance);
 
-    internal static boost.serialization.od* pgt()
-    {
-        if (pgtInstance == null) pgtInstance = (boost.serialization.od*)NewSingletonStorage((uint)sizeof(boost.serialization.od));
-        return pgtInstance;
-    }
+    internal static boost.serialization.od* pgt() => SingletonInstance(ref pgtInstance);
 
-    internal static boost.serialization.of* pgu()
-    {
-        if (pguInstance == null) pguInstance = (boost.serialization.of*)NewSingletonStorage((uint)sizeof(boost.serialization.of));
-        return pguInstance;
-    }
+    internal static boost.serialization.of* pgu() => SingletonInstance(ref pguInstance);
 
-    internal static boost.archive.detail.ox* pkg()
-    {
-        if (pkgInstance == null) pkgInstance = (boost.archive.detail.ox*)NewSingletonStorage((uint)sizeof(boost.archive.detail.ox));
-        return pkgInstance;
-    }
+    internal static boost.archive.detail.ox* pkg() => SingletonInstance(ref pkgInstance);
 
-    internal static boost.archive.detail.oz* pkh()
-    {
-        if (pkhInstance == null) pkhInstance = (boost.archive.detail.oz*)NewSingletonStorage((uint)sizeof(boost.archive.detail.oz));
-        return pkhInstance;
-    }
+    internal static boost.archive.detail.oz* pkh() => SingletonInstance(ref pkhInstance);
 
     /// <summary>
     /// Deletes a Repository the archive created (checked_delete; no destructor of it is among the
