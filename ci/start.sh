@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program and starts it under the 32-bit Mono runtime on an Xvfb display
-# (DISPLAY is used as given; without one, an Xvfb is started on :99).
+# (DISPLAY is used when an X server answers there; else an Xvfb is started on a free display).
 set -e
 cd "$(dirname "$0")/.."
 bash ci/setup.sh

@@ -222,6 +222,9 @@ namespace DAQLog
                 splash.Dispose();
                 splash = null;
             }
+            // Mono sizes an auto-sized tool strip panel to its tallest strip, which hides the
+            // toolbar under the menu; a fixed-size panel takes the height of all its rows.
+            toolStripContainer.TopToolStripPanel.AutoSize = false;
             RefreshButtons();
         }
 
