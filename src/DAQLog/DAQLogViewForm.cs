@@ -254,13 +254,6 @@ namespace DAQLog
         /// </summary>
         private unsafe void ShowConfigDetails()
         {
-            DirectoryDetailSplit.Panel2.Controls.Clear();
-            if (details != null)
-            {
-                details.Dispose();
-            }
-            details = null;
-
             galsaren.LocationItemAdapter lia = curItem();
             galsaren.lgr5300.USB1616LGRConfig* cfg;
             try
@@ -273,9 +266,29 @@ namespace DAQLog
                 ShowLocationDetails(curLoc());
                 return;
             }
+            ShowDetailTabs(
+                ("Description", new DAQLog.lgr5300.DescPage(lia, cfg)),
+                ("Acquisition", new DAQLog.lgr5300.DAQPage(cfg)),
+                ("Analog Inputs", new DAQLog.lgr5300.AIPage(cfg)),
+                ("Counter Inputs", new DAQLog.lgr5300.CIPage(cfg)),
+                ("Digital Inputs", new DAQLog.lgr5300.DIPage(cfg)),
+                ("Log Events", new DAQLog.lgr5300.EventPage(cfg)));
+        }
+
+        /// <summary>
+        /// Replaces the detail view, as ShowLocationDetails does, with a tab for each page; the
+        /// new view is returned.
+        /// </summary>
+        private UserControl ShowDetailTabs(params (string title, UserControl page)[] pages)
+        {
+            DirectoryDetailSplit.Panel2.Controls.Clear();
+            if (details != null)
+            {
+                details.Dispose();
+            }
             TabControl tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
-            void AddPage(string title, UserControl page)
+            foreach ((string title, UserControl page) in pages)
             {
                 TabPage tab = new TabPage(title);
                 tab.AutoScroll = true;
@@ -283,17 +296,11 @@ namespace DAQLog
                 tab.Controls.Add(page);
                 tabs.TabPages.Add(tab);
             }
-            AddPage("Description", new DAQLog.lgr5300.DescPage(lia, cfg));
-            AddPage("Acquisition", new DAQLog.lgr5300.DAQPage(cfg));
-            AddPage("Analog Inputs", new DAQLog.lgr5300.AIPage(cfg));
-            AddPage("Counter Inputs", new DAQLog.lgr5300.CIPage(cfg));
-            AddPage("Digital Inputs", new DAQLog.lgr5300.DIPage(cfg));
-            AddPage("Log Events", new DAQLog.lgr5300.EventPage(cfg));
-
             details = new UserControl();
             details.Controls.Add(tabs);
             DirectoryDetailSplit.Panel2.Controls.Add(details);
             details.Dock = DockStyle.Fill;
+            return details;
         }
 
         /// <summary>
@@ -320,33 +327,12 @@ namespace DAQLog
                 return;
             }
 
-            DirectoryDetailSplit.Panel2.Controls.Clear();
-            if (details != null)
-            {
-                details.Dispose();
-            }
-            details = null;
-
             galsaren.lgr5300.USB1616LGRConfig* cfg = global::Module1.GetConfig((boost.aac*)((byte*)dl + 560));
-            TabControl tabs = new TabControl();
-            tabs.Dock = DockStyle.Fill;
-            TabPage logTab = new TabPage("Log");
-            UserControl logPage = new DAQLog.lgr5300.LogPage(dl, cfg);
-            logPage.Dock = DockStyle.Fill;
-            logTab.Controls.Add(logPage);
-            tabs.TabPages.Add(logTab);
-            TabPage settingsTab = new TabPage("Settings");
-            UserControl settingsPage = new DAQLog.lgr5300.SettingsPage((global::USB1616LGRDataLog*)dl, cfg);
-            settingsPage.Dock = DockStyle.Fill;
-            settingsTab.Controls.Add(settingsPage);
-            tabs.TabPages.Add(settingsTab);
-
+            UserControl view = ShowDetailTabs(
+                ("Log", new DAQLog.lgr5300.LogPage(dl, cfg)),
+                ("Settings", new DAQLog.lgr5300.SettingsPage((global::USB1616LGRDataLog*)dl, cfg)));
             IntPtr dataLog = (IntPtr)dl;
-            details = new UserControl();
-            details.Disposed += delegate { global::Module1.ReleaseDataLog((galsaren.lgr5300.USB1616LGRDataLog*)dataLog); };
-            details.Controls.Add(tabs);
-            DirectoryDetailSplit.Panel2.Controls.Add(details);
-            details.Dock = DockStyle.Fill;
+            view.Disposed += delegate { global::Module1.ReleaseDataLog((galsaren.lgr5300.USB1616LGRDataLog*)dataLog); };
         }
 
         private void DisposeManaged()

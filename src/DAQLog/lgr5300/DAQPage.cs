@@ -402,13 +402,7 @@ namespace DAQLog.lgr5300
             // The items are enum names, and Value is set with ToString, so the stored unit must
             // match one of them.
             durationUnitsCell.Items.AddRange(Enum.GetNames(typeof(eDAQDuration)));
-            // Counts of scans are whole numbers; other duration units are shown with three
-            // decimals.
-            ScanCountFormat = "N0";
-            if (_daq.DurationUnit != eDAQDuration.scans)
-            {
-                ScanCountFormat = "N3";
-            }
+            SetScanCountFormat();
             durationUnitsCell.Value = _daq.DurationUnit.ToString();
             row.Cells.Add(durationUnitsCell);
 
@@ -574,11 +568,7 @@ namespace DAQLog.lgr5300
             else if (e.ColumnIndex == 0)
             {
                 _daq.DurationUnit = (eDAQDuration)Enum.Parse(typeof(eDAQDuration), cell.Value.ToString());
-                ScanCountFormat = "N0";
-                if (_daq.DurationUnit != eDAQDuration.scans)
-                {
-                    ScanCountFormat = "N3";
-                }
+                SetScanCountFormat();
             }
             else
             {
@@ -609,6 +599,19 @@ namespace DAQLog.lgr5300
                 _showingValues = false;
             }
             scanGrid.Invalidate();
+        }
+
+        /// <summary>
+        /// Counts of scans are whole numbers; other duration units are shown with three
+        /// decimals.
+        /// </summary>
+        private void SetScanCountFormat()
+        {
+            ScanCountFormat = "N0";
+            if (_daq.DurationUnit != eDAQDuration.scans)
+            {
+                ScanCountFormat = "N3";
+            }
         }
 
         /// <summary>
