@@ -312,17 +312,9 @@ namespace DAQLog
         /// </summary>
         private unsafe void ShowDataDetails()
         {
-            galsaren.LocationItemAdapter lia = curItem();
-            galsaren.lgr5300.USB1616LGRDataLog* dl = (galsaren.lgr5300.USB1616LGRDataLog*)global::Module1.@new(592u);
-            global::Module1.ConstructLocationItem((galsaren.LocationItem*)dl, 592u);
-            byte* text = stackalloc byte[28];
-            galsaren.LocationAdapter.ToNative((std.al*)text, lia.Path);
-            global::Module1.xpm((std.al*)global::Module1.GetLocationPath((galsaren.LocationItem*)dl), (std.al*)text);
-            bool read = global::Module1.DataLogReadFile((galsaren.DataLog*)dl, (std.al*)text);
-            global::Module1.xph((std.al*)text);
-            if (!read)
+            galsaren.lgr5300.USB1616LGRDataLog* dl = ReadDataLog(curItem().Path);
+            if (dl == null)
             {
-                global::Module1.delete(dl);
                 ShowLocationDetails(curLoc());
                 return;
             }

@@ -237,16 +237,9 @@ namespace DAQLog
         /// </summary>
         internal static unsafe bool ConvertDataLog(string source, string dest, BackgroundWorker worker, int file, int files)
         {
-            galsaren.lgr5300.USB1616LGRDataLog* dl = (galsaren.lgr5300.USB1616LGRDataLog*)global::Module1.@new(592u);
-            global::Module1.ConstructLocationItem((galsaren.LocationItem*)dl, 592u);
-            byte* text = stackalloc byte[28];
-            galsaren.LocationAdapter.ToNative((std.al*)text, source);
-            global::Module1.xpm((std.al*)global::Module1.GetLocationPath((galsaren.LocationItem*)dl), (std.al*)text);
-            bool read = global::Module1.DataLogReadFile((galsaren.DataLog*)dl, (std.al*)text);
-            global::Module1.xph((std.al*)text);
-            if (!read)
+            galsaren.lgr5300.USB1616LGRDataLog* dl = ReadDataLog(source);
+            if (dl == null)
             {
-                global::Module1.delete(dl);
                 return false;
             }
             try
@@ -257,6 +250,27 @@ namespace DAQLog
             {
                 global::Module1.ReleaseDataLog(dl);
             }
+        }
+
+        /// <summary>
+        /// A native data log with the file at path read into it by DataLogReadFile, or null when
+        /// the file cannot be read. ReleaseDataLog frees it.
+        /// </summary>
+        internal static unsafe galsaren.lgr5300.USB1616LGRDataLog* ReadDataLog(string path)
+        {
+            galsaren.lgr5300.USB1616LGRDataLog* dl = (galsaren.lgr5300.USB1616LGRDataLog*)global::Module1.@new(592u);
+            global::Module1.ConstructLocationItem((galsaren.LocationItem*)dl, 592u);
+            byte* text = stackalloc byte[28];
+            galsaren.LocationAdapter.ToNative((std.al*)text, path);
+            global::Module1.xpm((std.al*)global::Module1.GetLocationPath((galsaren.LocationItem*)dl), (std.al*)text);
+            bool read = global::Module1.DataLogReadFile((galsaren.DataLog*)dl, (std.al*)text);
+            global::Module1.xph((std.al*)text);
+            if (!read)
+            {
+                global::Module1.delete(dl);
+                return null;
+            }
+            return dl;
         }
 
         /// <summary>

@@ -350,13 +350,8 @@ namespace galsaren.lgr5300
 		{
 			if (value == null) value = string.Empty;
 			if (Get(text) == value) return false;
-			byte[] bytes = System.Text.Encoding.Default.GetBytes(value);
 			byte* temp = stackalloc byte[28];
-			Module1.xqf((std.al*)temp);
-			fixed (byte* chars = bytes)
-			{
-				Module1.AppendStringBytes((std.al*)temp, chars, (uint)bytes.Length);
-			}
+			LocationAdapter.ToNative((std.al*)temp, value);
 			Module1.xpm((std.al*)text, (std.al*)temp);
 			Module1.xph((std.al*)temp);
 			return true;
