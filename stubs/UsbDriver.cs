@@ -17,7 +17,6 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 using galsaren.lgr5300;
 
 internal unsafe partial class Module1
@@ -167,17 +166,7 @@ internal unsafe partial class Module1
         {
             return status;
         }
-        byte[] bytes = Encoding.Default.GetBytes(UsbLoggerSerial());
-        if ((uint)bytes.Length + 1u > bufferSize)
-        {
-            return UsbStatusBufferTooSmall;
-        }
-        for (int i = 0; i < bytes.Length; i++)
-        {
-            buffer[i] = unchecked((sbyte)bytes[i]);
-        }
-        buffer[bytes.Length] = 0;
-        return UsbStatusOk;
+        return CopyAnsiText(UsbLoggerSerial(), buffer, bufferSize) ? UsbStatusOk : UsbStatusBufferTooSmall;
     }
 
     /// <summary>
