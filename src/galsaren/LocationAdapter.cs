@@ -1089,13 +1089,12 @@ namespace galsaren
     }
 
     /// <summary>
-    /// Lists the folder again and reports the new row count.
+    /// Lists the folder again and reports the new row count; the old rows are left to their
+    /// holders, as the background update leaves them.
     /// </summary>
     public void Refresh()
     {
-      List<LocationItemAdapter> old = _items;
       _items = ScanItems();
-      DisposeItems(old);
       ItemsCountChanged(_items.Count);
     }
 

@@ -203,6 +203,23 @@ namespace DAQLog.Tests
             }
         }
 
+        // Refresh Location leaves the selected settings item whole: Save writes its edit and the window closes.
+        [Fact]
+        public void RefreshKeepsTheSelectedItemSavableAndTheWindowCloses()
+        {
+            using (TestHome home = new TestHome())
+            {
+                string file = NewSettings(LocationAdapter.Create("settings", home.Dir("settings"), (int)eLocationType.ConfigStore), eDeviceType.LGR_5329, "Field").Path;
+                LocationAdapter.Destroy();
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                Field<LocationsExplorer>(form, "explorer").CurrentItem.Description = "edited";
+                TestHome.Call(form, "refreshLocationButton_Click", null, EventArgs.Empty);
+                TestHome.Call(form, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+                TestHome.Close(form);
+                Assert.Equal("edited", M.NativeNarrowStringValue(M.GetItemDescription((LocationItem*)Read(file))));
+            }
+        }
+
         // The wizard's Finish writes <name>.set into the folder, lists and selects it; the file holds the model, name and options.
         [Fact]
         public void NewSettingsFileIsWrittenListedAndSelected()
