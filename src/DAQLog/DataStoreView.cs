@@ -135,16 +135,14 @@ namespace DAQLog
 
         private void DateDirectories_CheckedChanged(object sender, EventArgs e)
         {
-            // Selecting split or hyphenate sets that flag and clears the other; both are cleared
-            // when Keep The Same is selected.
+            // Selecting split or hyphenate sets that flag, and its native setter clears the other;
+            // both are cleared only when Keep The Same is selected.
             if (radioSplitDateDir.Checked)
             {
                 _la.SplitDateDirectory = true;
-                _la.HyphenateDateDirectory = false;
             }
             else if (radioHyphenate.Checked)
             {
-                _la.SplitDateDirectory = false;
                 _la.HyphenateDateDirectory = true;
             }
             else
