@@ -164,12 +164,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Frees what DataLogReadFile gave the data log, then the data log itself: the settings handle
-    /// at +560, the name, directory and extension strings, the scan items and their storage, and
-    /// the vector's auxiliary block.
+    /// Frees what ReadDataLog and DataLogReadFile gave the data log, then the data log itself: the
+    /// item's own strings (the path among them), the settings handle at +560, the name, directory
+    /// and extension strings, the scan items and their storage, and the vector's auxiliary block.
+    /// A data log whose read failed has only its item strings to free.
     /// </summary>
     internal static void ReleaseDataLog(galsaren.lgr5300.USB1616LGRDataLog* dataLog)
     {
+        foreach (int at in new[] { 8, 36, 64, 92, 120, 148, 188, 220, 260 })
+        {
+            xph((std.al*)((byte*)dataLog + at));
+        }
         SharedCountDestructor((boost.detail.shared_count*)((byte*)dataLog + 564));
         for (int at = 336; at <= 420; at += 28)
         {

@@ -267,7 +267,7 @@ namespace DAQLog
             global::Module1.xph((std.al*)text);
             if (!read)
             {
-                global::Module1.delete(dl);
+                global::Module1.ReleaseDataLog(dl);
                 return null;
             }
             return dl;
