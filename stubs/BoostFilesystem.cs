@@ -1,8 +1,8 @@
 /*
  * Stand-in for the compiled parts of boost::filesystem (v3, Windows build) and boost::system that
- * Module1 calls: status, exists, file_size, create_directory, remove, create_directories,
- * copy_file, directory iteration (first entry, increment, close), the path's code conversion
- * and the system error category. This is a stand-in backed by System.IO, not boost itself.
+ * Module1 calls: status, exists, file_size, create_directory, remove, copy_file, directory
+ * iteration (increment, close), the path's code conversion and the system error category.
+ * This is a stand-in backed by System.IO, not boost itself.
  *
  * Layouts, as the x86 build has them:
  *  - std::string / std::wstring (28 bytes): +4 the text in place (16 chars, or 8 wchar_t) or a
@@ -49,7 +49,6 @@ internal unsafe partial class Module1
     /// Open directory searches, keyed by the handle stored in dir_itr_imp (+36).
     /// </summary>
     private static readonly Dictionary<int, IEnumerator<string>> directorySearches = new Dictionary<int, IEnumerator<string>>();
-    private static int lastDirectorySearch;
 
     // ---------------------------------------------------------------- std::string / std::wstring
 
@@ -400,44 +399,6 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// detail::create_directories(p, ec): creates p and any missing parents. True when a
-    /// directory was created; false, with no error, when p already is a directory. A file in the
-    /// way (ERROR_ALREADY_EXISTS) is an error.
-    /// </summary>
-    internal static bool CreateDirectories(FilePath* p, error_code* ec)
-    {
-        string host = HostPathOf(p);
-        int errorValue;
-        int type = ProbeFileType(host, out errorValue);
-        if (type == FileTypeDirectory)
-        {
-            if (ec != null)
-            {
-                ClearErrorCode(ec);
-            }
-            return false;
-        }
-        errorValue = 0;
-        if (type == FileTypeRegular)
-        {
-            errorValue = ERROR_ALREADY_EXISTS;
-        }
-        else
-        {
-            try
-            {
-                Directory.CreateDirectory(host);
-            }
-            catch (Exception failure) when (failure is IOException || failure is UnauthorizedAccessException
-                || failure is ArgumentException || failure is NotSupportedException)
-            {
-                errorValue = Win32ErrorOf(failure);
-            }
-        }
-        return ReportFilesystemResult(ec, errorValue, "create_directories", NativeWideStringValue(p));
-    }
-
-    /// <summary>
     /// detail::copy_file(from, to, option, ec): copies the file's bytes. With fail_if_exists an
     /// existing target is left alone and reported as ERROR_FILE_EXISTS; with overwrite_if_exists
     /// it is replaced. A missing source is ERROR_FILE_NOT_FOUND.
@@ -505,53 +466,6 @@ internal unsafe partial class Module1
             return entryPath.Length >= 2 && entryPath[1] == ':' ? entryPath.Substring(0, 2) : string.Empty;
         }
         return entryPath.Substring(0, last);
-    }
-
-    /// <summary>
-    /// The first step of a directory_iterator (dir_itr_first): opens a search of directory and
-    /// stores its handle (+36) and first entry in imp, whose path must be a constructed, empty
-    /// std::wstring. True when there is a first entry; false for an empty directory (the handle
-    /// is then closed) or on an error, which goes to *ec or is thrown.
-    /// </summary>
-    internal static bool DirectoryIteratorFirst(dir_itr_imp* imp, FilePath* directory, error_code* ec)
-    {
-        string native = NativeWideStringValue(directory);
-        string host = ToHostPath(native);
-        IEnumerator<string> entries;
-        try
-        {
-            entries = Directory.EnumerateFileSystemEntries(host).GetEnumerator();
-            if (!entries.MoveNext())
-            {
-                entries.Dispose();
-                if (ec != null)
-                {
-                    ClearErrorCode(ec);
-                }
-                *(int*)((byte*)imp + 36) = 0;
-                return false;
-            }
-        }
-        catch (Exception failure) when (failure is IOException || failure is UnauthorizedAccessException
-            || failure is ArgumentException || failure is NotSupportedException)
-        {
-            SetFilesystemError(ec, Win32ErrorOf(failure), "directory_iterator::construct", native);
-            *(int*)((byte*)imp + 36) = 0;
-            return false;
-        }
-        int handle;
-        lock (directorySearches)
-        {
-            handle = ++lastDirectorySearch;
-            directorySearches.Add(handle, entries);
-        }
-        *(int*)((byte*)imp + 36) = handle;
-        SetDirectoryEntry(imp, native, entries.Current);
-        if (ec != null)
-        {
-            ClearErrorCode(ec);
-        }
-        return true;
     }
 
     /// <summary>
