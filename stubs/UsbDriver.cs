@@ -6,6 +6,8 @@
  *   DAQLOG_USB_PID     product id, one of 238, 239, 250, 251, 252 (decimal); unset or any other
  *                      value: no logger is attached.
  *   DAQLOG_USB_SERIAL  its serial number (default "000000000000").
+ *   DAQLOG_USB_PLUG    optional file: when named, the logger is attached only while that file
+ *                      exists, so it can be attached and detached from outside while running.
  *   DAQLOG_USB_MEMORY  optional file that holds the logger's memory, so that what one run writes
  *                      the next run reads; without it the memory lives only in this process.
  * The attached logger has device number 1 (the word the callers keep at device + 112), 1 MiB of
@@ -51,8 +53,10 @@ internal unsafe partial class Module1
     private static ushort UsbLoggerProductId()
     {
         string text = Environment.GetEnvironmentVariable("DAQLOG_USB_PID");
+        string plug = Environment.GetEnvironmentVariable("DAQLOG_USB_PLUG");
         ushort pid;
-        if (string.IsNullOrEmpty(text) || !ushort.TryParse(text.Trim(), out pid) || !IsSupportedProductId(pid))
+        if (string.IsNullOrEmpty(text) || !ushort.TryParse(text.Trim(), out pid) || !IsSupportedProductId(pid)
+            || (!string.IsNullOrEmpty(plug) && !File.Exists(plug)))
         {
             return 0;
         }
