@@ -504,6 +504,7 @@ namespace DAQLog
                 la = LocationAdapter.Create(serialno, usbPath, (int)eLocationType.LoggerDevice);
                 if (la != null)
                 {
+                    la.IsReady = true;
                     lvi = new ListViewItem(la.Name, ImgLoggerDevice);
                     lvi.Group = deviceGroup;
                     lvi.Tag = la;

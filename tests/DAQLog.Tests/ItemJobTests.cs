@@ -50,26 +50,51 @@ namespace DAQLog.Tests
             }
         }
 
+        // Deploy offers the attached logger beside the SD card; picked, it gets the model and option bits.
         [Fact]
-        public void DeployToTheLoggerWritesTheModelAndOptionsIntoItsMemory()
+        public void DeployOffersTheLoggerBesideTheSdCardAndWritesTheModelAndOptionsIntoItsMemory()
         {
             using (TestHome home = new TestHome())
             {
+                string memory = Path.Combine(home.Folder, "memory.bin");
                 home.Set("DAQLOG_USB_PID", "252");
-                home.Set("DAQLOG_USB_SERIAL", "123456789012");
-                home.Set("DAQLOG_USB_MEMORY", Path.Combine(home.Folder, "memory.bin"));
+                home.Set("DAQLOG_USB_MEMORY", memory);
+                home.Set("DAQLOG_SD_DRIVE", home.Dir("card"));
+                home.Set("DAQLOG_SD_LETTER", "E");
                 LocationAdapter settings = SettingsFolder(home);
-                LocationAdapter logger = LocationAdapter.Create("X", M.LoggerDevicePath(252), (int)eLocationType.LoggerDevice);
-
-                Assert.True(logger.Add(settings.Items[0]));
-                boost.UsbDevice* device = UsbDeviceFunctions.openDevice(logger.Path);
-                USB1616LGRConfig* read = TestHome.NewConfig();
-                Assert.True(M.ReadSettingsFromDevice(UsbDeviceFunctions.getDeviceHandle(device), read));
-                UsbDeviceFunctions.releaseDevice(device);
-                UsbDeviceFunctions.freeDevice(device);
-                Assert.Equal(eDeviceType.LGR_5329, M.LocationItemDeviceType((LocationItem*)read));
-                Assert.Equal(new[] { true, true, true, false, false },
-                    new[] { M.IsOption464Set(read), M.IsOption465Set(read), M.IsOption466Set(read), M.IsOption467Set(read), M.IsOption468Set(read) });
+                LocationAdapter.Create("CARD", "E:", (int)eLocationType.CardReader);
+                DAQLogViewForm form = TestHome.ShowMainForm();
+                try
+                {
+                    M.CheckDevices();
+                    string[] offered = null;
+                    Timer timer = new Timer { Interval = 20 };
+                    timer.Tick += delegate
+                    {
+                        Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.Visible);
+                        ListView targets = open is DeployTargetForm ? TestHome.Field<ListView>(open, "TargetsView") : null;
+                        if (targets != null)
+                        {
+                            offered = targets.Items.Cast<ListViewItem>().Select(i => i.Group.Header + ": " + i.Text).ToArray();
+                            targets.Items.Cast<ListViewItem>().First(i => i.Group.Header == "Logger Devices").Selected = true;
+                            TestHome.Field<Button>(open, "DeployBtn").PerformClick();
+                        }
+                        else if (open != null)
+                        {
+                            timer.Dispose();
+                            open.Close();
+                        }
+                    };
+                    timer.Start();
+                    Assert.True(TestHome.Field<LocationsExplorer>(form, "explorer").Deploy(settings.Items[0]));
+                    Assert.Equal(new[] { "Logger Devices: OM-LGR-5329", "SD Drives: CARD" }, offered);
+                    byte[] image = File.ReadAllBytes(memory);
+                    Assert.Equal(new[] { 40962, 252, 0, 1, 4 | 16 | 2 }, Enumerable.Range(0, 5).Select(i => (int)BitConverter.ToUInt16(image, 2 * i)));
+                }
+                finally
+                {
+                    TestHome.Close(form);
+                }
             }
         }
 
