@@ -637,7 +637,8 @@ namespace galsaren
     }
 
     /// <summary>
-    /// Adds a location of the given type (eLocationType) to the list and saves the list.
+    /// Adds a location of the given type (eLocationType) to the list and saves the list. A logger
+    /// is listed only while attached, so it stays out of the saved list.
     /// </summary>
     unsafe public static LocationAdapter Create(string name, string path, int type)
     {
@@ -654,7 +655,8 @@ namespace galsaren
       Module1.SetLocationFlags(p, type);
       NativeLocationHandle* handle = (NativeLocationHandle*)Module1.@new(8u);
       Module1.InitSharedHandle(handle, p);
-      Module1.AppendLocation(Module1.ddh, handle);
+      if (type != (int)eLocationType.LoggerDevice)
+        Module1.AppendLocation(Module1.ddh, handle);
       LocationAdapter la = new LocationAdapter(handle);
       locations.Add(la);
       if ((_dataLocations != null) && (type == (int)eLocationType.DataStore))

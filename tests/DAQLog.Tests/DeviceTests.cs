@@ -72,24 +72,34 @@ namespace DAQLog.Tests
             }
         }
 
+        // Plugging the logger in and out while running adds and removes one ready entry; a restart does not repeat it.
         [Fact]
-        public void SwitchingTheLoggerOnAndOffAddsAndRemovesItsLocation()
+        public void PluggingTheLoggerInAndOutAddsAndRemovesOneReadyEntryThatARestartDoesNotRepeat()
         {
             using (TestHome home = new TestHome())
             {
+                string plug = Path.Combine(home.Folder, "plug");
+                home.Set("DAQLOG_USB_PID", "252");
                 home.Set("DAQLOG_USB_SERIAL", Serial);
+                home.Set("DAQLOG_USB_PLUG", plug);
                 DAQLogViewForm form = TestHome.ShowMainForm();
                 try
                 {
-                    home.Set("DAQLOG_USB_PID", "252");
-                    string path = global::Module1.LoggerDevicePath(252);
+                    File.WriteAllText(plug, "");
                     global::Module1.CheckDevices();
                     ListViewItem logger = Assert.Single(Locations(form));
                     LocationAdapter la = (LocationAdapter)logger.Tag;
-                    Assert.Equal(new object[] { 8, path, "Logger Devices" }, new object[] { la.Type, la.Path, logger.Group.Header });
+                    Assert.Equal(new object[] { 8, global::Module1.LoggerDevicePath(252), "Logger Devices", true },
+                        new object[] { la.Type, la.Path, logger.Group.Header, la.IsReady });
                     Assert.IsType<USB1616LGRDeviceView>(TestHome.Field<UserControl>(form, "details"));
 
-                    home.Set("DAQLOG_USB_PID", null);
+                    TestHome.Close(form);
+                    LocationAdapter.Destroy();
+                    form = TestHome.ShowMainForm();
+                    global::Module1.CheckDevices();
+                    Assert.Single(Locations(form));
+
+                    File.Delete(plug);
                     global::Module1.CheckDevices();
                     Assert.Empty(Locations(form));
                     Assert.Empty(LocationAdapter.Locations());
