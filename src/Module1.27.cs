@@ -49,43 +49,12 @@ internal unsafe partial class Module1
         return 14u;
     }
 
-    /// <summary>
-    /// Reads an image made by BuildSettingsImage back into config through the encoder's parsers;
-    /// false when the CRC or the device-code entry does not match.
-    /// </summary>
-    internal static bool ParseSettingsImage(galsaren.lgr5300.USB1616LGRConfig* config, ushort* image)
-    {
-        uint crc = SettingsImageCrc(image, 10u);
-        if (image[5] != (ushort)crc || image[6] != (ushort)(crc >> 16))
-        {
-            return false;
-        }
-        byte* encoder = stackalloc byte[sizeof(galsaren.lgr5300.USB1616LGREncoder)];
-        memset(encoder, 0, (uint)sizeof(galsaren.lgr5300.USB1616LGREncoder));
-        *(galsaren.lgr5300.USB1616LGRConfig**)(encoder + 32) = config;
-        ushort* p = ParseEncoderEntry((galsaren.lgr5300.USB1616LGREncoder*)encoder, image);
-        if (p == image)
-        {
-            return false;
-        }
-        SetDeviceType((galsaren.LocationItem*)config, (galsaren.eDeviceType)GetEncoderCode((galsaren.lgr5300.USB1616LGREncoder*)encoder));
-        ParseEncoderFlags((galsaren.lgr5300.USB1616LGREncoder*)encoder, p);
-        return true;
-    }
-
     /// <summary>Writes the settings image of config to the start of the logger's memory.</summary>
     internal static bool WriteSettingsToDevice(galsaren.lgr5300.USB1616LGRDevice* device, galsaren.lgr5300.USB1616LGRConfig* config)
     {
         ushort* image = stackalloc ushort[8];
         uint size = BuildSettingsImage(config, image);
         return WriteMemory(device, image, 0u, size);
-    }
-
-    /// <summary>Reads the settings image at the start of the logger's memory into config.</summary>
-    internal static bool ReadSettingsFromDevice(galsaren.lgr5300.USB1616LGRDevice* device, galsaren.lgr5300.USB1616LGRConfig* config)
-    {
-        ushort* image = stackalloc ushort[8];
-        return ReadMemory(device, image, 0u, 14u) && ParseSettingsImage(config, image);
     }
 
     private static uint SettingsImageCrc(ushort* image, uint byteCount)

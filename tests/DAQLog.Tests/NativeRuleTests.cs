@@ -153,34 +153,27 @@ namespace DAQLog.Tests
             }
         }
 
-        // Settings written to a logger's memory come back through the encoder parsers: device code entry, then one bit per option.
+        // The settings image written to a logger: the device code entry, then one bit per option, in the encoder parsers' order.
         [Fact]
         public void SettingsImageCarriesDeviceCodeAndEachOptionOnItsOwnBit()
         {
-            var options = new (Action<IntPtr, bool> set, Func<IntPtr, bool> get, int bit)[]
+            var options = new (Action<IntPtr, bool> set, int bit)[]
             {
-                ((c, v) => M.SetOption467((USB1616LGRConfig*)c, v), c => M.IsOption467Set((USB1616LGRConfig*)c), 1),
-                ((c, v) => M.SetOption466((USB1616LGRConfig*)c, v), c => M.IsOption466Set((USB1616LGRConfig*)c), 2),
-                ((c, v) => M.SetOption464((USB1616LGRConfig*)c, v), c => M.IsOption464Set((USB1616LGRConfig*)c), 4),
-                ((c, v) => M.SetOption468((USB1616LGRConfig*)c, v), c => M.IsOption468Set((USB1616LGRConfig*)c), 8),
-                ((c, v) => M.SetOption465((USB1616LGRConfig*)c, v), c => M.IsOption465Set((USB1616LGRConfig*)c), 16),
+                ((c, v) => M.SetOption467((USB1616LGRConfig*)c, v), 1),
+                ((c, v) => M.SetOption466((USB1616LGRConfig*)c, v), 2),
+                ((c, v) => M.SetOption464((USB1616LGRConfig*)c, v), 4),
+                ((c, v) => M.SetOption468((USB1616LGRConfig*)c, v), 8),
+                ((c, v) => M.SetOption465((USB1616LGRConfig*)c, v), 16),
             };
             ushort* image = stackalloc ushort[8];
             USB1616LGRConfig* source = TestHome.NewConfig();
-            USB1616LGRConfig* target = TestHome.NewConfig();
             M.SetDeviceType((LocationItem*)source, eDeviceType.LGR_5329);
             foreach (var option in options)
             {
                 foreach (var other in options) other.set((IntPtr)source, other.bit == option.bit);
                 Assert.Equal(14u, M.BuildSettingsImage(source, image));
-                Assert.Equal(40962, image[0]);
-                Assert.Equal(option.bit, image[4]);
-                Assert.True(M.ParseSettingsImage(target, image));
-                Assert.Equal(eDeviceType.LGR_5329, M.LocationItemDeviceType((LocationItem*)target));
-                foreach (var other in options) Assert.Equal(other.bit == option.bit, other.get((IntPtr)target));
+                Assert.Equal(new[] { 40962, 252, option.bit }, new int[] { image[0], image[1], image[4] });
             }
-            image[4] ^= 2;
-            Assert.False(M.ParseSettingsImage(target, image));
         }
 
         // An entry's count byte tells the parsers how far to skip; a built entry must be skipped whole.
