@@ -6,10 +6,10 @@
  * A window registered here receives WM_DEVICECHANGE messages, built as Windows builds them, when
  * the stand-in devices change: the removable drive of stubs/Windows.cs becomes ready or not ready
  * (its folder appears or disappears), and the logger of stubs/UsbDriver.cs is switched on or off
- * (DAQLOG_USB_PID set or cleared, or its DAQLOG_USB_PLUG file made or deleted). The devices are checked once a second while a window is
- * registered, and by CheckDevices; a logger that is on when the window registers is announced on
- * the first check. The message goes through the window's own WndProc, so the program handles it as
- * it handles the real one.
+ * (DAQLOG_USB_PID set or cleared, or its DAQLOG_USB_PLUG file made or deleted). The devices are
+ * checked once a second while a window is registered, and by CheckDevices; a logger that is on
+ * when the window registers is announced on the first check. The message goes through the
+ * window's own WndProc, so the program handles it as it handles the real one.
  */
 using System;
 using System.Collections.Generic;
