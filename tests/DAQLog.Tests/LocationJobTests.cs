@@ -108,6 +108,17 @@ namespace DAQLog.Tests
             return tabs.TabPages.Cast<TabPage>().Select(t => t.Controls[0]).OfType<T>().Single();
         }
 
+        // Types or picks text in a cell's editor and ends the edit, as Enter does; returns what the cell shows.
+        static object Enter(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.CurrentCell = cell;
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = text;
+            Assert.True(grid.EndEdit());
+            return cell.FormattedValue;
+        }
+
         // The main window puts the explorer in its left pane and lists last run's locations in their groups.
         [Fact]
         public void StartShowsTheExplorerWithLastRunsLocationsInTheirGroups()
@@ -288,7 +299,13 @@ namespace DAQLog.Tests
                     edit(() => Field<TextBox>(desc, "txtConfigName").Text = "Renamed");
                     edit(() => Field<TextBox>(desc, "txtConfigDescription").Text = "edited");
                     edit(() => Field<CheckBox>(desc, "overWriteCheckBox").Checked = true);
-                    edit(() => Field<DataGridViewCell>(Page<DAQPage>(tabs), "postTrigRateCell").Value = 500d);
+                    DAQPage daq = Page<DAQPage>(tabs);
+                    tabs.SelectedTab = (TabPage)daq.Parent;
+                    edit(() => Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "500"));
+                    Field<ComboBox>(daq, "trigTypeCombo").SelectedValue = eTrigType.SingleAnalog;
+                    Application.DoEvents();
+                    edit(() => Enter(Field<DataGridViewCell>(daq, "preTrigCountCell"), "20"));
+                    edit(() => Enter(Field<DataGridViewCell>(Field<AnalogTrigPanel>(daq, "_analogTrigPanel"), "threshCell"), "2.5"));
                     edit(() => ((AIAdapter)Field<BindingSource>(Page<AIPage>(tabs), "aiBS")[0]).Range = eVRange.Bip1Volts);
                     edit(() => ((CIAdapter)Field<BindingSource>(Page<CIPage>(tabs), "ciBS")[0]).Mode = eCIMode.Encoder);
                     edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
@@ -309,7 +326,9 @@ namespace DAQLog.Tests
                 USB1616LGRConfig* cfg = saved.Config;
                 Assert.Equal("Renamed edited", saved.Name + " " + saved.Description);
                 Assert.True(M.IsOption464Set(cfg));
-                Assert.Equal(500d, new DAQAdapter(cfg).PostTrigRate, 6);
+                DAQAdapter acq = new DAQAdapter(cfg);
+                Assert.Equal(new[] { 500d, 20d }, new[] { acq.PostTrigRate, acq.PreTrigLength });
+                Assert.Equal(2.5, acq.AnalogThreshold, 1);
                 Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
                 Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);
                 Assert.Equal(digital, DIAdapter.Channels(cfg)[0].Enabled);

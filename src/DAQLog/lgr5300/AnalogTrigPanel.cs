@@ -459,7 +459,7 @@ namespace DAQLog.lgr5300
             r = new DataGridViewRow();
             r.HeaderCell.Value = "Threshold Level(Volts)";
             threshCell = new DataGridViewTextBoxCell();
-            threshCell.ValueType = System.Type.GetType("double");
+            threshCell.ValueType = typeof(double);
             threshCell.Value = _daq.AnalogThreshold;
             r.Cells.Add(this.threshCell);
             r.ReadOnly = _readOnly;
@@ -467,7 +467,7 @@ namespace DAQLog.lgr5300
             r = new DataGridViewRow();
             r.HeaderCell.Value = "Hysteresis Size(Volts)";
             hystCell = new DataGridViewTextBoxCell();
-            hystCell.ValueType = System.Type.GetType("double");
+            hystCell.ValueType = typeof(double);
             hystCell.Value = _daq.AnalogHysteresis;
             r.Cells.Add(this.hystCell);
             // Hysteresis is editable only when the panel is writable and the trigger is edge

@@ -370,11 +370,11 @@ namespace DAQLog.lgr5300
             DataGridViewRow row = new DataGridViewRow();
             row.HeaderCell.Value = "Pre-Trigger";
             preTrigCountCell = new DataGridViewTextBoxCell();
-            preTrigCountCell.ValueType = Type.GetType("double");
+            preTrigCountCell.ValueType = typeof(double);
             preTrigCountCell.Value = _daq.PreTrigLength;
             row.Cells.Add(preTrigCountCell);
             preTrigRateCell = new DataGridViewTextBoxCell();
-            preTrigRateCell.ValueType = Type.GetType("double");
+            preTrigRateCell.ValueType = typeof(double);
             // With an external clock the rate column shows the shared divisor instead of a rate,
             // in both rows.
             preTrigRateCell.Value = extPacing ? (double)_daq.ExtPacerDivisor : _daq.PreTrigRate;
@@ -385,11 +385,11 @@ namespace DAQLog.lgr5300
             row = new DataGridViewRow();
             row.HeaderCell.Value = "Post-Trigger";
             postTrigCountCell = new DataGridViewTextBoxCell();
-            postTrigCountCell.ValueType = Type.GetType("double");
+            postTrigCountCell.ValueType = typeof(double);
             postTrigCountCell.Value = _daq.PostTrigLength;
             row.Cells.Add(postTrigCountCell);
             postTrigRateCell = new DataGridViewTextBoxCell();
-            postTrigRateCell.ValueType = Type.GetType("double");
+            postTrigRateCell.ValueType = typeof(double);
             postTrigRateCell.Value = extPacing ? (double)_daq.ExtPacerDivisor : _daq.PostTrigRate;
             row.Cells.Add(postTrigRateCell);
             row.ReadOnly = _readOnly;
