@@ -268,7 +268,8 @@ namespace DAQLog.Tests
             }
         }
 
-        // Each page of an opened settings file edits it in place and marks it unsaved; Save keeps the edits.
+        // Each page of an opened settings file edits it in place and marks it unsaved (numbers typed and
+        // names picked in grid cells too, shown by name); Save keeps the edits.
         [Fact]
         public void EditsOnEveryPageAreSavedIntoTheSettingsFile()
         {
@@ -306,8 +307,14 @@ namespace DAQLog.Tests
                     Application.DoEvents();
                     edit(() => Enter(Field<DataGridViewCell>(daq, "preTrigCountCell"), "20"));
                     edit(() => Enter(Field<DataGridViewCell>(Field<AnalogTrigPanel>(daq, "_analogTrigPanel"), "threshCell"), "2.5"));
-                    edit(() => ((AIAdapter)Field<BindingSource>(Page<AIPage>(tabs), "aiBS")[0]).Range = eVRange.Bip1Volts);
-                    edit(() => ((CIAdapter)Field<BindingSource>(Page<CIPage>(tabs), "ciBS")[0]).Mode = eCIMode.Encoder);
+                    tabs.SelectedTab = (TabPage)Page<AIPage>(tabs).Parent;
+                    DataGridView aiGrid = Field<DataGridView>(Page<AIPage>(tabs), "aiGrid");
+                    edit(() => Assert.Equal("±1 Volts", Enter(aiGrid.Rows[0].Cells["colRange"], "±1 Volts")));
+                    Assert.Equal("±10 Volts", aiGrid.Rows[1].Cells["colRange"].FormattedValue);
+                    tabs.SelectedTab = (TabPage)Page<CIPage>(tabs).Parent;
+                    DataGridView ciGrid = Field<DataGridView>(Page<CIPage>(tabs), "ciGrid");
+                    edit(() => Assert.Equal("Encoder", Enter(ciGrid.Rows[0].Cells["colMode"], "Encoder")));
+                    edit(() => Assert.Equal("2X", Enter(ciGrid.Rows[0].Cells["colOption"], "2X")));
                     edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;
@@ -331,6 +338,7 @@ namespace DAQLog.Tests
                 Assert.Equal(2.5, acq.AnalogThreshold, 1);
                 Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
                 Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);
+                Assert.Equal(CounterOptionCode._2X, CIAdapter.Channels(cfg)[0].Option);
                 Assert.Equal(digital, DIAdapter.Channels(cfg)[0].Enabled);
                 Assert.Equal(button, new EventAdapter(cfg).OnButtonPress);
             }

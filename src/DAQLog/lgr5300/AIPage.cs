@@ -212,6 +212,7 @@ namespace DAQLog.lgr5300
 			this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
 			this.colRange = new System.Windows.Forms.DataGridViewComboBoxColumn();
+			this.colRange.CellTemplate = new NamedComboBoxCell();
 			this.colUnits = new System.Windows.Forms.DataGridViewComboBoxColumn();
 			((System.ComponentModel.ISupportInitialize)(this.aiGrid)).BeginInit();
 			this.SuspendLayout();
@@ -672,6 +673,40 @@ namespace DAQLog.lgr5300
 			} else {
 				base.Dispose( false );
 			}
+		}
+	}
+
+	/// <summary>
+	/// Combo cell that shows the DisplayMember of the DataSource item whose ValueMember equals the
+	/// cell value, and turns a shown name back into that value. Mono's combo cell formats and
+	/// parses through DataGridViewCell alone (and its grid raises no CellParsing); on .NET the
+	/// base cell already maps this way, so the result is the same there.
+	/// </summary>
+	internal class NamedComboBoxCell : DataGridViewComboBoxCell
+	{
+		private object ItemWith(string member, object value) {
+			if (value != null && DataSource != null && !string.IsNullOrEmpty(member))
+				foreach (object item in (System.Collections.IEnumerable)DataSource)
+					if (Equals(Member(item, member), value))
+						return item;
+			return null;
+		}
+
+		private static object Member(object item, string member) {
+			return TypeDescriptor.GetProperties(item)[member].GetValue(item);
+		}
+
+		protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+			TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context) {
+			object shown = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+			object item = ItemWith(ValueMember, value);
+			return item == null ? shown : Member(item, DisplayMember);
+		}
+
+		public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+			TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter) {
+			object item = ItemWith(DisplayMember, formattedValue);
+			return item == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter) : Member(item, ValueMember);
 		}
 	}
 }

@@ -98,6 +98,7 @@ namespace DAQLog.lgr5300
             this.colEnabled = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFormat = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colFormat.CellTemplate = new NamedComboBoxCell();
             ((System.ComponentModel.ISupportInitialize)(this.diGrid)).BeginInit();
             this.SuspendLayout();
             // 

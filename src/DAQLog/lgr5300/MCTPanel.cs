@@ -65,6 +65,7 @@ namespace DAQLog.lgr5300 {
       this.colChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.colOn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
       this.colMCTType = new System.Windows.Forms.DataGridViewComboBoxColumn();
+      this.colMCTType.CellTemplate = new NamedComboBoxCell();
       this.colThreshold = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.colHysteresis = new System.Windows.Forms.DataGridViewTextBoxColumn();
       ((System.ComponentModel.ISupportInitialize)(this.mctGridView)).BeginInit();
