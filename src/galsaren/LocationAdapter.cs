@@ -277,12 +277,16 @@ namespace galsaren
     }
 
     /// <summary>
-    /// Copies the item's file to file through the native copy, which refuses to overwrite an
-    /// existing file (IOException).
+    /// Writes a settings item's current settings, unsaved edits included, to file as Save does,
+    /// leaving the item, its own file and its dirty flag as they are. Other items copy their file
+    /// through the native copy, which refuses to overwrite an existing file (IOException).
     /// </summary>
     unsafe public void SaveCopyAs(string file)
     {
-      LocationAdapter.CopyFile(Path, file);
+      if (Type == (int)eLocationItemType.Configs)
+        LocationAdapter.WriteSettingsArchive(Config, file);
+      else
+        LocationAdapter.CopyFile(Path, file);
     }
     #endregion //Item Methods
 

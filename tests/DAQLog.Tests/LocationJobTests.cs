@@ -344,23 +344,31 @@ namespace DAQLog.Tests
             }
         }
 
-        // Save copy refuses a target that exists; saving a data file has nothing to write.
+        // Save copy of a settings item writes its current settings, edits included, and leaves the item
+        // and its file unsaved; a data file's copy refuses a target that exists; saving a data file has
+        // nothing to write.
         [Fact]
-        public void SaveCopyAsRefusesAnExistingTargetAndADataFileHasNothingToSave()
+        public void SaveCopyAsWritesTheEditsAndADataFileCopyRefusesAnExistingTarget()
         {
             using (TestHome home = new TestHome())
             {
                 string folder = home.Dir("settings");
                 LocationItemAdapter lia = NewSettings(LocationAdapter.Create("settings", folder, (int)eLocationType.ConfigStore), eDeviceType.LGR_5325, "Field");
+                byte[] saved = File.ReadAllBytes(lia.Path);
+                new DAQAdapter(lia.Config).PostTrigRate = 500;
                 string copy = Path.Combine(home.Dir("copies"), "Copy.set");
                 lia.SaveCopyAs(copy);
-                Assert.Equal(File.ReadAllBytes(lia.Path), File.ReadAllBytes(copy));
-                File.WriteAllText(copy, "older");
-                Assert.Throws<IOException>(() => lia.SaveCopyAs(copy));
-                Assert.Equal("older", File.ReadAllText(copy));
+                Assert.Equal(500d, new DAQAdapter(Read(copy)).PostTrigRate, 6);
+                Assert.True(lia.Dirty);
+                Assert.Equal(500d, new DAQAdapter(lia.Config).PostTrigRate, 6);
+                Assert.Equal(saved, File.ReadAllBytes(lia.Path));
 
                 Touch(home.Dir("data"), "log1.dat");
                 LocationItemAdapter log = LocationAdapter.Create("data", Path.Combine(home.Folder, "data"), (int)eLocationType.DataStore).Items[0];
+                string logCopy = Path.Combine(home.Folder, "copies", "log1.dat");
+                File.WriteAllText(logCopy, "older");
+                Assert.Throws<IOException>(() => log.SaveCopyAs(logCopy));
+                Assert.Equal("older", File.ReadAllText(logCopy));
                 log.Dirty = true;
                 log.Save();
                 Assert.True(log.Dirty);
