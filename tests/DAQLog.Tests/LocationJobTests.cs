@@ -108,6 +108,17 @@ namespace DAQLog.Tests
             return tabs.TabPages.Cast<TabPage>().Select(t => t.Controls[0]).OfType<T>().Single();
         }
 
+        // Types or picks text in a cell's editor and ends the edit, as Enter does; returns what the cell shows.
+        static object Enter(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.CurrentCell = cell;
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = text;
+            Assert.True(grid.EndEdit());
+            return cell.FormattedValue;
+        }
+
         // The main window puts the explorer in its left pane and lists last run's locations in their groups.
         [Fact]
         public void StartShowsTheExplorerWithLastRunsLocationsInTheirGroups()
@@ -274,7 +285,8 @@ namespace DAQLog.Tests
             }
         }
 
-        // Each page of an opened settings file edits it in place and marks it unsaved; Save keeps the edits.
+        // Each page of an opened settings file edits it in place and marks it unsaved (numbers typed and
+        // names picked in grid cells too, shown by name); Save keeps the edits.
         [Fact]
         public void EditsOnEveryPageAreSavedIntoTheSettingsFile()
         {
@@ -305,9 +317,21 @@ namespace DAQLog.Tests
                     edit(() => Field<TextBox>(desc, "txtConfigName").Text = "Renamed");
                     edit(() => Field<TextBox>(desc, "txtConfigDescription").Text = "edited");
                     edit(() => Field<CheckBox>(desc, "overWriteCheckBox").Checked = true);
-                    edit(() => Field<DataGridViewCell>(Page<DAQPage>(tabs), "postTrigRateCell").Value = 500d);
-                    edit(() => ((AIAdapter)Field<BindingSource>(Page<AIPage>(tabs), "aiBS")[0]).Range = eVRange.Bip1Volts);
-                    edit(() => ((CIAdapter)Field<BindingSource>(Page<CIPage>(tabs), "ciBS")[0]).Mode = eCIMode.Encoder);
+                    DAQPage daq = Page<DAQPage>(tabs);
+                    tabs.SelectedTab = (TabPage)daq.Parent;
+                    edit(() => Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "500"));
+                    Field<ComboBox>(daq, "trigTypeCombo").SelectedValue = eTrigType.SingleAnalog;
+                    Application.DoEvents();
+                    edit(() => Enter(Field<DataGridViewCell>(daq, "preTrigCountCell"), "20"));
+                    edit(() => Enter(Field<DataGridViewCell>(Field<AnalogTrigPanel>(daq, "_analogTrigPanel"), "threshCell"), "2.5"));
+                    tabs.SelectedTab = (TabPage)Page<AIPage>(tabs).Parent;
+                    DataGridView aiGrid = Field<DataGridView>(Page<AIPage>(tabs), "aiGrid");
+                    edit(() => Assert.Equal("±1 Volts", Enter(aiGrid.Rows[0].Cells["colRange"], "±1 Volts")));
+                    Assert.Equal("±10 Volts", aiGrid.Rows[1].Cells["colRange"].FormattedValue);
+                    tabs.SelectedTab = (TabPage)Page<CIPage>(tabs).Parent;
+                    DataGridView ciGrid = Field<DataGridView>(Page<CIPage>(tabs), "ciGrid");
+                    edit(() => Assert.Equal("Encoder", Enter(ciGrid.Rows[0].Cells["colMode"], "Encoder")));
+                    edit(() => Assert.Equal("2X", Enter(ciGrid.Rows[0].Cells["colOption"], "2X")));
                     edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;
@@ -326,31 +350,42 @@ namespace DAQLog.Tests
                 USB1616LGRConfig* cfg = saved.Config;
                 Assert.Equal("Renamed edited", saved.Name + " " + saved.Description);
                 Assert.True(M.IsOption464Set(cfg));
-                Assert.Equal(500d, new DAQAdapter(cfg).PostTrigRate, 6);
+                DAQAdapter acq = new DAQAdapter(cfg);
+                Assert.Equal(new[] { 500d, 20d }, new[] { acq.PostTrigRate, acq.PreTrigLength });
+                Assert.Equal(2.5, acq.AnalogThreshold, 1);
                 Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
                 Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);
+                Assert.Equal(CounterOptionCode._2X, CIAdapter.Channels(cfg)[0].Option);
                 Assert.Equal(digital, DIAdapter.Channels(cfg)[0].Enabled);
                 Assert.Equal(button, new EventAdapter(cfg).OnButtonPress);
             }
         }
 
-        // Save copy refuses a target that exists; saving a data file has nothing to write.
+        // Save copy of a settings item writes its current settings, edits included, and leaves the item
+        // and its file unsaved; a data file's copy refuses a target that exists; saving a data file has
+        // nothing to write.
         [Fact]
-        public void SaveCopyAsRefusesAnExistingTargetAndADataFileHasNothingToSave()
+        public void SaveCopyAsWritesTheEditsAndADataFileCopyRefusesAnExistingTarget()
         {
             using (TestHome home = new TestHome())
             {
                 string folder = home.Dir("settings");
                 LocationItemAdapter lia = NewSettings(LocationAdapter.Create("settings", folder, (int)eLocationType.ConfigStore), eDeviceType.LGR_5325, "Field");
+                byte[] saved = File.ReadAllBytes(lia.Path);
+                new DAQAdapter(lia.Config).PostTrigRate = 500;
                 string copy = Path.Combine(home.Dir("copies"), "Copy.set");
                 lia.SaveCopyAs(copy);
-                Assert.Equal(File.ReadAllBytes(lia.Path), File.ReadAllBytes(copy));
-                File.WriteAllText(copy, "older");
-                Assert.Throws<IOException>(() => lia.SaveCopyAs(copy));
-                Assert.Equal("older", File.ReadAllText(copy));
+                Assert.Equal(500d, new DAQAdapter(Read(copy)).PostTrigRate, 6);
+                Assert.True(lia.Dirty);
+                Assert.Equal(500d, new DAQAdapter(lia.Config).PostTrigRate, 6);
+                Assert.Equal(saved, File.ReadAllBytes(lia.Path));
 
                 Touch(home.Dir("data"), "log1.dat");
                 LocationItemAdapter log = LocationAdapter.Create("data", Path.Combine(home.Folder, "data"), (int)eLocationType.DataStore).Items[0];
+                string logCopy = Path.Combine(home.Folder, "copies", "log1.dat");
+                File.WriteAllText(logCopy, "older");
+                Assert.Throws<IOException>(() => log.SaveCopyAs(logCopy));
+                Assert.Equal("older", File.ReadAllText(logCopy));
                 log.Dirty = true;
                 log.Save();
                 Assert.True(log.Dirty);
