@@ -8,5 +8,5 @@ RUNTIME=${RUNTIME:-$HOME/.daqlog-mono}
 dotnet build -v q -nologo DAQLog.csproj -o build/app
 source ci/display.sh
 cd build/app
-exec env PATH="$PWD/../../stubs:$PATH" FONTCONFIG_FILE="$PWD/../../ci/fonts.conf" \
+exec env PATH="$PWD/../../stubs:$PATH" MONO_HELP_VIEWER="$PWD/../../stubs/HelpViewer" FONTCONFIG_FILE="$PWD/../../ci/fonts.conf" \
   MONO_IOMAP=all LD_LIBRARY_PATH="$RUNTIME/root/usr/lib" "$RUNTIME/root/usr/bin/mono-sgen" --config "$RUNTIME/config" DAQLog.exe "$@"

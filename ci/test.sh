@@ -11,6 +11,6 @@ cp "$RUNNER"/xunit.* build/tests/ 2>/dev/null || true
 # xunit's runner needs the facade assemblies (System.Runtime, ...) (unpacked from mono-devel by ci/setup.sh).
 cp -n "$RUNTIME"/devel/usr/lib/mono/4.5/Facades/*.dll build/tests/
 source ci/display.sh
-PATH="$PWD/stubs:$PATH" FONTCONFIG_FILE="$PWD/ci/fonts.conf" \
+PATH="$PWD/stubs:$PATH" MONO_HELP_VIEWER="$PWD/stubs/HelpViewer" FONTCONFIG_FILE="$PWD/ci/fonts.conf" \
   MONO_IOMAP=all LD_LIBRARY_PATH="$RUNTIME/root/usr/lib" "$RUNTIME/root/usr/bin/mono-sgen" --config "$RUNTIME/config" \
   build/tests/xunit.console.x86.exe build/tests/DAQLog.Tests.dll -noshadow -parallel none "$@"

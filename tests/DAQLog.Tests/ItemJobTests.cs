@@ -130,24 +130,21 @@ namespace DAQLog.Tests
             }
         }
 
-        // Under Mono, Help.ShowHelp starts $MONO_HELP_VIEWER on the file (a message box when it cannot); here a viewer that records it.
+        // Under Mono, Help.ShowHelp starts $MONO_HELP_VIEWER on the file (a message box when it cannot); ci/test.sh points it at stubs/HelpViewer.
         [Fact]
         public void HelpTopicsAsksTheHelpViewerForTheHelpFileNextToTheProgram()
         {
             using (TestHome home = new TestHome())
             {
-                string viewer = Path.Combine(home.Folder, "viewer");
-                File.WriteAllText(viewer, "#!/bin/sh\nprintf '%s\\n' \"$@\" >> \"$0.log\"\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
-                home.Set("MONO_HELP_VIEWER", viewer);
+                string log = Path.Combine(home.Folder, "help.log");
+                home.Set("DAQLOG_HELP_LOG", log);
                 DAQLogViewForm form = TestHome.ShowMainForm();
                 try
                 {
                     string chm = Path.Combine(Application.StartupPath, "DAQLogHelp.chm");
-                    Assert.False(File.Exists(chm));
                     TestHome.Call(form, "helpTopicsToolStripMenuItem_Click", form, EventArgs.Empty);
-                    TestHome.Pump(() => File.Exists(viewer + ".log") && File.ReadAllText(viewer + ".log").EndsWith("\n"));
-                    Assert.Equal(new[] { chm }, File.ReadAllLines(viewer + ".log"));
+                    TestHome.Pump(() => File.Exists(log) && File.ReadAllText(log).EndsWith("\n"));
+                    Assert.Equal(new[] { chm + " (exists)" }, File.ReadAllLines(log));
                     Assert.True(form.Visible && form.Enabled);
                 }
                 finally
