@@ -82,7 +82,7 @@ namespace DAQLog.Tests
         }
 
         // The channel grids show each channel's settings (a column bound before it is named
-        // stays empty).
+        // stays empty); each debounce input row keeps its cells under their own columns.
         [Fact]
         public void ChannelGridsShowTheChannelSettings()
         {
@@ -91,8 +91,10 @@ namespace DAQLog.Tests
             {
                 AIPage ai = new AIPage(cfg);
                 DIPage di = new DIPage(cfg);
+                CIPage ci = new CIPage(cfg);
                 form.Controls.Add(ai);
                 form.Controls.Add(di);
+                form.Controls.Add(ci);
                 form.Show();
                 Application.DoEvents();
                 DataGridView aiGrid = (DataGridView)typeof(AIPage).GetField("aiGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ai);
@@ -100,6 +102,10 @@ namespace DAQLog.Tests
                 Assert.Equal(new object[] { 1, true, eVRange.Bip10Volts },
                     new[] { "colChan", "colOn", "colRange" }.Select(c => aiGrid.Rows[1].Cells[c].Value).ToArray());
                 Assert.Equal(true, diGrid.Rows[0].Cells["colEnabled"].Value);
+                DataGridView debounceGrid = Field<DataGridView>(ci, "debounceGrid");
+                Assert.IsType<DataGridViewCheckBoxCell>(debounceGrid.Rows[1].Cells["colDbncEnabled"]);
+                Assert.Equal(new object[] { "Rising", "After-Stable", "0.5 µsec" },
+                    new[] { "colDbncEdge", "colDbncMode", "colDbncTime" }.Select(c => debounceGrid.Rows[1].Cells[c].FormattedValue).ToArray());
             }
         }
 

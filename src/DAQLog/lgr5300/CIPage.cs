@@ -675,6 +675,7 @@ namespace DAQLog.lgr5300
             this.label2 = new System.Windows.Forms.Label();
             this.debounceGrid = new System.Windows.Forms.DataGridView();
             this.colDbncChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDbncChan.CellTemplate = new VMergedDGVCell();
             this.colDbncInput = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDbncEdge = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colDbncEdge.CellTemplate = new NamedComboBoxCell();
@@ -1577,14 +1578,12 @@ namespace DAQLog.lgr5300
                     y += chgGrp;
                 }
 
-                // Every row in a group gets its own merged cell carrying the same TopRow and
-                // BottomRow.
-                merged = new VMergedDGVCell();
+                // Every row in a group has its own merged cell (the Chan column's template)
+                // carrying the same TopRow and BottomRow. Column 0 is the channel column (Chan),
+                // so the channel number spans its group of input rows.
+                merged = (VMergedDGVCell)this.debounceGrid.Rows[a].Cells[0];
                 merged.TopRow = x;
                 merged.BottomRow = y;
-                // Column 0 is the channel column (Chan), so the channel number spans its group of
-                // input rows.
-                this.debounceGrid.Rows[a].Cells[0] = merged;
 
                 
             }
