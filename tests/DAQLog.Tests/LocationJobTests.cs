@@ -338,6 +338,9 @@ namespace DAQLog.Tests
                     DataGridView ciGrid = Field<DataGridView>(Page<CIPage>(tabs), "ciGrid");
                     edit(() => Assert.Equal("Encoder", Enter(ciGrid.Rows[0].Cells["colMode"], "Encoder")));
                     edit(() => Assert.Equal("2X", Enter(ciGrid.Rows[0].Cells["colOption"], "2X")));
+                    DataGridView limits = Field<DataGridView>(Page<CIPage>(tabs), "ctrLimitsGrid");
+                    edit(() => Assert.Equal("Hexadecimal", Enter(limits.Rows[0].Cells["colFormat"], "Hexadecimal")));
+                    edit(() => Assert.Equal("3E8", Enter(limits.Rows[0].Cells["colModuloN"], "3E8")));
                     edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;
@@ -362,6 +365,7 @@ namespace DAQLog.Tests
                 Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
                 Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);
                 Assert.Equal(CounterOptionCode._2X, CIAdapter.Channels(cfg)[0].Option);
+                Assert.Equal(1000u, CIAdapter.Channels(cfg)[0].ModuloN);
                 Assert.Equal(digital, DIAdapter.Channels(cfg)[0].Enabled);
                 Assert.Equal(button, new EventAdapter(cfg).OnButtonPress);
             }

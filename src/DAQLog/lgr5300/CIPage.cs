@@ -666,6 +666,7 @@ namespace DAQLog.lgr5300
             this.colDataSize = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colDataSize.CellTemplate = new NamedComboBoxCell();
             this.colModuloN = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colModuloN.CellTemplate = new ParsingTextBoxCell();
             this.colModuloMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colModuloMode.CellTemplate = new NamedComboBoxCell();
             this.colFormat = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -1902,6 +1903,23 @@ namespace DAQLog.lgr5300
 
         private void ciGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+        }
+    }
+
+    /// <summary>
+    /// Text cell that raises its grid's CellParsing before its own parse, as the .NET grid does
+    /// when a value is committed; Mono's grid never raises CellParsing, so ctrLimitsGrid_CellParsing
+    /// (Modulo N in each row's format) runs through this cell there.
+    /// </summary>
+    internal class ParsingTextBoxCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, ValueType, cellStyle);
+            typeof(DataGridView).GetMethod("OnCellParsing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(DataGridView, new object[] { e });
+            return e.ParsingApplied ? e.Value : base.ParseFormattedValue(e.Value, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
