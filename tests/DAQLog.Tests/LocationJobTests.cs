@@ -103,7 +103,7 @@ namespace DAQLog.Tests
                     new[] { "colChan", "colOn", "colRange" }.Select(c => aiGrid.Rows[1].Cells[c].Value).ToArray());
                 Assert.Equal(true, diGrid.Rows[0].Cells["colEnabled"].Value);
                 DataGridView debounceGrid = Field<DataGridView>(ci, "debounceGrid");
-                Assert.IsType<DataGridViewCheckBoxCell>(debounceGrid.Rows[1].Cells["colDbncEnabled"]);
+                Assert.IsAssignableFrom<DataGridViewCheckBoxCell>(debounceGrid.Rows[1].Cells["colDbncEnabled"]);
                 Assert.Equal(new object[] { "Rising", "After-Stable", "0.5 µsec" },
                     new[] { "colDbncEdge", "colDbncMode", "colDbncTime" }.Select(c => debounceGrid.Rows[1].Cells[c].FormattedValue).ToArray());
             }
@@ -123,6 +123,13 @@ namespace DAQLog.Tests
             grid.EditingControl.Text = text;
             Assert.True(grid.EndEdit());
             return cell.FormattedValue;
+        }
+
+        // Clicks a check box cell as the mouse does, and does nothing more: the page commits the toggle.
+        static void Click(DataGridViewCell cell)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            TestHome.Call(cell.DataGridView, "OnCellContentClick", new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
         }
 
         // The main window puts the explorer in its left pane and lists last run's locations in their groups.
@@ -292,7 +299,7 @@ namespace DAQLog.Tests
         }
 
         // Each page of an opened settings file edits it in place and marks it unsaved (numbers typed and
-        // names picked in grid cells too, shown by name); Save keeps the edits.
+        // names picked in grid cells too, shown by name, and a check box click at once); Save keeps the edits.
         [Fact]
         public void EditsOnEveryPageAreSavedIntoTheSettingsFile()
         {
@@ -341,7 +348,7 @@ namespace DAQLog.Tests
                     DataGridView limits = Field<DataGridView>(Page<CIPage>(tabs), "ctrLimitsGrid");
                     edit(() => Assert.Equal("Hexadecimal", Enter(limits.Rows[0].Cells["colFormat"], "Hexadecimal")));
                     edit(() => Assert.Equal("3E8", Enter(limits.Rows[0].Cells["colModuloN"], "3E8")));
-                    edit(() => ((DIAdapter)((BindingSource)Field<DataGridView>(Page<DIPage>(tabs), "diGrid").DataSource)[0]).Enabled ^= true);
+                    edit(() => Click(Field<DataGridView>(Page<DIPage>(tabs), "diGrid").Rows[0].Cells["colEnabled"]));
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;
                     button = new EventAdapter(lia.Config).OnButtonPress;

@@ -209,6 +209,7 @@ namespace DAQLog.lgr5300
 			this.aiGrid = new System.Windows.Forms.DataGridView();
 			this.colChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colOn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+			this.colOn.CellTemplate = new NotifyingCheckBoxCell();
 			this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
 			this.colRange = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -707,6 +708,21 @@ namespace DAQLog.lgr5300
 			TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter) {
 			object item = ItemWith(DisplayMember, formattedValue);
 			return item == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter) : Member(item, ValueMember);
+		}
+	}
+
+	/// <summary>
+	/// Check box cell that tells its grid of a click as .NET's cell does: CurrentCellDirtyStateChanged
+	/// is raised, so the pages' handlers commit the toggle at once. Mono's cell only repaints. On .NET
+	/// the toggle is already committed (or still dirty) by then, so nothing is raised twice.
+	/// </summary>
+	internal class NotifyingCheckBoxCell : DataGridViewCheckBoxCell
+	{
+		protected override void OnContentClick(DataGridViewCellEventArgs e) {
+			base.OnContentClick(e);
+			if (EditingCellValueChanged && !DataGridView.IsCurrentCellDirty)
+				typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(DataGridView, new object[] { EventArgs.Empty });
 		}
 	}
 }

@@ -650,6 +650,7 @@ namespace DAQLog.lgr5300
             this.ciGrid = new System.Windows.Forms.DataGridView();
             this.colChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEnabled = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colEnabled.CellTemplate = new NotifyingCheckBoxCell();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colMode.CellTemplate = new NamedComboBoxCell();
@@ -663,6 +664,7 @@ namespace DAQLog.lgr5300
             this.ctrLimitsGrid = new System.Windows.Forms.DataGridView();
             this.colLimitChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colReset = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colReset.CellTemplate = new NotifyingCheckBoxCell();
             this.colDataSize = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colDataSize.CellTemplate = new NamedComboBoxCell();
             this.colModuloN = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -681,6 +683,7 @@ namespace DAQLog.lgr5300
             this.colDbncEdge = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colDbncEdge.CellTemplate = new NamedComboBoxCell();
             this.colDbncEnabled = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colDbncEnabled.CellTemplate = new NotifyingCheckBoxCell();
             this.colDbncMode = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colDbncMode.CellTemplate = new NamedComboBoxCell();
             this.colDbncTime = new System.Windows.Forms.DataGridViewComboBoxColumn();

@@ -96,6 +96,7 @@ namespace DAQLog.lgr5300
             this.diGrid = new System.Windows.Forms.DataGridView();
             this.colChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEnabled = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colEnabled.CellTemplate = new NotifyingCheckBoxCell();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFormat = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colFormat.CellTemplate = new NamedComboBoxCell();

@@ -64,6 +64,7 @@ namespace DAQLog.lgr5300 {
       this.mctGridView = new System.Windows.Forms.DataGridView();
       this.colChan = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.colOn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+      this.colOn.CellTemplate = new NotifyingCheckBoxCell();
       this.colMCTType = new System.Windows.Forms.DataGridViewComboBoxColumn();
       this.colMCTType.CellTemplate = new NamedComboBoxCell();
       this.colThreshold = new System.Windows.Forms.DataGridViewTextBoxColumn();
