@@ -298,8 +298,9 @@ namespace DAQLog.Tests
             }
         }
 
-        // Each page of an opened settings file edits it in place and marks it unsaved (numbers typed and
-        // names picked in grid cells too, shown by name, and a check box click at once); Save keeps the edits.
+        // Each page of an opened settings file edits it in place and marks it unsaved (numbers typed in
+        // their shown form and names picked in grid cells too, shown by name, and a check box click at
+        // once); Save keeps the edits. The pre-trigger cell is locked with no editor open under Immediate.
         [Fact]
         public void EditsOnEveryPageAreSavedIntoTheSettingsFile()
         {
@@ -319,6 +320,7 @@ namespace DAQLog.Tests
                     {
                         tabs.SelectedTab = tab;
                         Application.DoEvents();
+                        Assert.False(tab.Controls[0] is DAQPage && Field<DataGridViewCell>(tab.Controls[0], "preTrigCountCell").IsInEditMode);
                     }
                     Action<Action> edit = change =>
                     {
@@ -332,7 +334,7 @@ namespace DAQLog.Tests
                     edit(() => Field<CheckBox>(desc, "overWriteCheckBox").Checked = true);
                     DAQPage daq = Page<DAQPage>(tabs);
                     tabs.SelectedTab = (TabPage)daq.Parent;
-                    edit(() => Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "500"));
+                    edit(() => Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "1,500"));
                     Field<ComboBox>(daq, "trigTypeCombo").SelectedValue = eTrigType.SingleAnalog;
                     Application.DoEvents();
                     edit(() => Enter(Field<DataGridViewCell>(daq, "preTrigCountCell"), "20"));
@@ -367,7 +369,7 @@ namespace DAQLog.Tests
                 Assert.Equal("Renamed edited", saved.Name + " " + saved.Description);
                 Assert.True(M.IsOption464Set(cfg));
                 DAQAdapter acq = new DAQAdapter(cfg);
-                Assert.Equal(new[] { 500d, 20d }, new[] { acq.PostTrigRate, acq.PreTrigLength });
+                Assert.Equal(new[] { 1500d, 20d }, new[] { acq.PostTrigRate, acq.PreTrigLength });
                 Assert.Equal(2.5, acq.AnalogThreshold, 1);
                 Assert.Equal(eVRange.Bip1Volts, AIAdapter.Channels(cfg)[0].Range);
                 Assert.Equal(eCIMode.Encoder, CIAdapter.Channels(cfg)[0].Mode);

@@ -269,6 +269,8 @@ namespace DAQLog.lgr5300
                 // Immediate startup has no pre-trigger phase, so the whole row is locked even when
                 // the page is editable.
                 preTrigCountCell.OwningRow.ReadOnly = true;
+                // An editor opened before the row was locked is closed, so the cell takes no typing.
+                scanGrid.EndEdit(DataGridViewDataErrorContexts.LeaveControl);
                 preTrigCountCell.Style.ForeColor = SystemColors.GrayText;
                 preTrigCountCell.Selected = false;
                 preTrigRateCell.Style.ForeColor = SystemColors.GrayText;
@@ -369,11 +371,11 @@ namespace DAQLog.lgr5300
 
             DataGridViewRow row = new DataGridViewRow();
             row.HeaderCell.Value = "Pre-Trigger";
-            preTrigCountCell = new DataGridViewTextBoxCell();
+            preTrigCountCell = new NumberTextBoxCell();
             preTrigCountCell.ValueType = typeof(double);
             preTrigCountCell.Value = _daq.PreTrigLength;
             row.Cells.Add(preTrigCountCell);
-            preTrigRateCell = new DataGridViewTextBoxCell();
+            preTrigRateCell = new NumberTextBoxCell();
             preTrigRateCell.ValueType = typeof(double);
             // With an external clock the rate column shows the shared divisor instead of a rate,
             // in both rows.
@@ -384,11 +386,11 @@ namespace DAQLog.lgr5300
 
             row = new DataGridViewRow();
             row.HeaderCell.Value = "Post-Trigger";
-            postTrigCountCell = new DataGridViewTextBoxCell();
+            postTrigCountCell = new NumberTextBoxCell();
             postTrigCountCell.ValueType = typeof(double);
             postTrigCountCell.Value = _daq.PostTrigLength;
             row.Cells.Add(postTrigCountCell);
-            postTrigRateCell = new DataGridViewTextBoxCell();
+            postTrigRateCell = new NumberTextBoxCell();
             postTrigRateCell.ValueType = typeof(double);
             postTrigRateCell.Value = extPacing ? (double)_daq.ExtPacerDivisor : _daq.PostTrigRate;
             row.Cells.Add(postTrigRateCell);
@@ -693,6 +695,22 @@ namespace DAQLog.lgr5300
             {
                 scanGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
+        }
+    }
+
+    /// <summary>
+    /// Number cell of the scan grid. Its text is read as the .NET grid reads it, group separators
+    /// included, so a shown "10,000" edited to "12,000" commits 12000; Mono's cell parses through
+    /// the type converter, which refuses the separator.
+    /// </summary>
+    internal class NumberTextBoxCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            double number;
+            return double.TryParse(formattedValue as string, System.Globalization.NumberStyles.Any, cellStyle.FormatProvider, out number)
+                ? number : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
