@@ -216,6 +216,26 @@ namespace DAQLog
       base.OnMouseClick(e);
     }
 
+    /// <summary>
+    /// Mono's grid raises ColumnHeaderMouseClick for a header click but never calls the header
+    /// cell's OnMouseClick, as .NET does; there the click is handed on from that event.
+    /// </summary>
+    protected override void OnDataGridViewChanged()
+    {
+      base.OnDataGridViewChanged();
+      if (this.DataGridView != null && Type.GetType("Mono.Runtime") != null)
+      {
+        this.DataGridView.ColumnHeaderMouseClick -= DataGridView_ColumnHeaderMouseClick;
+        this.DataGridView.ColumnHeaderMouseClick += DataGridView_ColumnHeaderMouseClick;
+      }
+    }
+
+    private void DataGridView_ColumnHeaderMouseClick(Object sender, DataGridViewCellMouseEventArgs e)
+    {
+      if (sender == this.DataGridView && this.OwningColumn != null && e.ColumnIndex == this.OwningColumn.Index)
+        OnMouseClick(e);
+    }
+
     public bool Checked
     {
       [return: MarshalAs(UnmanagedType.U1)]

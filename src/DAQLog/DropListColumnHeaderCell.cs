@@ -113,6 +113,25 @@ namespace DAQLog
             base.OnMouseClick(e);
         }
 
+        /// <summary>Hands Mono's header clicks on to OnMouseClick, as CheckBoxColumnHeaderCell does.</summary>
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            if (DataGridView != null && Type.GetType("Mono.Runtime") != null)
+            {
+                DataGridView.ColumnHeaderMouseClick -= DataGridView_ColumnHeaderMouseClick;
+                DataGridView.ColumnHeaderMouseClick += DataGridView_ColumnHeaderMouseClick;
+            }
+        }
+
+        private void DataGridView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (sender == DataGridView && OwningColumn != null && e.ColumnIndex == OwningColumn.Index)
+            {
+                OnMouseClick(e);
+            }
+        }
+
         /// <summary>The item's property named by the owning combo column's DisplayMember or ValueMember.</summary>
         private object Member(object item, string which)
         {

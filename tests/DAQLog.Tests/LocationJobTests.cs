@@ -82,9 +82,10 @@ namespace DAQLog.Tests
         }
 
         // The channel grids show each channel's settings (a column bound before it is named
-        // stays empty); each debounce input row keeps its cells under their own columns.
+        // stays empty); each debounce input row keeps its cells under their own columns. A click on
+        // the Log header box sets Log on every channel, a second click clears it on every channel.
         [Fact]
-        public void ChannelGridsShowTheChannelSettings()
+        public void ChannelGridsShowTheChannelSettingsAndTheLogHeaderSetsEveryChannel()
         {
             USB1616LGRConfig* cfg = TestHome.NewConfig();
             using (Form form = new Form())
@@ -106,6 +107,14 @@ namespace DAQLog.Tests
                 Assert.IsAssignableFrom<DataGridViewCheckBoxCell>(debounceGrid.Rows[1].Cells["colDbncEnabled"]);
                 Assert.Equal(new object[] { "Rising", "After-Stable", "0.5 µsec" },
                     new[] { "colDbncEdge", "colDbncMode", "colDbncTime" }.Select(c => debounceGrid.Rows[1].Cells[c].FormattedValue).ToArray());
+
+                aiGrid.Rows[1].Cells["colOn"].Value = false;
+                System.Drawing.Rectangle header = aiGrid.GetCellDisplayRectangle(aiGrid.Columns["colOn"].Index, -1, false);
+                foreach (bool on in new[] { true, false })
+                {
+                    TestHome.Call(aiGrid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 8, header.Y + 8, 0));
+                    Assert.All(AIAdapter.Channels(cfg), c => Assert.Equal(on, c.Enabled));
+                }
             }
         }
 
