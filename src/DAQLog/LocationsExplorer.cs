@@ -1866,7 +1866,8 @@ namespace DAQLog
         /// </summary>
         private void itemsView_VirtualItemsSelectionRangeChanged(object sender, ListViewVirtualItemsSelectionRangeChangedEventArgs e)
         {
-            if (currentLocation == null)
+            // Mono's list raises this on a Ctrl-click too; that change is left to itemsView_MouseClick.
+            if (currentLocation == null || Control.ModifierKeys == Keys.Control)
             {
                 return;
             }
