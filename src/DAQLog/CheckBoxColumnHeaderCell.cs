@@ -167,7 +167,8 @@ namespace DAQLog
       rect.Width = (rect.Width - (boundsAdj.X + 1));
 
       Color backColorBrush = cellStyle.BackColor;
-      graphics.FillRectangle (new SolidBrush (backColorBrush), rect);
+      using (SolidBrush backBrush = new SolidBrush (backColorBrush))
+        graphics.FillRectangle (backBrush, rect);
 
       Size checkSize = rect.Size;
       // The box is the inner height minus 2, capped at 25 pixels: an inner height of 20 gives 18,
@@ -193,16 +194,17 @@ namespace DAQLog
 
       RectangleF lblRect = new RectangleF(labelRect.Location, labelRect.Size);
       Color foreColorBrush = cellStyle.ForeColor;
-      graphics.DrawString(value.ToString(), cellStyle.Font,
-        new SolidBrush(foreColorBrush), lblRect);
+      using (SolidBrush foreBrush = new SolidBrush(foreColorBrush))
+        graphics.DrawString(value.ToString(), cellStyle.Font,
+          foreBrush, lblRect);
     }
 
     protected override void OnMouseClick (DataGridViewCellMouseEventArgs e)
     {
       //if the check area of the header cell is clicked, toggle the check box
 
-      if(new Rectangle(new Point(0, 0),
-        _checkBoxRegion.Size).Contains(e.Location))
+      Rectangle cellRect = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+      if(_checkBoxRegion.Contains(new Point(e.X + cellRect.X, e.Y + cellRect.Y)))
       {
         _checked = !_checked;
 
