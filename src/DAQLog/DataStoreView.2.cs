@@ -580,7 +580,11 @@ namespace DAQLog
             txtDataBase.Text = _la.DataLogBaseName;
             txtEventBase.Text = _la.EventLogBaseName;
 
-            ToolTip ttip = new ToolTip();
+            if (components == null)
+            {
+                components = new System.ComponentModel.Container();
+            }
+            ToolTip ttip = new ToolTip(components);
             ttip.SetToolTip(radioHyphenate,
                 "Improves readability by separating the date fields with hyphens.\n" +
                 "(.\\YYYYMMDD\\* --> .\\YYYY-MM-DD\\*)");

@@ -91,7 +91,11 @@ namespace DAQLog
 
             // set up tool tips
 
-            tt = new ToolTip();
+            if (components == null)
+            {
+                components = new System.ComponentModel.Container();
+            }
+            tt = new ToolTip(components);
             tt.SetToolTip(radioHyphenate, "Improves readability by separating the date fields with hyphens.\n(.\\YYYYMMDD\\* --> .\\YYYY-MM-DD\\*)");
             tt.SetToolTip(radioSplitDateDir, "Stores data by Year, Month and Day.\n(.\\YYYYMMDD\\* --> .\\YYYY\\MM\\DD\\*)");
             tt.SetToolTip(chkIncludeDeviceName, "Categorizes data by device type.\n(.\\YYYYMMDD\\* --> <device name>\\YYYYMMDD\\*)");
