@@ -57,11 +57,12 @@ namespace DAQLog
         /// </summary>
         public System.Collections.Generic.List<galsaren.LocationAdapter> Choices
         {
-            // Each set calls InitTargetsView again, which adds two more groups and appends items
-            // without clearing the old ones.
+            // Each set clears the old groups and items, then calls InitTargetsView again.
             set
             {
                 _choices = value;
+                this.TargetsView.Items.Clear();
+                this.TargetsView.Groups.Clear();
                 this.InitTargetsView();
             }
         }
