@@ -784,7 +784,7 @@ namespace DAQLog
                     if (trimCount > 0)
                     {
                         // only trim off the count being left off
-                        foreach (ListViewItem temp in _itemsCache.GetRange(ItemsCacheMaxCount() - trimCount, trimCount))
+                        foreach (ListViewItem temp in _itemsCache.GetRange(_itemsCache.Count - trimCount, trimCount))
                         {
                             temp.Tag = null;
                         }
@@ -901,13 +901,14 @@ namespace DAQLog
             // display name.
             _lastItemIndex = -1;
 
-            int i = currentLocation.IndexOf(currentItem);
+            LocationItemAdapter renamed = (sender as LocationItemAdapter) ?? currentItem;
+            int i = currentLocation.IndexOf(renamed);
             // The renamed item is patched in place only if its row is currently cached. Otherwise
             // it is rebuilt with the new name when it next scrolls into the cache.
             if (i >= _itemsCacheStartIndex && i < _itemsCacheEndIndex)
             {
                 ListViewItem lvi = _itemsCache[i - _itemsCacheStartIndex];
-                lvi.Text = currentItem.DisplayName;
+                lvi.Text = renamed.DisplayName;
                 Rectangle b = lvi.Bounds;
                 itemsView.Invalidate(b);
             }
@@ -946,6 +947,7 @@ namespace DAQLog
             if (currentLocation == null)
             {
                 this.itemsView.SelectedIndices.Clear();
+                return;
             }
             toRemove = new List<LocationItemAdapter>();
             prevIndex = this.itemsView.SelectedIndices[0];
@@ -1154,6 +1156,8 @@ namespace DAQLog
 
             _lastItemIndex = -1;
             _itemsCache.Clear();
+            _itemsCacheStartIndex = 0;
+            _itemsCacheEndIndex = 0;
             if (prevCount == curCount)
             {
                 itemsView.VirtualListSize = 0;
@@ -1602,6 +1606,7 @@ namespace DAQLog
             dragData = new DataObject();
             dragData.SetFileDropList(sc);
             this.itemsView.DoDragDrop(dragData, supportedByLocationItem);
+            _dragList.Clear();
         }
 
         private void itemsView_DragDrop(object sender, DragEventArgs e)
