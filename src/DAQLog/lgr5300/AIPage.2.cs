@@ -471,7 +471,7 @@ namespace DAQLog.lgr5300
 			// Column Headers
 			else if (this._readOnly)
 			{
-				if (e.ColumnIndex == colUnits.Index) this.aiGrid.Cursor = Cursors.Hand;
+				this.aiGrid.Cursor = (e.ColumnIndex == colUnits.Index) ? Cursors.Hand : Cursors.Default;
 			}
 			else if (e.ColumnIndex == colOn.Index || e.ColumnIndex > colName.Index)
 			{

@@ -535,9 +535,7 @@ namespace DAQLog.lgr5300
 			} else if (e.RowIndex != -1) {
 				aiGrid.Cursor = Cursors.Default;
 			} else if (this._readOnly) {
-				if (e.ColumnIndex == this.colUnits.Index) {
-					aiGrid.Cursor = Cursors.Hand;
-				}
+				aiGrid.Cursor = (e.ColumnIndex == this.colUnits.Index) ? Cursors.Hand : Cursors.Default;
 			} else if ((e.ColumnIndex == 1) || (2 < e.ColumnIndex)) {
 				aiGrid.Cursor = Cursors.Hand;
 			} else {
