@@ -116,7 +116,7 @@ namespace DAQLog.lgr5300
 				done = true;
 			} finally {
 				if (!done) {
-					base.Dispose(true);
+					this.Dispose(true);
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace DAQLog.lgr5300
 				done = true;
 			} finally {
 				if (!done) {
-					base.Dispose( true );
+					this.Dispose( true );
 				}
 			}
 		}
