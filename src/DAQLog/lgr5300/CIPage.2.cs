@@ -80,8 +80,8 @@ namespace DAQLog.lgr5300
 		private System.ComponentModel.Container components;
 
 		/// <summary>
-		/// Read-only variant. It sets the ModuloN display format but not the radio buttons, which
-		/// keep their designer default of Decimal.
+		/// Read-only variant. It sets the ModuloN display format and checks the radio button that
+		/// matches the stored format.
 		/// </summary>
 		public unsafe CIPage(galsaren.lgr5300.USB1616LGRConfig* cfg, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool ro) {
 			_cfg = cfg;
@@ -103,6 +103,7 @@ namespace DAQLog.lgr5300
 					this.colModuloN.DefaultCellStyle.Format = "D";
 				} else {
 					this.colModuloN.DefaultCellStyle.Format = "X";
+					this.radioHexadecimal.Checked = true;
 				}
 				readOnlyOK = true;
 			} finally {
@@ -756,16 +757,16 @@ namespace DAQLog.lgr5300
 				// giving A. A value not in the list also gives num=Count, which wraps to the first
 				// entry.
 				int num = 0;
-				foreach (galsaren.eCIMode mode in this.modesBS) {
+				foreach (galsaren.CounterModeType mode in this.modesBS) {
 					num++;
-					if (this.curMode == mode) {
+					if (this.curMode == mode.Code) {
 						break;
 					}
 				}
 				if (num >= this.modesBS.Count) {
 					num = 0;
 				}
-				this.curMode = (galsaren.eCIMode)this.modesBS.List[num];
+				this.curMode = ((galsaren.CounterModeType)this.modesBS.List[num]).Code;
 				foreach (galsaren.lgr5300.CIAdapter adp in this.ciBS) {
 					if (this.curMode != adp.Mode) {
 						adp.Mode = this.curMode;
@@ -821,9 +822,13 @@ namespace DAQLog.lgr5300
 		}
 
 		/// <summary>
-		/// This handler has no read-only check, unlike the other two header handlers.
+		/// Like the other two header handlers, this one does nothing in read-only mode.
 		/// </summary>
 		private void ciGrid2_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
+
+			if (_readOnly) {
+				return;
+			}
 
 			if (this.colZMode.Index == e.ColumnIndex) {
 				int num = 0;
@@ -844,16 +849,16 @@ namespace DAQLog.lgr5300
 				}
 			} else if (e.ColumnIndex == this.colModuloMode.Index) {
 				int num2 = 0;
-				foreach (galsaren.eModuloMode typ in this.mmBS) {
+				foreach (galsaren.ModuloModeType typ in this.mmBS) {
 					num2++;
-					if (this.curMM == typ) {
+					if (this.curMM == typ.Code) {
 						break;
 					}
 				}
 				if (num2 >= this.mmBS.Count) {
 					num2 = 0;
 				}
-				this.curMM = (galsaren.eModuloMode)this.mmBS.List[num2];
+				this.curMM = ((galsaren.ModuloModeType)this.mmBS.List[num2]).Code;
 				foreach (galsaren.lgr5300.CIAdapter adp in this.ciBS) {
 					if (this.curMM != adp.ModuloMode) {
 						adp.ModuloMode = this.curMM;
@@ -869,7 +874,7 @@ namespace DAQLog.lgr5300
 				return;
 			}
 
-			if (this.colDbncEnabled.Index == e.ColumnIndex) {
+			if (this.colDbncEnabled.Index == e.ColumnIndex && !this.colDbncEnabled.ReadOnly) {
 				// Toggles the shared debounce flag and writes it to every counter.
 				this.enableDebounce = !this.enableDebounce ? true : false;
 				foreach (galsaren.lgr5300.CIAdapter adp in this.ciBS) {
@@ -877,16 +882,16 @@ namespace DAQLog.lgr5300
 				}
 			} else if (this.colDbncMode.Index == e.ColumnIndex) {
 				int num = 0;
-				foreach (galsaren.eDebounceMode mode in this.dbncModesBS) {
+				foreach (galsaren.DebounceModeType mode in this.dbncModesBS) {
 					num++;
-					if (this.dbncMode == mode) {
+					if (this.dbncMode == mode.Code) {
 						break;
 					}
 				}
 				if (num >= this.dbncModesBS.Count) {
 					num = 0;
 				}
-				this.dbncMode = (galsaren.eDebounceMode)this.dbncModesBS.List[num];
+				this.dbncMode = ((galsaren.DebounceModeType)this.dbncModesBS.List[num]).Code;
 				foreach (galsaren.lgr5300.CIAdapter adp in this.ciBS) {
 					if (this.dbncMode != adp.DebounceMode) {
 						adp.DebounceMode = this.dbncMode;
@@ -911,9 +916,9 @@ namespace DAQLog.lgr5300
 				}
 			} else if (this.colDbncEdge.Index == e.ColumnIndex) {
 				int num2 = 0;
-				foreach (galsaren.eDebounceEdge edge in this.dbncEdgesBS) {
+				foreach (galsaren.CounterEdgeType edge in this.dbncEdgesBS) {
 					num2++;
-					if (this.dbncEdge == edge) {
+					if (this.dbncEdge == edge.Code) {
 						break;
 					}
 				}
@@ -922,7 +927,7 @@ namespace DAQLog.lgr5300
 				}
 				// Only phase A edge is cycled from the header. Phase B edge is changed per cell
 				// only.
-				this.dbncEdge = (galsaren.eDebounceEdge)this.dbncEdgesBS.List[num2];
+				this.dbncEdge = ((galsaren.CounterEdgeType)this.dbncEdgesBS.List[num2]).Code;
 				foreach (galsaren.lgr5300.CIAdapter adp in this.ciBS) {
 					if (this.dbncEdge != adp.AEdge) {
 						adp.AEdge = this.dbncEdge;
@@ -1013,6 +1018,7 @@ namespace DAQLog.lgr5300
 			this.colDbncEdge.DisplayMember = "Name";
 			this.colDbncEdge.ValueMember = "Code";
 			this.colDbncEdge.DataSource = galsaren.lgr5300.CIAdapter.DebounceEdges();
+			this.dbncEdgesBS.DataSource = galsaren.lgr5300.CIAdapter.DebounceEdges();
 			this.colDbncEdge.ReadOnly = _readOnly;
 
 			this.colBEdge.DataPropertyName = "BEdge";
@@ -1126,10 +1132,10 @@ namespace DAQLog.lgr5300
 				this.colModuloN.DefaultCellStyle.Format = "X";
 			}
 			System.Collections.IEnumerator enumerator = ciBS.List.GetEnumerator();
-			while (enumerator.MoveNext()) {
+			while (!_readOnly && enumerator.MoveNext()) {
 				galsaren.lgr5300.CIAdapter temp = (galsaren.lgr5300.CIAdapter)enumerator.Current;
-				// The new format is written to every counter, keeping the shared-format rule that
-				// the constructor relies on.
+				// Outside read-only mode, the new format is written to every counter, keeping the
+				// shared-format rule that the constructor relies on.
 				temp.Format = _format;
 			}
 			this.ciGrid.Refresh();
@@ -1158,7 +1164,7 @@ namespace DAQLog.lgr5300
 		/// fails.
 		/// </summary>
 		private void ciGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
-			if (e.ColumnIndex == this.colModuloN.Index && e.RowIndex > -1) {
+			if (sender == this.ciGrid2 && e.ColumnIndex == this.colModuloN.Index && e.RowIndex > -1) {
 				// Confirm that the cell is an integer
 				System.Globalization.NumberStyles style = System.Globalization.NumberStyles.Integer;
 				uint result = 0;
