@@ -83,7 +83,8 @@ namespace DAQLog.Tests
 
         // The channel grids show each channel's settings (a column bound before it is named
         // stays empty); each debounce input row keeps its cells under their own columns. A click on
-        // the Log header box sets Log on every channel, a second click clears it on every channel.
+        // the Log header box sets Log on every channel, a second click clears it on every channel. On a
+        // LGR-5325, whose Debounce column is locked, the Debounce header box leaves every row as it is.
         [Fact]
         public void ChannelGridsShowTheChannelSettingsAndTheLogHeaderSetsEveryChannel()
         {
@@ -115,6 +116,21 @@ namespace DAQLog.Tests
                     TestHome.Call(aiGrid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 8, header.Y + 8, 0));
                     Assert.All(AIAdapter.Channels(cfg), c => Assert.Equal(on, c.Enabled));
                 }
+            }
+            USB1616LGRConfig* five = TestHome.NewConfig();
+            M.SetDeviceType((LocationItem*)five, eDeviceType.LGR_5325);
+            using (Form form = new Form())
+            {
+                CIPage ci = new CIPage(five);
+                form.Controls.Add(ci);
+                form.Show();
+                Application.DoEvents();
+                DataGridView grid = Field<DataGridView>(ci, "debounceGrid");
+                DataGridViewColumn apply = grid.Columns["colDbncEnabled"];
+                System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(apply.Index, -1, false);
+                TestHome.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 8, header.Y + 8, 0));
+                Assert.True(((CheckBoxColumnHeaderCell)apply.HeaderCell).Checked);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(false, r.Cells[apply.Index].Value));
             }
         }
 
@@ -359,6 +375,12 @@ namespace DAQLog.Tests
                     DataGridView limits = Field<DataGridView>(Page<CIPage>(tabs), "ctrLimitsGrid");
                     edit(() => Assert.Equal("Hexadecimal", Enter(limits.Rows[0].Cells["colFormat"], "Hexadecimal")));
                     edit(() => Assert.Equal("3E8", Enter(limits.Rows[0].Cells["colModuloN"], "3E8")));
+                    using (Timer ok = new Timer { Interval = 20, Enabled = true })
+                    {
+                        // A number past the 32-bit range is refused with a message and the cell keeps its value.
+                        ok.Tick += delegate { Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)?.Close(); };
+                        Assert.Equal("4294967295", Enter(limits.Rows[1].Cells["colModuloN"], "99999999999"));
+                    }
                     edit(() => Click(Field<DataGridView>(Page<DIPage>(tabs), "diGrid").Rows[0].Cells["colEnabled"]));
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;

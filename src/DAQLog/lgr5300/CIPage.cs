@@ -403,7 +403,7 @@ namespace DAQLog.lgr5300
 
             // The Debounce checkbox column is locked for read-only pages and also for the LGR_5325
             // device type, even on an editable page. Its header checkbox is still installed in
-            // that case.
+            // that case, and debounceGrid_EnabledChanged then leaves the rows as they are.
             this.colDbncEnabled.ReadOnly = _readOnly || global::Module1.LocationItemDeviceType((LocationItem*)_cfg) == eDeviceType.LGR_5325;
 
             // Needed so a checkbox click commits on the click itself and not only when the cell
@@ -541,7 +541,9 @@ namespace DAQLog.lgr5300
 
             this.colLimitChan.DataPropertyName = "Chan";
             this.colReset.DataPropertyName = "ResetOnStart";
+            this.colReset.ReadOnly = _readOnly;
             this.colModuloN.DataPropertyName = "ModuloN";
+            this.colModuloN.ReadOnly = _readOnly;
 
             this.colDataSize.DataPropertyName = "CounterWidth";
             this.colDataSize.DisplayMember = "Name";
@@ -549,6 +551,7 @@ namespace DAQLog.lgr5300
             // Counter width is stored by Code and shown by Name.
             this.cwBS.DataSource = CIAdapter.CounterWidths();
             this.colDataSize.DataSource = this.cwBS;
+            this.colDataSize.ReadOnly = _readOnly;
 
             this.colModuloMode.DataPropertyName = "ModuloMode";
             this.colModuloMode.DisplayMember = "Name";
@@ -563,6 +566,7 @@ namespace DAQLog.lgr5300
             // value. That is why its editor sets SelectedItem rather than SelectedValue.
             this.fmtsBS.DataSource = CIAdapter.Formats();
             this.colFormat.DataSource = this.fmtsBS;
+            this.colFormat.ReadOnly = _readOnly;
 
             //Set the drop down column headers
             if (!_readOnly)
@@ -1406,6 +1410,8 @@ namespace DAQLog.lgr5300
             DataGridViewCheckBoxColumn column = null;
 
             column = colObj as DataGridViewCheckBoxColumn;
+            if (column.ReadOnly)
+                return;
 
             for (enumerator = ((IEnumerable)column.DataGridView.Rows).GetEnumerator();
                                                      enumerator.MoveNext();)
@@ -1676,7 +1682,7 @@ namespace DAQLog.lgr5300
         {
             CIAdapter c = null;
             String format;
-            System.FormatException fex = null;
+            System.Exception fex = null;
 
             if ((e.ColumnIndex == this.colModuloN.Index) && (e.RowIndex > -1))
             {
@@ -1704,9 +1710,9 @@ namespace DAQLog.lgr5300
                         e.Value = uint.Parse(e.Value.ToString(), styl);
                         e.ParsingApplied = true;
                     }
-                    catch (System.FormatException fe)
+                    catch (System.Exception fe) when (fe is System.FormatException || fe is System.OverflowException)
                     {
-                        // On a FormatException the cell is given back the stored ModuloN as text
+                        // On a FormatException or OverflowException the cell is given back the stored ModuloN as text
                         // in the row's format. For example, "12G" in a hex row with ModuloN 1000
                         // reverts to "3E8".
                         fex = fe;
