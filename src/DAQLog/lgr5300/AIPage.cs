@@ -331,6 +331,7 @@ namespace DAQLog.lgr5300
 			// Each DataPropertyName names a property on AIAdapter.
 			this.colChan.DataPropertyName = "Chan";
 			this.colName.DataPropertyName = "Name";
+			this.colName.ReadOnly = _readOnly;
 
 			this.colOn.DataPropertyName = "Enabled";
 			this.colOn.ReadOnly = _readOnly;

@@ -233,6 +233,8 @@ namespace DAQLog.lgr5300
 			this.colName.DataPropertyName = "Name";
 			this.colEnabled.DataPropertyName = "Enabled";
 			this.colEnabled.ReadOnly = this._readOnly;
+			this.colName.ReadOnly = this._readOnly;
+			this.colFormat.ReadOnly = this._readOnly;
 			this.colFormat.DataPropertyName = "Format";
 			// Name is shown and Code is stored in the adapter's Format.
 			this.colFormat.DisplayMember = "Name";

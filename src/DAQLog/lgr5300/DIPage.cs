@@ -40,7 +40,7 @@ namespace DAQLog.lgr5300
         private Container components = null;
 
         /// <summary>
-        /// When ro is true, Load makes the Log column read-only; the other columns stay editable.
+        /// When ro is true, Load makes the Log, Name and Format columns read-only.
         /// </summary>
         unsafe public DIPage(USB1616LGRConfig* cfg, bool ro)
         {
@@ -233,6 +233,8 @@ namespace DAQLog.lgr5300
             colName.DataPropertyName = "Name";
             colEnabled.DataPropertyName = "Enabled";
             colEnabled.ReadOnly = _readOnly;
+            colName.ReadOnly = _readOnly;
+            colFormat.ReadOnly = _readOnly;
             colFormat.DataPropertyName = "Format";
             // The combo shows each format's Name but stores its Code in the adapter's Format.
             colFormat.DisplayMember = "Name";
