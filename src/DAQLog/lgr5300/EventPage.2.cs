@@ -458,6 +458,7 @@ namespace DAQLog.lgr5300
 
                 patternMatchRadio.Enabled = false;
                 ea.OnPatternMatch = false;
+                patternMatchRadio_CheckChanged(patternMatchRadio, EventArgs.Empty);
             }
         }
 
