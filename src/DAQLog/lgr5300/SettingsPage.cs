@@ -537,7 +537,7 @@ namespace DAQLog.lgr5300 {
 			DataGridViewComboBoxEditingControl combo = null;
 
 			combo = sender as DataGridViewComboBoxEditingControl;
-			if (combo == null) return;
+			if (combo == null || combo.SelectedItem == null) return;
 			// Stores the item's text, which CellValueChanged later parses back into the enum by
 			// name.
 			scanGridView.CurrentCell.Value = combo.SelectedItem.ToString();
