@@ -790,7 +790,7 @@ using System.Runtime.InteropServices;
           NativeWideStringRelease((std.axj*)a);
        }
        /// <summary>
-       /// Assignment works by clearing the target completely with vdj(false) and then rebuilding it
+       /// Assignment works by clearing the target completely with vdj(true) and then rebuilding it
        /// from _Right. It passes vdi the size from _Right's +4 field and the first word of _Right.
        /// </summary>
        [SpecialName]
@@ -799,7 +799,7 @@ using System.Runtime.InteropServices;
                           (std.azj* a, 
                           std.azj* _Right)
       {
-          vdj(a, false);
+          vdj(a, true);
           vdi(a, vcx(_Right), *(int*)_Right, 1);
           return a;
       }
