@@ -95,6 +95,10 @@ namespace galsaren
 					ReleaseResources();
 				} finally {
 					// always dispose the watcher
+					if (_checkDirTimer != null) {
+						_checkDirTimer.Dispose();
+						_checkDirTimer = null;
+					}
 					((IDisposable)this._watcher).Dispose();
 				}
 			}
