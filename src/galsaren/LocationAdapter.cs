@@ -1510,6 +1510,12 @@ namespace galsaren
     {
       if (disposing)
       {
+        if (_checkDirTimer != null)
+        {
+          _checkDirTimer.Enabled = false;
+          _checkDirTimer.Dispose();
+          _checkDirTimer = null;
+        }
         try
         {
           destroyResources();
