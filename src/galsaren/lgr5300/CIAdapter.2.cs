@@ -52,6 +52,7 @@ namespace galsaren.lgr5300
 			if (pointer != (void*)0)
 			{
 				pointer2 = Module1.vch((void*)pointer, 1u);
+				this._ci = null;
 			}
 			else
 			{
@@ -193,9 +194,9 @@ namespace galsaren.lgr5300
 							}
 							break;
 						case eCIMode.UpDownCounter:
-							// Up/Down mode offers only NoOp and Gate. Decrement and Clear are both
-							// cleared, while Latch stays as it was.
-							if (this.IndexMode == IndexModeCode.DecrementOnIndex)
+							// Up/Down mode offers only NoOp and Gate. Decrement, Clear and Latch are
+							// all cleared.
+							if (this.IndexMode == IndexModeCode.DecrementOnIndex || this.IndexMode == IndexModeCode.LatchOnIndex)
 							{
 								this.IndexMode = IndexModeCode.NoOp;
 							}

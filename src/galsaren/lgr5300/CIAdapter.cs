@@ -151,6 +151,7 @@ namespace galsaren.lgr5300 {
             // The handle is deleted only when one is present.
             if (_cij != null)
                 Module1.vch((boost.ae*)_cij, 1u);
+            _cij = null;
         }
 
         /// <summary>Address of a byte in the counter settings.</summary>

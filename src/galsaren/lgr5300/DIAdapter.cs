@@ -166,7 +166,9 @@ namespace galsaren.lgr5300
 		{
 			if (disposing)
 			{
-				Module1.vcf(_di, 1u);
+				if (_di != null)
+					Module1.vcf(_di, 1u);
+				_di = null;
 			}
 		}
 		public void Dispose()

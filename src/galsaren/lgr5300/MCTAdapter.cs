@@ -70,6 +70,7 @@ namespace galsaren.lgr5300
 					MctHandle* mct = _mct;
 					if (mct != null)
 						Module1.DestroyAndFreeObject(mct, 1u);
+					_mct = null;
 				}
 			}
 
