@@ -103,10 +103,11 @@ internal unsafe class EventAdapter : IDisposable
 
 	private unsafe void ReleaseEvent()
 	{
-		_evt->Destroy();
 		boost.EventSettingPtr* obj = _evt;
 		if (obj != null)
 		{
+			_evt = null;
+			obj->Destroy();
 			NativeHeap.Delete(obj, 1u);
 		}
 	}

@@ -89,10 +89,13 @@ namespace galsaren.lgr5300
 			private void ReleaseEvent()
 			{
 				// The holder is released through the module before its memory is deleted.
-				Module1.ReleaseEventConfig(_evt);
 				EventConfigHolder* evt = _evt;
 				if (evt != null)
+				{
+					_evt = null;
+					Module1.ReleaseEventConfig(evt);
 					Module1.vcm((boost.ai*)evt, 1u);
+				}
 			}
 
 			protected virtual void Dispose(bool disposing)
