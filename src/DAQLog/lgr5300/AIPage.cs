@@ -116,7 +116,7 @@ namespace DAQLog.lgr5300
 				done = true;
 			} finally {
 				if (!done) {
-					base.Dispose(true);
+					this.Dispose(true);
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace DAQLog.lgr5300
 				done = true;
 			} finally {
 				if (!done) {
-					base.Dispose( true );
+					this.Dispose( true );
 				}
 			}
 		}
@@ -331,6 +331,7 @@ namespace DAQLog.lgr5300
 			// Each DataPropertyName names a property on AIAdapter.
 			this.colChan.DataPropertyName = "Chan";
 			this.colName.DataPropertyName = "Name";
+			this.colName.ReadOnly = _readOnly;
 
 			this.colOn.DataPropertyName = "Enabled";
 			this.colOn.ReadOnly = _readOnly;
@@ -535,9 +536,7 @@ namespace DAQLog.lgr5300
 			} else if (e.RowIndex != -1) {
 				aiGrid.Cursor = Cursors.Default;
 			} else if (this._readOnly) {
-				if (e.ColumnIndex == this.colUnits.Index) {
-					aiGrid.Cursor = Cursors.Hand;
-				}
+				aiGrid.Cursor = (e.ColumnIndex == this.colUnits.Index) ? Cursors.Hand : Cursors.Default;
 			} else if ((e.ColumnIndex == 1) || (2 < e.ColumnIndex)) {
 				aiGrid.Cursor = Cursors.Hand;
 			} else {
