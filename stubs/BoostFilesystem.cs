@@ -314,8 +314,8 @@ internal unsafe partial class Module1
     /// detail::create_directory(p, ec): creates the directory p, whose parent must exist. True
     /// when it was created; false, with no error, when p already is a directory. A missing parent
     /// (ERROR_PATH_NOT_FOUND) or a file in the way (ERROR_ALREADY_EXISTS) is an error.
-    /// PathIsRoot wraps this call; its twin in the v2 code (omh, Module1.3.2.cs) takes dir_ph,
-    /// the parameter of boost's create_directory.
+    /// PathIsRoot wraps this call; its twin in the v2 code (omh, Module1.ArchiveTagsAndPathParsing.cs)
+    /// takes dir_ph, the parameter of boost's create_directory.
     /// </summary>
     internal static bool QueryPathIsRoot(FilePath* p, error_code* ec)
     {
@@ -354,7 +354,8 @@ internal unsafe partial class Module1
     /// detail::remove(p, ec): deletes the file or the empty directory p. True when something was
     /// removed; false, with no error, when p did not exist. A directory that still holds entries
     /// (ERROR_DIR_NOT_EMPTY) is an error. PathIsRelative wraps this call; its twin in the v2 code
-    /// (omj, Module1.3.2.cs) stands next to create_directory where boost declares remove.
+    /// (omj, Module1.ArchiveTagsAndPathParsing.cs) stands next to create_directory where boost
+    /// declares remove.
     /// </summary>
     internal static bool QueryPathIsRelative(FilePath* p, error_code* ec)
     {

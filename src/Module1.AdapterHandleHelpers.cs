@@ -1,20 +1,21 @@
 /*
- * Helpers behind the map tree, list, vector and shared-handle code of Module1.7, the scan-item
- * vector and item list of Module1.Designer, the PathBuilder serializer glue of Module1.7.2 and the
- * native calls of the channel, event and trigger adapters. Strings use the 28-byte layout:
- * characters in place at offset 4 while the capacity at offset 24 is below 16, otherwise a heap
- * pointer at offset 4; the length is at offset 20. Checked containers keep their aux block pointer
- * at offset 0 and their allocators from offset 4; checked iterators keep the aux block at offset 0
- * and the position at offset 4. Shared handles hold the object at offset 0 and the count block at
- * offset 4; a count block keeps the use count at offset 4 and the weak count at offset 8. Config
- * blocks use the layout of Module1.5: analog channels at 392 and counter channels at 440.
+ * Helpers behind the map tree, list, vector and shared-handle code of Module1.DeviceEncoder, the
+ * scan-item vector and item list of Module1.DataLogContainers, the PathBuilder serializer glue of
+ * Module1.PathBuilderSerialization and the native calls of the channel, event and trigger
+ * adapters. Strings use the 28-byte layout: characters in place at offset 4 while the capacity at
+ * offset 24 is below 16, otherwise a heap pointer at offset 4; the length is at offset 20. Checked
+ * containers keep their aux block pointer at offset 0 and their allocators from offset 4; checked
+ * iterators keep the aux block at offset 0 and the position at offset 4. Shared handles hold the
+ * object at offset 0 and the count block at offset 4; a count block keeps the use count at offset
+ * 4 and the weak count at offset 8. Config blocks use the layout of Module1.AcquisitionConfig:
+ * analog channels at 392 and counter channels at 440.
  */
 using System.Runtime.InteropServices;
 using System.Threading;
 
 internal unsafe partial class Module1
 {
-    // ---- tree of ints (Module1.7) -------------------------------------------------------------
+    // ---- tree of ints (Module1.DeviceEncoder) -------------------------------------------------
 
     /// <summary>
     /// Largest element count of the tree: the value allocator at offset 20 hands out 4-byte ints,
@@ -39,7 +40,7 @@ internal unsafe partial class Module1
         return (MapTreeNodeBase._Node*)@new(_Count * 20u);
     }
 
-    // ---- list of encoder entries (Module1.7) --------------------------------------------------
+    // ---- list of encoder entries (Module1.DeviceEncoder) --------------------------------------
 
     /// <summary>
     /// Binds a list iterator: the base is cleared, the node stored at offset 4, and the iterator
@@ -105,7 +106,7 @@ internal unsafe partial class Module1
         }
     }
 
-    // ---- vector of 16-bit values (Module1.7) --------------------------------------------------
+    // ---- vector of 16-bit values (Module1.DeviceEncoder) --------------------------------------
 
     /// <summary>
     /// Raw storage for _Count 16-bit values.
@@ -258,7 +259,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Deletes the object owned by the count block of ReleaseHolderC, which is the device (the
-    /// same block in Module1.15 holds a USB1616LGRDevice). No device destructor is among the code,
+    /// same block in Module1.LoggerDevice holds a USB1616LGRDevice). No device destructor is among the code,
     /// so only its memory is freed.
     /// </summary>
     internal static void DeleteSharedPtrHolder(SharedPtrHolder* x)
@@ -351,7 +352,7 @@ internal unsafe partial class Module1
         return (char*)((byte*)path + 4);
     }
 
-    // ---- scan-item vector (Module1.Designer) --------------------------------------------------
+    // ---- scan-item vector (Module1.DataLogContainers) -----------------------------------------
 
     /// <summary>
     /// Raw storage for count 136-byte scan items; nothing is constructed.
@@ -440,7 +441,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ClearTreeHeader(TreeHeader* a) => DestroyAllocatorHolder((std.AllocatorHolder*)a);
 
-    // ---- list of item handles (Module1.Designer) ----------------------------------------------
+    // ---- list of item handles (Module1.DataLogContainers) -------------------------------------
 
     /// <summary>
     /// Item list nodes hold the next link at 0, the previous link at 4 and the item handle at 8.
@@ -608,7 +609,7 @@ internal unsafe partial class Module1
         return ptn((boost.w*)handle, flags);
     }
 
-    // ---- PathBuilder and Location serializer glue (Module1.7.2) -------------------------------
+    // ---- PathBuilder and Location serializer glue (Module1.PathBuilderSerialization) ----------
 
     private static boost.serialization.wi* ebz;
     private static boost.archive.detail.wo* ebm;

@@ -1,6 +1,6 @@
 /*
- * Default channel lists of a logger configuration (layout of Module1.5). The configuration keeps
- * three vectors of 8-byte shared handles, analog channels at +392, digital ports at +416 and
+ * Default channel lists of a logger configuration (layout of Module1.AcquisitionConfig). The
+ * configuration keeps three vectors of 8-byte shared handles, analog channels at +392, digital ports at +416 and
  * counters at +440, and the scan list at +472, a vector of 12-byte entries (which alternative at
  * +0: 0 analog, 1 digital, 2 counter; the channel's shared handle at +4). Every vector has the
  * checked layout: owned auxiliary block at +0, allocators at +4 and +8, first, last and end of

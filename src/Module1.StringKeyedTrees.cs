@@ -600,7 +600,7 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    // ---- int tree of Module1.3 (std.zs: node 20 bytes, value at 12, color 16, nil 17) ----
+    // ---- int tree of Module1.PathBuilderAndIntTree (std.zs: node 20 bytes, value at 12, color 16, nil 17)
 
     /// <summary>
     /// Destroys the tree: all nodes, then the head's links and the head itself; head and count are

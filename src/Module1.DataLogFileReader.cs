@@ -1,6 +1,6 @@
 /*
- * The parts of a data file that DataLogReadFile (Module1.8) reads item by item: the scan items
- * (136 bytes each: channel type at +0, channel number at +2, range at +4, units or format at +8,
+ * The parts of a data file that DataLogReadFile (Module1.DataLogConfigSerialization) reads item
+ * by item: the scan items (136 bytes each: channel type at +0, channel number at +2, range at +4, units or format at +8,
  * gain, offset, minimum and maximum at +16..+40, name, unit and description strings at +48, +76
  * and +104), and the settings the log was recorded with, rebuilt from those items as a logger
  * configuration held by the data log at +560.
