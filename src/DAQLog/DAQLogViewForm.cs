@@ -102,11 +102,11 @@ namespace DAQLog
 
             if ( la != null )
             {
-                if ( la.Type == 8 )
+                if ( la.Type == (int)galsaren.eLocationType.LoggerDevice )
                 {
                     details = new USB1616LGRDeviceView(la);
                 }
-                else if ( la.Type == 4 )
+                else if ( la.Type == (int)galsaren.eLocationType.DataStore )
                 {
                     details = new DataStoreView(la);
                 }
@@ -139,7 +139,7 @@ namespace DAQLog
                 {
                     newConfigToolStripButton.Enabled = false;
                 }
-                else if ( curLoc().Type == 4 )
+                else if ( curLoc().Type == (int)galsaren.eLocationType.DataStore )
                 {
                     newConfigToolStripButton.Enabled = false;
                 }
@@ -235,7 +235,7 @@ namespace DAQLog
         private void DAQLogViewForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason != CloseReason.ApplicationExitCall && explorer != null && curItem() != null
-                && curItem().Type == 1 && curItem().Dirty)
+                && curItem().Type == (int)galsaren.eLocationItemType.Configs && curItem().Dirty)
             {
                 string message = string.Format("Do you want to save changes to \n{0}?", curItem().DisplayName);
                 if (MessageBox.Show(message, "Save Changes...", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -398,36 +398,38 @@ namespace DAQLog
             addDataStoreToolStripButton.Enabled = true;
 
             //REM Save Button Enable
-            saveToolStripMenuItem.Enabled = itemType == 1;
-            saveToolStripButton.Enabled = itemType == 1;
+            saveToolStripMenuItem.Enabled = itemType == (int)galsaren.eLocationItemType.Configs;
+            saveToolStripButton.Enabled = itemType == (int)galsaren.eLocationItemType.Configs;
 
             //REM Save As Button Enable
             saveAsToolStripMenuItem.Enabled = (itemType != -1) && 
                                                 ( itemType != 512);
 
             //REM Locate on Disk Button Enable
-            locateToolStripButton.Enabled = locType != 8;
+            locateToolStripButton.Enabled = locType != (int)galsaren.eLocationType.LoggerDevice;
 
             //REM New Config Button Enable
-            newConfigToolStripButton.Enabled = (locType != 4) && (locType != -1);
+            newConfigToolStripButton.Enabled = (locType != (int)galsaren.eLocationType.DataStore) && (locType != -1);
 
             //REM Export Data Buttons Enable
-            convertToolStripButton.Enabled = ( ((itemType == 2) ||
+            convertToolStripButton.Enabled = ( ((itemType == (int)galsaren.eLocationItemType.DataFile) ||
                                                 (itemType == 512))
-                                                && ((locType > 0) && (locType != 2)) );
+                                                && ((locType > 0) && (locType != (int)galsaren.eLocationType.ConfigStore)) );
             // The menu entry copies the toolbar button's state, so both always agree.
             exportToolStripMenuItem.Enabled = convertToolStripButton.Enabled;
 
             //REM Delete Item Button Enable
-            deleteItemToolStripButton.Enabled = itemType != -1 && (locType != 8);
+            deleteItemToolStripButton.Enabled = itemType != -1 && (locType != (int)galsaren.eLocationType.LoggerDevice);
 
             //REM Remove Location Enable
-            removeLocationToolStripButton.Enabled = (locType != 8) && (locType != -1);
+            removeLocationToolStripButton.Enabled = (locType != (int)galsaren.eLocationType.LoggerDevice)
+                                                    && (locType != -1);
 
             //REM Deploy Settings Button Enable
             deploySettingsToolStripMenuItem.Enabled = 
-                ( (itemType == 1)
-                &&  (locType != 8) && (locType != 1) );
+                ( (itemType == (int)galsaren.eLocationItemType.Configs)
+                &&  (locType != (int)galsaren.eLocationType.LoggerDevice)
+                && (locType != (int)galsaren.eLocationType.CardReader) );
 
             // Kept in step with the menu entry so both deploy entry points are enabled together.
             deployToolStripButton.Enabled = deploySettingsToolStripMenuItem.Enabled;

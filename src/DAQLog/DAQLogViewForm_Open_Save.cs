@@ -52,11 +52,11 @@ namespace DAQLog
             {
                 saveFileDialog.Title = string.Format( "Save Copy {0} As...", curItem().Name );
 
-                if ( curItem().Type == 1 )
+                if ( curItem().Type == (int)galsaren.eLocationItemType.Configs )
                 {
                     saveFileDialog.Filter = "Log Settings|*.set";
                 }
-                else if ( curItem().Type == 2 )
+                else if ( curItem().Type == (int)galsaren.eLocationItemType.DataFile )
                 {
                     saveFileDialog.Filter = "Data Log|*.dat";
                     saveFileDialog.FilterIndex = 1;
@@ -114,7 +114,7 @@ namespace DAQLog
             if ( curItem() != null )
             {
                 savechg = false;
-                if ( (curItem().Type == 1) && ( curItem().Dirty ) )
+                if ( (curItem().Type == (int)galsaren.eLocationItemType.Configs) && ( curItem().Dirty ) )
                 {
                     message = string.Format("Do you want to save changes to \n{0}?", curItem().DisplayName);
                     caption = "Save Changes...";
@@ -159,14 +159,14 @@ namespace DAQLog
                 exportToolStripMenuItem.Enabled = false;
             }
 
-            else if ( curItem().Type == 1 )
+            else if ( curItem().Type == (int)galsaren.eLocationItemType.Configs )
             {
                 saveToolStripMenuItem.Enabled = true;
                 saveAsToolStripMenuItem.Enabled = true;
                 exportToolStripMenuItem.Enabled = false;
             }
 
-            else if ( curItem().Type == 2 )
+            else if ( curItem().Type == (int)galsaren.eLocationItemType.DataFile )
             {
                 exportToolStripMenuItem.Enabled = true;
                 saveToolStripMenuItem.Enabled = false;

@@ -166,11 +166,11 @@ namespace DAQLog
             // 4.
             switch (la.Type)
             {
-                case 1: // SD card
+                case (int)galsaren.eLocationType.CardReader: // SD card
                     lvi.ImageIndex = 6;
                     lvi.Group = this.sdGroup;
                     break;
-                case 8: // a logger device
+                case (int)galsaren.eLocationType.LoggerDevice: // a logger device
                     lvi.ImageIndex = 4;
                     lvi.Group = this.deviceGroup;
                     break;
