@@ -622,14 +622,15 @@ using System.Runtime.InteropServices;
       }
 
       /// <summary>
-      /// Runs the destructor vce. Bit 0 of b then decides whether the memory is also freed. The
-      /// pointer is returned either way, and if bit 0 was set it no longer points to live memory.
+      /// Runs the destructor DestroyAiChannelHandle. Bit 0 of b then decides whether the memory is
+      /// also freed. The pointer is returned either way, and if bit 0 was set it no longer points to
+      /// live memory.
       /// </summary>
       internal static void* 
-                          vcd(boost.ac* a, 
+                          DeleteAiChannelHandle(boost.ac* a, 
                               uint b)
       {
-          vce(a);
+          DestroyAiChannelHandle(a);
           if((b & 1) != 0)
           {
               delete((void*)a);
@@ -642,18 +643,18 @@ using System.Runtime.InteropServices;
       /// The handle layout is a raw pointer at +0 and a shared count at +4. Destruction only
       /// touches the count.
       /// </summary>
-      internal static void vce(boost.ac* a)
+      internal static void DestroyAiChannelHandle(boost.ac* a)
       {
           SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
-      /// Same destroy-then-maybe-free rule as vcd, for handles of type ad.
+      /// Same destroy-then-maybe-free rule as DeleteAiChannelHandle, for handles of type ad.
       /// </summary>
       internal static void* 
-                          vcf(boost.ad* a, uint b)
+                          DeleteDiChannelHandle(boost.ad* a, uint b)
       {
-          vcg(a);
+          DestroyDiChannelHandle(a);
           if((b & 1) != 0)
           {
               delete((void*)a);
@@ -662,18 +663,18 @@ using System.Runtime.InteropServices;
           return result;
       }
 
-      internal static void vcg(boost.ad* a)
+      internal static void DestroyDiChannelHandle(boost.ad* a)
       {
           SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
-      /// Same destroy-then-maybe-free rule as vcd, for handles of type ae.
+      /// Same destroy-then-maybe-free rule as DeleteAiChannelHandle, for handles of type ae.
       /// </summary>
-      internal static void* vch(boost.ae* a,
+      internal static void* DeleteCiChannelHandle(boost.ae* a,
                           uint b)
       {
-          vci(a);
+          DestroyCiChannelHandle(a);
           if((b & 1) != 0)
           {
               delete((void*)a);
@@ -682,16 +683,16 @@ using System.Runtime.InteropServices;
           return result;
       }
 
-      internal static void vci(boost.ae* a)
+      internal static void DestroyCiChannelHandle(boost.ae* a)
       {
           SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
 
       /// <summary>
-      /// Same destroy-then-maybe-free rule, with ote as the destructor.
+      /// Same destroy-then-maybe-free rule, with ReleaseAgCount as the destructor.
       /// </summary>
       internal static void* 
-                          vcj(boost.af* a, uint b)
+                          DeleteScanHandle(boost.af* a, uint b)
       {
           ReleaseAgCount((boost.SharedAgNode*)a);
           if((b & 1) != 0)
@@ -703,10 +704,10 @@ using System.Runtime.InteropServices;
       }
 
       /// <summary>
-      /// Same destroy-then-maybe-free rule, with uqr as the destructor.
+      /// Same destroy-then-maybe-free rule, with ReleaseHandle as the destructor.
       /// </summary>
       internal static void* 
-                          vck(boost.ag* a,
+                          DeleteTriggerHandle(boost.ag* a,
                               uint b)
       {
           ReleaseHandle((boost.SharedAhNode*)a);
@@ -718,7 +719,7 @@ using System.Runtime.InteropServices;
           return result;
       }
 
-      internal static void vcl(boost.ai* a)
+      internal static void DestroyEventHandle(boost.ai* a)
       {
           SharedCountDestructor((boost.detail.shared_count*)((uint)a + 4));
       }
@@ -726,9 +727,9 @@ using System.Runtime.InteropServices;
       /// <summary>
       /// Same destroy-then-maybe-free rule, for the event-settings handle.
       /// </summary>
-      internal static void* vcm(boost.ai* a, uint b)
+      internal static void* DeleteEventHandle(boost.ai* a, uint b)
       {
-          vcl(a);
+          DestroyEventHandle(a);
           if((b & 1) != 0)
           {
               delete((void*)a);

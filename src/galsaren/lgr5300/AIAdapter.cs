@@ -311,7 +311,7 @@ namespace galsaren.lgr5300
 			{
 				if(_ai != null)
 				{
-					Module1.vcd(_ai, 1u);
+					Module1.DeleteAiChannelHandle(_ai, 1u);
 					_ai = null;
 				}
 			}

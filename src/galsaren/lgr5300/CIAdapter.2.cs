@@ -42,7 +42,7 @@ namespace galsaren.lgr5300
 		}
 
 		/// <summary>
-		/// Releases the counter object through Module1.vch when one is held. With no counter object
+		/// Releases the counter object through Module1.DeleteCiChannelHandle when one is held. With no counter object
 		/// there is nothing to release.
 		/// </summary>
 		private unsafe void ReleaseCounter()
@@ -51,7 +51,7 @@ namespace galsaren.lgr5300
 			void *pointer2;
 			if (pointer != (void*)0)
 			{
-				pointer2 = Module1.vch((void*)pointer, 1u);
+				pointer2 = Module1.DeleteCiChannelHandle((void*)pointer, 1u);
 				this._ci = null;
 			}
 			else

@@ -150,7 +150,7 @@ namespace galsaren.lgr5300 {
         private unsafe void release() {
             // The handle is deleted only when one is present.
             if (_cij != null)
-                Module1.vch((boost.ae*)_cij, 1u);
+                Module1.DeleteCiChannelHandle((boost.ae*)_cij, 1u);
             _cij = null;
         }
 

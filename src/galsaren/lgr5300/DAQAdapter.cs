@@ -143,11 +143,11 @@ namespace galsaren.lgr5300
         {
             boost.af* scan = _scan;
             if (scan != null)
-                Module1.vcj(scan, 1u);
+                Module1.DeleteScanHandle(scan, 1u);
             _scan = null;
             boost.ag* trig = _trig;
             if (trig != null)
-                Module1.vck(trig, 1u);
+                Module1.DeleteTriggerHandle(trig, 1u);
             _trig = null;
         }
         public unsafe double PreTrigLength

@@ -167,7 +167,7 @@ namespace galsaren.lgr5300
 			if (disposing)
 			{
 				if (_di != null)
-					Module1.vcf(_di, 1u);
+					Module1.DeleteDiChannelHandle(_di, 1u);
 				_di = null;
 			}
 		}

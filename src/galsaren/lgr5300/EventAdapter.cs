@@ -94,7 +94,7 @@ namespace galsaren.lgr5300
 				{
 					_evt = null;
 					Module1.ReleaseEventConfig(evt);
-					Module1.vcm((boost.ai*)evt, 1u);
+					Module1.DeleteEventHandle((boost.ai*)evt, 1u);
 				}
 			}
 
