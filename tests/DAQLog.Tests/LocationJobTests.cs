@@ -375,12 +375,11 @@ namespace DAQLog.Tests
                     DataGridView limits = Field<DataGridView>(Page<CIPage>(tabs), "ctrLimitsGrid");
                     edit(() => Assert.Equal("Hexadecimal", Enter(limits.Rows[0].Cells["colFormat"], "Hexadecimal")));
                     edit(() => Assert.Equal("3E8", Enter(limits.Rows[0].Cells["colModuloN"], "3E8")));
-                    using (Timer ok = new Timer { Interval = 20, Enabled = true })
-                    {
-                        // A number past the 32-bit range is refused with a message and the cell keeps its value.
-                        ok.Tick += delegate { Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)?.Close(); };
-                        Assert.Equal("4294967295", Enter(limits.Rows[1].Cells["colModuloN"], "99999999999"));
-                    }
+                    // A number past the 32-bit range is refused with a message and the cell keeps its value.
+                    Timer ok = new Timer { Interval = 20, Enabled = true };
+                    ok.Tick += delegate { Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)?.Close(); };
+                    Assert.Equal("3E8", Enter(limits.Rows[0].Cells["colModuloN"], "FFFFFFFFF"));
+                    ok.Dispose();
                     edit(() => Click(Field<DataGridView>(Page<DIPage>(tabs), "diGrid").Rows[0].Cells["colEnabled"]));
                     edit(() => Field<CheckBox>(Page<EventPage>(tabs), "btnPressEventCheckBox").Checked ^= true);
                     digital = DIAdapter.Channels(lia.Config)[0].Enabled;

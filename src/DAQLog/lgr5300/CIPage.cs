@@ -1674,14 +1674,12 @@ namespace DAQLog.lgr5300
         /// <summary>
         /// Converts the text typed into a Modulo N cell to a uint, using each row's own format:
         /// decimal with Integer style, hexadecimal with HexNumber. For example, "3E8" in a hex row
-        /// becomes 1000. On bad text it restores the row's current value as text and shows an error
-        /// box.
+        /// becomes 1000. On bad text it restores the row's current value and shows an error box.
         /// </summary>
         private void ctrLimitsGrid_CellParsing(object sender,
                                                DataGridViewCellParsingEventArgs e)
         {
             CIAdapter c = null;
-            String format;
             System.Exception fex = null;
 
             if ((e.ColumnIndex == this.colModuloN.Index) && (e.RowIndex > -1))
@@ -1712,20 +1710,12 @@ namespace DAQLog.lgr5300
                     }
                     catch (System.Exception fe) when (fe is System.FormatException || fe is System.OverflowException)
                     {
-                        // On a FormatException or OverflowException the cell is given back the stored ModuloN as text
-                        // in the row's format. For example, "12G" in a hex row with ModuloN 1000
-                        // reverts to "3E8".
+                        // On a FormatException or OverflowException the cell keeps the stored
+                        // ModuloN, shown in the row's format. For example, "12G" in a hex row with
+                        // ModuloN 1000 reverts to "3E8".
                         fex = fe;
-                        e.ParsingApplied = false;
-                        if (c.Format == eDIFormat.Decimal)
-                        {
-                            format = "D";
-                        }
-                        else
-                        {
-                            format = "X";
-                        }
-                        e.Value = c.ModuloN.ToString(format);
+                        e.Value = c.ModuloN;
+                        e.ParsingApplied = true;
                         // The message comes from the exception, and the box is modal, so the user
                         // must dismiss it before editing continues.
                         MessageBox.Show(fex.Message, "Invalid Modulo", MessageBoxButtons.OK, 
