@@ -1154,10 +1154,7 @@ namespace DAQLog
             curCount = currentLocation.Items.Count;
             newIndex = currentLocation.Items.IndexOf(lia);
 
-            _lastItemIndex = -1;
-            _itemsCache.Clear();
-            _itemsCacheStartIndex = 0;
-            _itemsCacheEndIndex = 0;
+            ItemsCacheClear();
             if (prevCount == curCount)
             {
                 itemsView.VirtualListSize = 0;
