@@ -42,8 +42,8 @@ namespace galsaren.lgr5300
 		}
 
 		/// <summary>
-		/// Releases the counter object through Module1.DeleteCiChannelHandle when one is held. With no counter object
-		/// there is nothing to release.
+		/// Releases the counter object through Module1.DeleteCiChannelHandle when one is held. With no
+		/// counter object there is nothing to release.
 		/// </summary>
 		private unsafe void ReleaseCounter()
 		{
