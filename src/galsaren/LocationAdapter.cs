@@ -585,7 +585,10 @@ namespace galsaren
 
     private void itemsWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
     {
-        // ProgressPercentage carries an item count here, not a percentage.
+        // ProgressPercentage carries an item count here, not a percentage. The new rows are swapped
+        // in here, on the user-interface thread, so they never replace the list while Add or Remove
+        // is changing it.
+        _items = (List<LocationItemAdapter>)e.UserState;
         ItemsCountChanged(e.ProgressPercentage);
     }
 
@@ -1475,8 +1478,9 @@ namespace galsaren
     }
 
     /// <summary>
-    /// Lists the folder off the user-interface thread and swaps the new rows in; the old rows are
-    /// left to their holders (the view may still show them).
+    /// Lists the folder off the user-interface thread and hands the new rows to
+    /// itemsWorker_ProgressChanged; the old rows are left to their holders (the view may still show
+    /// them).
     /// </summary>
     private void itemsWorker_UpdateItems(object sender, DoWorkEventArgs e)
     {
@@ -1487,8 +1491,7 @@ namespace galsaren
         DisposeItems(rows);
         return;
       }
-      _items = rows;
-      _itemsWorker.ReportProgress(rows.Count);
+      _itemsWorker.ReportProgress(rows.Count, rows);
     }
     #endregion //Polling
 
