@@ -28,6 +28,9 @@ namespace DAQLog.Tests
             Folder = Path.Combine(Path.GetTempPath(), "daqlog-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             Set("DAQLOG_HOME", Folder);
+            // Locations made here post their folder rescans to this thread, as the program's do to
+            // its window thread, and not to the thread pool.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         public string Folder { get; }
