@@ -359,6 +359,10 @@ namespace DAQLog.Tests
                     edit(() => Field<CheckBox>(desc, "overWriteCheckBox").Checked = true);
                     DAQPage daq = Page<DAQPage>(tabs);
                     tabs.SelectedTab = (TabPage)daq.Parent;
+                    // A zero rate is replaced by the highest rate.
+                    DAQAdapter rates = new DAQAdapter(lia.Config);
+                    Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "0");
+                    Assert.Equal(rates.MaxRate, rates.PostTrigRate);
                     edit(() => Enter(Field<DataGridViewCell>(daq, "postTrigRateCell"), "1,500"));
                     Field<ComboBox>(daq, "trigTypeCombo").SelectedValue = eTrigType.SingleAnalog;
                     Application.DoEvents();

@@ -547,6 +547,10 @@ namespace DAQLog.lgr5300
                 double value;
                 if (!double.TryParse(cell.Value.ToString(), out value))
                     return;
+                // The grid commits the typed text after CellValidating has replaced a zero or
+                // negative rate, so the replacement is made again here.
+                if (e.ColumnIndex == 1 && value <= 0.0)
+                    value = extPacing ? 1.0 : _daq.MaxRate;
                 if (e.ColumnIndex == 0)
                 {
                     if (e.RowIndex == 0)
