@@ -915,7 +915,8 @@ namespace DAQLog
         }
 
         /// <summary>
-        /// Count changes from locations other than the displayed one are ignored.
+        /// Count changes from locations other than the displayed one are ignored. The displayed
+        /// one has new rows, so its cached items are dropped.
         /// </summary>
         private void UpdateItemsCount(object sender, int newCount)
         {
@@ -926,6 +927,7 @@ namespace DAQLog
                 return;
             }
 
+            ItemsCacheClear();
             itemsView.VirtualListSize = newCount;
             itemsView.Invalidate();
         }

@@ -22,13 +22,14 @@ namespace galsaren
   public partial class LocationItemAdapter : IComparable<LocationItemAdapter>, IEquatable<LocationItemAdapter>, IDisposable
   {
     /// <summary>
-    /// When lia is deeper, paths compare in ascending order, ignoring case. Otherwise, different
-    /// types order by lia.Type - Type, so the higher Type sorts first (4 against 2 gives -2). Equal
-    /// types compare paths in reverse order. lia must not be null.
+    /// At different levels, paths compare in ascending order, ignoring case, whichever item is
+    /// deeper. At one level, different types order by lia.Type - Type, so the higher Type sorts
+    /// first (4 against 2 gives -2). Equal types compare paths in reverse order. lia must not be
+    /// null.
     /// </summary>
     public virtual int CompareTo(LocationItemAdapter lia)
     {
-      if (lia.Level > Level)
+      if (lia.Level != Level)
       {
         return String.Compare(Path, lia.Path, true);
       }

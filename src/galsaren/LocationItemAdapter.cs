@@ -31,15 +31,15 @@ namespace galsaren
 		}
 
 		/// <summary>
-		/// The order depends on which item has the deeper Level. When lia is at the same or a
-		/// shallower level, a lower Type sorts first and a tie falls back to a case-insensitive
-		/// Path compare in reverse order. When lia is deeper, Path is compared forward. For
-		/// example, Types 2 and 5 at one level give 5 - 2 = 3 when this has Type 2.
+		/// The order depends on the Levels. When lia is at the same level, a higher Type sorts
+		/// first and a tie falls back to a case-insensitive Path compare in reverse order. At
+		/// different levels, Path is compared forward. For example, Types 2 and 5 at one level
+		/// give 5 - 2 = 3 when this has Type 2.
 		/// </summary>
 		public virtual int CompareTo(LocationItemAdapter lia)
 		{
 			int delta;
-			if (lia.Level <= this.Level) {
+			if (lia.Level == this.Level) {
 				if (lia.Type != this.Type)
 					delta = lia.Type - this.Type;
 				else
