@@ -184,7 +184,7 @@ internal partial class Module1
   internal static unsafe std.z.aa* ListEnd(std.z* list, std.z.aa* result)
   {
     // The end iterator wraps the pointer at byte offset 20 itself, not a node reached from it.
-    // ListIteratorIncrement treats reaching that pointer as running past the end.
+    // ListIteratorIncrement refuses to step from that pointer, past the end.
     tsp(result, *(int*)((byte*)list + 20), list);
     return result;
   }
@@ -492,14 +492,14 @@ internal partial class Module1
     {
       _invalid_parameter_noinfo();
     }
-    *(int*)((byte*)iterator + 4) = *(int*)ogf(*(int*)((byte*)iterator + 4));
-    // After advancing, the iterator is compared with the pointer stored at byte offset 20 of its
-    // owning container. Landing on that node raises the invalid-parameter handler, so an increment
-    // that reaches that node is never returned silently.
+    // Before advancing, the iterator is compared with the pointer stored at byte offset 20 of its
+    // owning container, the end node. An iterator already there raises the invalid-parameter
+    // handler, so an increment past the end is never returned silently.
     if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)nvl((std._Iterator_base_aux*)iterator) + 20))
     {
       _invalid_parameter_noinfo();
     }
+    *(int*)((byte*)iterator + 4) = *(int*)ogf(*(int*)((byte*)iterator + 4));
     return iterator;
   }
 

@@ -154,10 +154,10 @@ internal partial class Module1
 		// The iterator must belong to a live container, otherwise the parameter handler runs
 		// before any node is touched.
 		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
-		*(int*)((byte*)iterator + 4) = *(int*)LocationNodeNext(*(std.cy._Node**)((byte*)iterator + 4));
-		// After stepping, the node is compared with the value stored at offset 20 of the owning
-		// container. Landing on it goes to the parameter handler.
+		// Before stepping, the node is compared with the head stored at offset 20 of the owning
+		// container: an iterator already at the end goes to the parameter handler.
 		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)nvl((std._Iterator_base_aux*)iterator) + 20)) _invalid_parameter_noinfo();
+		*(int*)((byte*)iterator + 4) = *(int*)LocationNodeNext(*(std.cy._Node**)((byte*)iterator + 4));
 		return (std.cq.cr*)iterator;
 	}
 
