@@ -362,24 +362,30 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Positions b at OrderedMapLowerBound's node without comparing that node's key to _Keyval. For
-    /// keys 3, 7 and 9, a search for 8 lands on 9 and a search for 10 lands on the head, which is
-    /// the end position.
+    /// Positions b at OrderedMapLowerBound's node when that node holds _Keyval, otherwise at the
+    /// head, which is the end position. For keys 3, 7 and 9, a search for 7 lands on 7 and
+    /// searches for 8 and 10 land on the head.
     /// </summary>
     internal static unsafe std.OrderedMap.iterator* FindInOrderedMap(std.OrderedMap* a, std.OrderedMap.iterator* b, ushort* _Keyval)
     {
-        Module1.MakeOrderedMapIterator(b, Module1.OrderedMapLowerBound((std.OrderedMap*)a, (ushort*)_Keyval), (std.OrderedMap*)a);
+        std.TreeBaseC._Node* node = Module1.OrderedMapLowerBound((std.OrderedMap*)a, (ushort*)_Keyval);
+        if ((*Module1.vdw((std.bac._Node*)node) == 0) && Module1.IsKeyLess((std.AyIterator*)((int)a + 8), _Keyval, Module1.GetNodeKey(node)))
+            node = (std.TreeBaseC._Node*)(*(int*)((int)a + 24));
+        Module1.MakeOrderedMapIterator(b, node, (std.OrderedMap*)a);
         std.OrderedMap.iterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
     }
 
     /// <summary>
-    /// Const form of the lookup above, with the same lower-bound result and no equality test.
+    /// Const form of the lookup above, with the same result.
     /// </summary>
     internal static unsafe std.OrderedMap.const_iterator* FindInOrderedMap(std.OrderedMap* a, std.OrderedMap.const_iterator* b, ushort* _Keyval)
     {
-        Module1.InitConstIterator(b, Module1.OrderedMapLowerBound((std.OrderedMap*)a, (ushort*)_Keyval), (std.OrderedMap*)a);
+        std.TreeBaseC._Node* node = Module1.OrderedMapLowerBound((std.OrderedMap*)a, (ushort*)_Keyval);
+        if ((*Module1.vdw((std.bac._Node*)node) == 0) && Module1.IsKeyLess((std.AyIterator*)((int)a + 8), _Keyval, Module1.GetNodeKey(node)))
+            node = (std.TreeBaseC._Node*)(*(int*)((int)a + 24));
+        Module1.InitConstIterator(b, node, (std.OrderedMap*)a);
         std.OrderedMap.const_iterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
@@ -649,8 +655,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Moves the node pointer at offset 4 to its predecessor in three cases. From the head, it goes
-    /// to the head's right link. If the left child is not nil, it moves into the left subtree
-    /// through MinNode. Otherwise it climbs through the parents.
+    /// to the head's right link. If the left child is not nil, it moves to the largest node of the
+    /// left subtree (vef). Otherwise it climbs through the parents.
     /// </summary>
     internal static unsafe void DecrementOrderedMapNode(std.OrderedMap.const_iterator* a)
     {
