@@ -130,10 +130,15 @@ namespace galsaren.lgr5300
 					}
 					// A ground range on one channel of a pair also drives the paired channel's
 					// range. Setting Gnd moves a non-Gnd brother to ±30 V, and leaving Gnd copies
-					// the new value onto a Gnd brother.
+					// the new value onto a Gnd brother. A channel without a brother stops here.
+					if (brother == null) return;
 					if (value == eVRange.GndVolts) {
 						if (brother.Range != eVRange.GndVolts) {
-							brother.Range = eVRange.Bip30Volts;
+							// Stored past the brother's setter, which would copy its new range
+							// back onto this grounded channel.
+							Dirty = true;
+							(*brother._ai).range = eVRange.Bip30Volts;
+							brother.OnPropertyChanged("Range");
 						}
 					} else {
 						if (brother.Range == eVRange.GndVolts) {
