@@ -378,14 +378,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Const form of the lookup above, with the same result.
+    /// Const form of the lookup above, which it reuses because both iterators share one layout.
     /// </summary>
     internal static unsafe std.OrderedMap.const_iterator* FindInOrderedMap(std.OrderedMap* a, std.OrderedMap.const_iterator* b, ushort* _Keyval)
     {
-        std.TreeBaseC._Node* node = Module1.OrderedMapLowerBound((std.OrderedMap*)a, (ushort*)_Keyval);
-        if ((*Module1.vdw((std.bac._Node*)node) == 0) && Module1.IsKeyLess((std.AyIterator*)((int)a + 8), _Keyval, Module1.GetNodeKey(node)))
-            node = (std.TreeBaseC._Node*)(*(int*)((int)a + 24));
-        Module1.InitConstIterator(b, node, (std.OrderedMap*)a);
+        Module1.FindInOrderedMap(a, (std.OrderedMap.iterator*)b, _Keyval);
         std.OrderedMap.const_iterator* return_buffer_;
         return_buffer_ = b;
         return return_buffer_;
