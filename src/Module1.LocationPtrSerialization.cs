@@ -149,16 +149,13 @@ internal partial class Module1
 		return (std.li.const_iterator*)iterator;
 	}
 
+	/// <summary>
+	/// The checked increment of the locations list, LocationConstIteratorIncrement: stepping from
+	/// the end, or with no live container, goes to the parameter handler.
+	/// </summary>
 	internal static unsafe std.cq.cr* put(std.cq.cr* iterator)
 	{
-		// The iterator must belong to a live container, otherwise the parameter handler runs
-		// before any node is touched.
-		if (!IteratorHasContainer((std._Iterator_base_aux*)iterator)) _invalid_parameter_noinfo();
-		// Before stepping, the node is compared with the head stored at offset 20 of the owning
-		// container: an iterator already at the end goes to the parameter handler.
-		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)nvl((std._Iterator_base_aux*)iterator) + 20)) _invalid_parameter_noinfo();
-		*(int*)((byte*)iterator + 4) = *(int*)LocationNodeNext(*(std.cy._Node**)((byte*)iterator + 4));
-		return (std.cq.cr*)iterator;
+		return LocationConstIteratorIncrement(iterator);
 	}
 
 	internal static unsafe std.cy._Node* puu(std.cq.cr* iterator)
